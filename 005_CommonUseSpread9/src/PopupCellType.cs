@@ -1,0 +1,44 @@
+using System;
+using FarPoint.Win.Spread;
+using FarPoint.Win.Spread.CellType;
+using System.Windows.Forms;
+
+namespace CommonUse.Spread9
+{
+    /// <summary>
+    /// Editor cell that always hands over the same LableButtonCellCtrl instance.
+    /// </summary>
+    public class PopupCellType : GeneralCellType
+    {
+        LableButtonCellCtrl control = new LableButtonCellCtrl();
+
+        /// <summary>
+        /// Handlers are discarded, so subscribers are never called.
+        /// </summary>
+        public event EventHandler ButtonClicked
+        {
+            add { } remove {}
+        }
+
+        public PopupCellType()
+        {
+
+        }
+        public override Control GetEditorControl(Control parent, Appearance appearance, float zoomFactor)
+        {
+            return control;
+        }
+
+        public override void SetEditorValue(object value)
+        {
+        }
+
+        /// <summary>
+        /// Always null, so editing never changes the cell value.
+        /// </summary>
+        public override object GetEditorValue()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace CounterForm
+{
+    public partial class MainCounterForm : Form
+    {
+
+
+    }
+}

@@ -1,0 +1,22 @@
+using System.Windows.Forms;
+using CommonUse.FinitFastCollection;
+using CommonUse.Buffers;
+using FarPoint.Win.Spread.CellType;
+using FrameGenerate.Initial;
+
+
+namespace FrameEditForm
+{
+    /// <summary>
+    /// Only the window title differs; everything else comes from MplsForm.
+    /// </summary>
+    public class MplsMulticastForm : MplsForm
+    {
+
+        public MplsMulticastForm()
+            : base()
+        {
+            this.Text = "MPLS Multicast";
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System.Windows.Forms;
+
+namespace BrineTia
+{
+    /// <summary>
+    /// Special variant (ID 223) of the Viscount i4T. It only changes the identity and disables the
+    /// card.
+    /// </summary>
+    class Properties_Bart_i4T : Properties_Viscount_i4T
+    {
+        public static new ushort CardID { get { return 223; } }
+        public new static PortProperty GenProperty()
+        {
+            PortProperty p = Properties_Viscount_i4T.GenProperty();
+
+            p.CardTypeID = 223;
+            p.CardName = "Bart i4T"; //Plan B Special
+
+            p.CardUseable = false; //Non Operational
+
+            return p;
+        }
+    }
+}

@@ -1,0 +1,100 @@
+using System.Reflection;
+
+namespace BrineTia
+{
+    public class Property_TxStream
+    {
+
+        /// <summary>
+        /// Reflection over public fields sets every bool field to true; numeric limits are left as
+        /// they are.
+        /// </summary>
+        public void EnableAll()
+            {
+            // Uses the static type, so a field added later as a bool is changed here too.
+            FieldInfo[] FInfoArr = typeof(Property_TxStream).GetFields();
+            for (int i = 0; i < FInfoArr.Length; i++)
+            {
+                if (FInfoArr[i].FieldType == typeof(bool))
+                {
+                    FInfoArr[i].SetValue(this, true);
+                }
+            }
+
+
+        }
+        /// <summary>
+        /// Sets every public bool field to false; the int, uint and ulong limits stay the same.
+        /// </summary>
+        public void DisableAll()
+        {
+            FieldInfo[] FInfoArr = typeof(Property_TxStream).GetFields();
+            for (int i = 0; i < FInfoArr.Length; i++)
+            {
+                if (FInfoArr[i].FieldType == typeof(bool))
+                {
+                    FInfoArr[i].SetValue(this, false);
+                }
+            }
+
+
+        }
+
+        public bool GapUnitIsByte = false;
+        public bool ModifyUserInputGap = false;
+        public bool ModifyPacketLengthWhenNoCRC = false;
+        public bool ReApllyEntryConfigWhenSpeedChanged = false;
+        public int MaxEntryNumber = 64;
+        public int MinUDFLength = 48;
+        public int MaxUDFLength = 64;
+        public uint MinPgLength = 48;
+        public uint MaxPgLength = 16300;
+        public uint MinStepLength = 48;
+        public uint MaxStepLength = 2044;
+        /// <summary>
+        /// 1099511627776 is 2^40 packets.
+        /// </summary>
+        public ulong MaxTxTotalPkt = 1099511627776;
+        public uint MaxTxTime = 4294967;
+        public uint MinGAPInterval = 8;
+        public ulong MinFrameGAP = 88;
+        /// <summary>
+        /// 2147483640 is int.MaxValue rounded down to a multiple of 8.
+        /// </summary>
+        public ulong MaxFrameGAP = 2147483640;
+        public uint MinLoopCount = 1;
+        /// <summary>
+        /// 4294967294 is uint.MaxValue minus 1.
+        /// </summary>
+        public uint MaxLoopCount = 4294967294;
+        public uint MinLineRate = 10;
+        public uint MaxLineRate = 10000;
+        public bool UseNullStream = true;            
+        public bool UseErrorMode_Dribble = false;
+        public bool UseErrorMode_Alignment = false;
+        public bool UseIPv6 = true;
+        public int MaxMPLSNumber = 6;
+        public bool UseHV_DIP = false;
+        public bool UseHV_SIP = false;
+        public bool Use_All_0      = true;
+        public bool Use_Increase   = true;
+        public bool Use_Decrease   = true;
+        public bool Use_Word_Increase   = true;
+        public bool Use_Word_Decrease = true;
+        public bool Use_55AA = true;
+        public bool Use_5555AAAA = true;
+        public bool Use_8_0_8_1    = true;
+        public bool Use_16_0_16_1  = true;
+        public bool Use_32_0_32_1  = true;
+        public bool Use_64_0_64_1  = true;
+        public bool Use_Random   = true;
+        public bool Use_All_1      = true;
+        public bool UseErrorMode_No  = true;
+        public bool UseErrorMode_CRC = true;
+        public bool UseErrorMode_Ipcs  = true;
+        public bool UseHV_DA = true;
+        public bool UseHV_SA = true;
+        public bool UseHV_VID = true;
+            
+    }
+}

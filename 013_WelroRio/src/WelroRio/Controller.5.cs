@@ -1,0 +1,11 @@
+using CommonUse;
+using CommonUse.SubUnit;
+using System.Windows.Forms;
+using BrineTia;
+
+namespace WelroRio
+{
+    partial class Controller
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace Task
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    class MediaTypeApply
+    {
+        public MediaTypeApply()
+        { }
+    }
+}

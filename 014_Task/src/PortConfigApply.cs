@@ -1,0 +1,10 @@
+namespace Task
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    internal class PortConfigApply
+    {
+
+    }
+}

@@ -1,0 +1,12 @@
+using CommonUse;
+using BrineTia;
+
+namespace Task
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    class StreamCounterTask
+    {
+    }
+}
