@@ -1,0 +1,27 @@
+#!/usr/bin/env bash
+# Builds the native stand-ins and the solution, then runs the tests under Mono (and Xvfb for the windows).
+# The last line is "N passed, N failed".
+set -euo pipefail
+cd "$(dirname "$0")"
+if [ -f stubs/native/Makefile ]; then make -s -C stubs/native; fi
+dotnet build KnightDashboard.sln -c Debug -v q -nologo
+runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48 | head -1)
+out=bin/Tests/Debug
+[ -d stubs/native/lib ] && cp stubs/native/lib/*.so "$out"/ 2>/dev/null || true
+export MONO_IOMAP=all
+rm -f "$out/results.xml"
+set +e
+xvfb-run -a mono "$runner/xunit.console.exe" "$out/KnightDashboard.Tests.dll" -noshadow -xml "$out/results.xml"
+rc=$?
+set -e
+python3 - "$out/results.xml" <<'PY'
+import sys, xml.etree.ElementTree as ET
+try:
+    a = ET.parse(sys.argv[1]).getroot().find('assembly')
+    p, f = int(a.get('passed')), int(a.get('failed')) + int(a.get('errors', 0))
+except Exception:
+    p, f = 0, 1
+print(f"{p} passed, {f} failed")
+sys.exit(1 if f or not p else 0)
+PY
+exit $rc
