@@ -29,7 +29,16 @@ namespace CommonUse
 			ScntConfig,
 			LowRateTxConfig,
 
-			UserDefine
+			UserDefine,
+
+			// Other names callers use, by the payload they store: address controls copy byte[], grids copy strings.
+			MAC = MACByteArr,
+			Mac = MACByteArr,
+			MACObject = MACByteArr,
+			MACAddr = MACStringArr,
+			IPv4 = IPv4ByteArr,
+			IPv4Object = IPv4ByteArr,
+			IPv6 = IPv6StringArr,
 		}
 
 		static private DataType	datatype_;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
-using CommonUse.NetworkPacket;
 
 namespace CommonUse.APIDeclare
 {

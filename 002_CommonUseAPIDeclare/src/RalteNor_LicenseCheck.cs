@@ -211,11 +211,10 @@ namespace CommonUse.APIDeclare
 
                         /// <summary>
                         /// Gives every array field of an EEPROM_Info_T its declared length so that
-                        /// the struct can be marshaled. The struct is boxed, so only the returned
-                        /// object carries the arrays; the caller has to use the return value. Any
-                        /// other value is returned unchanged.
+                        /// the struct can be marshaled. The struct is passed by value, so only the
+                        /// returned copy carries the arrays; the caller has to use the return value.
                         /// </summary>
-                        public static object Default(object t)
+                        public static EEPROM_Info_T Default(EEPROM_Info_T t)
                         {
                             if (t is EEPROM_Info_T)
                             {

@@ -46,7 +46,7 @@ namespace CommonUse.Forms
             loaded = true;
             ChangeUI(null, null);
 
-            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.ToKorean, LanguageManage.CurrentLanguageType, this);
+            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.English, LanguageManage.CurrentLanguageType, this);
         }
 
         public string Title { set { Text = value; } }

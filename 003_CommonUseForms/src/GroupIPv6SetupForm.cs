@@ -71,7 +71,7 @@ namespace CommonUse.Forms
             this.comboBox_exchange_byte.SelectedIndex = 0;
             loaded = true;
             ChangeUI(null, null);
-            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.EngUsa,
+            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.English,
                                           LanguageManage.CurrentLanguageType,
                                           this);
         }

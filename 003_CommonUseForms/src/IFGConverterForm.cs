@@ -46,7 +46,7 @@ namespace CommonUse.Forms
             comboBox_speed.SelectedIndex = 2;
             comboBox_unit.SelectedIndex = 5;
 
-            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.JAPAN, LanguageManage.CurrentLanguageType, this);
+            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.English, LanguageManage.CurrentLanguageType, this);
         }
         private void InitUnit()
         {
@@ -856,7 +856,7 @@ namespace CommonUse.Forms
 
         private void IFGConverterForm_Load(object sender, EventArgs e)
         {
-            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.JAPAN, LanguageManage.CurrentLanguageType, this);
+            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.English, LanguageManage.CurrentLanguageType, this);
         }
     }
 }

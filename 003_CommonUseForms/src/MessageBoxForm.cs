@@ -59,7 +59,7 @@ namespace CommonUse.Forms
 
             // The caller's message and caption are assigned after this call, so they are not
             // affected by the language switch.
-            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.Auto, LanguageManage.CurrentLanguageType, this);
+            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.English, LanguageManage.CurrentLanguageType, this);
 
             FormBorderStyle = FormBorderStyle.FixedDialog;
 

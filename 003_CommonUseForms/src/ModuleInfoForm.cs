@@ -90,7 +90,7 @@ namespace CommonUse.Forms
             dt_.Columns.Add("PHYVersion", typeof(string));
 
             // Designer texts are in English, so translation starts from En.
-            Language.LanguageManage.ChangeLanguage(Language.LanguageManage.LanguageType.En,
+            Language.LanguageManage.ChangeLanguage(Language.LanguageManage.LanguageType.English,
                 Language.LanguageManage.CurrentLanguageType, this);
         }
 

@@ -27,7 +27,7 @@ namespace CommonUse.Forms
 
         private void NumberInputForm_Load(object sender, EventArgs e)
         {
-			LanguageManage.ChangeLanguage(LanguageManage.LanguageType.En, LanguageManage.CurrentLanguageType, this);
+			LanguageManage.ChangeLanguage(LanguageManage.LanguageType.English, LanguageManage.CurrentLanguageType, this);
         }
 
         public string Title

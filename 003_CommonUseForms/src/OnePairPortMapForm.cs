@@ -101,8 +101,8 @@ namespace CommonUse.Forms {
         /// </summary>
         public void Init() {
             //树结构
-            treeView_left.TreeViewNodeSorter = new TreeViewPairPortSorter();
-            treeView_right.TreeViewNodeSorter = new TreeViewPairPortSorter();
+            treeView_left.TreeViewNodeSorter = new NodeSorter();
+            treeView_right.TreeViewNodeSorter = new NodeSorter();
         } //function
 
         /// <summary>

@@ -9,7 +9,6 @@ using CommonUse;
 using CommonUse.Controls;
 using CommonUse.Language;
 using FarPoint.Win.Spread;
-using Be.Windows.Forms;
 
 namespace CommonUse.Forms
 {

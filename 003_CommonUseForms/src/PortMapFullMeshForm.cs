@@ -68,7 +68,7 @@ namespace CommonUse.Forms
             Init();
 
             // This runs after InitializeComponent so that the created controls get translated.
-            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.Chinese, LanguageManage.CurrentLanguageType, this);
+            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.English, LanguageManage.CurrentLanguageType, this);
         }
 
         /// <summary>   绑定端口。   </summary>

@@ -27,7 +27,7 @@ namespace CommonUse.Forms
             InitializeComponent();
             Init();
             LanguageManage.
-                ChangeLanguage(LanguageManage.LanguageType.EN, LanguageManage.CurrentLanguageType, this);
+                ChangeLanguage(LanguageManage.LanguageType.English, LanguageManage.CurrentLanguageType, this);
         }
 
         public class Port : PortBase

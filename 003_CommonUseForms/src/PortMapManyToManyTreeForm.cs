@@ -89,7 +89,7 @@ namespace CommonUse.Forms
             Init();
 
             // Runs after Init so the language pass sees the fully set-up controls.
-            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.Integrate, LanguageManage.CurrentLanguageType, this);
+            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.English, LanguageManage.CurrentLanguageType, this);
         }
 
 

@@ -37,7 +37,7 @@ namespace CommonUse.Forms
         {
             InitializeComponent();
             Init();
-            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.EnglishTraditional, LanguageManage.CurrentLanguageType, this);
+            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.English, LanguageManage.CurrentLanguageType, this);
         }
 
         void Init()

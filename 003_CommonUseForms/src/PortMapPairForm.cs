@@ -4,12 +4,8 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CommonUse.Test;
 using System.Collections;
 using CommonUse.Language;
-using CommonUseEventArgs;
-using CommonDialog = CommonUse.CommonDialog;
-using Message = CommonUse.Message;
 using CommonUse.Controls;
 namespace CommonUse.Forms
 {
@@ -74,7 +70,7 @@ namespace CommonUse.Forms
             // Init must run after InitializeComponent, because it binds the list boxes created
             // there.
             Init();
-            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.File, LanguageManage.CurrentLanguageType, this);
+            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.English, LanguageManage.CurrentLanguageType, this);
          }
         #endregion //PortMapForm
 
@@ -276,7 +272,7 @@ namespace CommonUse.Forms
             update_ui = true;
             update_config = true;
             TransferDataToWindow();
-            CommonUseEventArgs.CommonUseEventArgs.PostEvent(this, EventHandler);
+            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.PortMapChanged, null, null, false);
         }
 
         private void button_sel_to_right_Click(object sender, EventArgs e)
@@ -315,7 +311,7 @@ namespace CommonUse.Forms
             TransferDataToWindow();
 
             // The event is posted only after the lists, pairs and buttons have been refreshed.
-            CommonUseEventArgs.CommonUseEventArgs.PostEvent(this, EventHandler);
+            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.PortMapChanged, null, null, false);
         }
 
         private void button_sel_to_left_Click(object sender, EventArgs e)
@@ -346,7 +342,7 @@ namespace CommonUse.Forms
             update_ui = true;
             update_config = true;
             TransferDataToWindow();
-            CommonUseEventArgs.CommonUseEventArgs.PostEvent(this, EventHandler);
+            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.PortMapChanged, null, null, false);
         }
 
         private void button_all_to_left_Click(object sender, EventArgs e)
@@ -362,7 +358,7 @@ namespace CommonUse.Forms
             update_ui = true;
             update_config = true;
             TransferDataToWindow();
-            CommonUseEventArgs.CommonUseEventArgs.PostEvent(this, EventHandler);
+            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.PortMapChanged, null, null, false);
         }
 
         private void button_up_Click(object sender, EventArgs e)
@@ -393,7 +389,7 @@ namespace CommonUse.Forms
             listBox_right.SelectedIndices.Clear();
             for (int m = first_sel_index; m <= last_sel_index; m++)
                 listBox_right.SelectedIndices.Add(m);
-            CommonUseEventArgs.CommonUseEventArgs.PostEvent(this, EventHandler);
+            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.PortMapChanged, null, null, false);
         }
 
         private void button_down_Click(object sender, EventArgs e)
@@ -419,7 +415,7 @@ namespace CommonUse.Forms
             listBox_right.SelectedIndices.Clear();
             for (int m = first_sel_index; m <= last_sel_index; m++)
                 listBox_right.SelectedIndices.Add(m);
-            CommonUseEventArgs.CommonUseEventArgs.PostEvent(this, EventHandler);
+            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.PortMapChanged, null, null, false);
         }
 
         #region Default

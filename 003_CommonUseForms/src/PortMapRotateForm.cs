@@ -60,7 +60,7 @@ namespace CommonUse.Forms
             InitializeComponent();
             Init();
 
-            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.T2S, LanguageManage.CurrentLanguageType, this);
+            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.English, LanguageManage.CurrentLanguageType, this);
         }
 
         void Init()

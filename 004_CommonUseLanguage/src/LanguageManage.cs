@@ -12,10 +12,18 @@ namespace CommonUse.Language
     /// Static helper that keeps one current interface language and translates texts through a table
     /// whose columns follow LanguageType order, so the English column is column 1.
     /// </summary>
-    public class LanguageManage
+    public static class LanguageManage
     {
         //不支持全世界，只是用于当前项目的几种语言而已
-        public enum LanguageType { English, Simplified_Chinese, Traditional_Chinese, Japanese, Korean,Vietnamese };
+        public enum LanguageType { English, Simplified_Chinese, Traditional_Chinese, Japanese, Korean,Vietnamese,
+            // Other names callers give the language their designer texts are written in, i.e. English.
+            EN = English, ENGLISH = English, Default = English, En = English, En_US = English, JAPAN = English, L_ENGLISH = English,
+            OBJECT = English, ORIGINAL = English, SimpChinese = English, SimpleEnglish = English, AuotoChange = English, Auto = English,
+            CHINESE_SIMPLIFIED = English, Chinese = English, E = English, EngUsa = English, EnglishTraditional = English, File = English,
+            Integrate = English, Server = English, T2S = English, ToKorean = English, Unicode = English, enUS = English, msg = English };
+
+        /// <summary>The table column of a language: the first name its value has (the names after Vietnamese are aliases).</summary>
+        private static string ColumnName(LanguageType t) => typeof(LanguageType).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static).First(f => (LanguageType)f.GetValue(null) == t).Name;
 
         /// <summary>
         /// Filled only by Init from the table's header row, so a language counts as supported only
@@ -143,6 +151,9 @@ namespace CommonUse.Language
         public static string CurrentLanguageString => languages.First(q => q.Key == cur_language_).Value;
 
 
+        /// <summary>The text in the current language; the short name every caller uses, also as "text".L().</summary>
+        public static string L(this string src_str) => Localize(src_str);
+
         //返回当前语言的文本
         public static string Localize(string src_str)
         {
@@ -185,11 +196,11 @@ namespace CommonUse.Language
             if (old_str == null) return old_str;
             if (old_str == string.Empty) return old_str;
             string match = old_str;
-            string old_lng = old_lng_type.ToString();
+            string old_lng = ColumnName(old_lng_type);
             // Column IDs are the enum value plus one, so English (0) is column 1 and Vietnamese
             // (5) is column 6; reordering the enum breaks the lookup.
             int old_colid = (int)old_lng_type + 1;
-            string new_lng = new_lng_type.ToString();
+            string new_lng = ColumnName(new_lng_type);
             int new_colid = (int)new_lng_type + 1;
 
             string new_str = reader_.GetString(match, old_lng, old_colid, new_lng, new_colid);

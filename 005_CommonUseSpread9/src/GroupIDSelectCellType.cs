@@ -1,4 +1,4 @@
-using CommonUse.Spread9.Properties;
+using CommonUse.Properties;
 using FarPoint.Win.Spread;
 using System;
 using System.Collections.Generic;

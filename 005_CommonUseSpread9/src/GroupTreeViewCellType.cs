@@ -4,7 +4,7 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using System.Drawing;
 
-using CommonUse.Spread9.Properties;
+using CommonUse.Properties;
 using CommonUse.Language;
 
 namespace CommonUse.Spread9

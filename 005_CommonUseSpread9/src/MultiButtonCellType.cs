@@ -41,6 +41,13 @@ namespace CommonUse.Spread9
             Click = null;
         }
 
+        /// <summary>Release, then frees the tool tip; the cell type is not used afterwards.</summary>
+        public void Dispose()
+        {
+            Release();
+            toolTip.Dispose();
+        }
+
         private const int WIDTH = 18;
         private const int HEIGHT = 18;
         private const int SPACE = 2;

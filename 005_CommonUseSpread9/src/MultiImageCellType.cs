@@ -33,6 +33,12 @@ namespace CommonUse.Spread9
             Click = null;
         }
 
+        /// <summary>The same as Release: the cell type holds nothing else to free.</summary>
+        public void Dispose()
+        {
+            Release();
+        }
+
         private const int SPACE = 1;
 
         public FpSpread fpSpread = null;

@@ -122,7 +122,7 @@ namespace CommonUse.Spread9
             return sp.is_parent;
         }
 
-        public override void PaintCell(Graphics g, Rectangle r, Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
+        public override void PaintCell(Graphics g, Rectangle r, FarPoint.Win.Spread.Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
         {
 
             // Base paints background and border with an empty value so the label is drawn only

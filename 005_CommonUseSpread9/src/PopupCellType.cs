@@ -24,7 +24,7 @@ namespace CommonUse.Spread9
         {
 
         }
-        public override Control GetEditorControl(Control parent, Appearance appearance, float zoomFactor)
+        public override Control GetEditorControl(Control parent, FarPoint.Win.Spread.Appearance appearance, float zoomFactor)
         {
             return control;
         }

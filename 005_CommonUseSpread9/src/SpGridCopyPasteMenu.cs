@@ -333,9 +333,9 @@ namespace CommonUse.Spread9
             }
 
             // SheetViewのクリップボードへ指定のCellTypeのデータ型でコピーする
-                   if (cell_type == CellType.MAC)  Clipboard.SetDataObject(Clipboard.DataType.MAC,  copied_values.ToArray());
-              else if (cell_type == CellType.IPv4) Clipboard.SetDataObject(Clipboard.DataType.IPv4, copied_values.ToArray());
-              else if (cell_type == CellType.IPv6) Clipboard.SetDataObject(Clipboard.DataType.IPv6, copied_values.ToArray());
+                   if (cell_type == CellType.MAC)  Clipboard.SetDataObject(Clipboard.DataType.MACStringArr, copied_values.ToArray());
+              else if (cell_type == CellType.IPv4) Clipboard.SetDataObject(Clipboard.DataType.IPv4StringArr, copied_values.ToArray());
+              else if (cell_type == CellType.IPv6) Clipboard.SetDataObject(Clipboard.DataType.IPv6StringArr, copied_values.ToArray());
         }
 
         /// <summary>

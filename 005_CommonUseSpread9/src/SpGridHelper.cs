@@ -9,13 +9,12 @@ using System.Data;
 using System.IO;
 using FarPoint.Win;
 using FarPoint.Win.Spread;
-using FarPoint.Win.Spread.Drawing;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
 using GrapeCity.Win.Spread.InputMan.CellType;
 using CommonUse;
 using CommonUse.Language;
-using CommonUse.Spread9.Properties;
+using CommonUse.Properties;
 
 
 namespace CommonUse.Spread9

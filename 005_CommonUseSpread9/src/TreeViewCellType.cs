@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using FarPoint.Win.Spread;
 using CommonUse.Language;
-using CommonUse.Spread9.Properties;
+using CommonUse.Properties;
 
 namespace CommonUse.Spread9
 {
@@ -104,7 +104,7 @@ namespace CommonUse.Spread9
         /// The cell value is ignored and an empty string is passed to the base painter; the label
         /// drawn comes from the tree node for this row.
         /// </summary>
-        public override void PaintCell(Graphics g, Rectangle r, Appearance appearance, object value, bool isSelected,
+        public override void PaintCell(Graphics g, Rectangle r, FarPoint.Win.Spread.Appearance appearance, object value, bool isSelected,
             bool isLocked, float zoomFactor)
         {
             //叠底

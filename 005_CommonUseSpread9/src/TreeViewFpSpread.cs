@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
-using CommonUse.Frame;
 using CommonUse.Language;
 using System.ComponentModel;
 using FarPoint.Win.Spread.UndoRedo;
-using StatSourceMng.Frame;
 
 namespace CommonUse.Spread9
 {

@@ -1,5 +1,4 @@
 using FarPoint.Win.Spread;
-using StatSourceMng.Frame;
 using FarPoint.Win.Spread.UndoRedo;
 using System.Reflection;
 using FarPoint.Win.Spread.Model;

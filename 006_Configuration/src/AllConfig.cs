@@ -144,7 +144,7 @@ namespace Configuration
         {
             SetNullConfigToDefault();
             string old_version = version.ToString();
-            version = new Version(MAJOR_VERSION, MINOR_VERSION);//after serialize, we must reset the version.
+            version = new System.Version(MAJOR_VERSION, MINOR_VERSION);//after serialize, we must reset the version.
 
             switch (old_version)
             {
@@ -241,7 +241,7 @@ namespace Configuration
             return ret.ToArray();
         }
 
-        public CommonUse.PortBase[] GetShouldBeLockPorts(CommonUse.PortBase[] locked_ports, CommonUse.PortBase[] can_be_lock_ports)
+        public CommonUse.PortBase[] GetCanBeLockPorts(CommonUse.PortBase[] locked_ports, CommonUse.PortBase[] can_be_lock_ports)
         {
             List<PortBase> ret = new List<PortBase>();
 

@@ -20,7 +20,7 @@ namespace Configuration
         /// This holds the loaded file's version until Compatibility_Process replaces it with
         /// MAJOR_VERSION.MINOR_VERSION.
         /// </summary>
-        private Version version = new Version(2, 0);
+        private System.Version version = new System.Version(2, 0);
         private const int MAJOR_VERSION = 2;
         private const int MINOR_VERSION = 0;
 
@@ -33,6 +33,7 @@ namespace Configuration
             Rotate,
             Mesh,
             ManyToMany,
+            ONE_TO_MANY = OneToMany, One_To_Many = OneToMany, PAIR = Pair, ROTATE = Rotate, FULL_MESH = Mesh, MANY_TO_MANY = ManyToMany, Many_To_Many = ManyToMany,
         }
 
         public TxFlowMode network_flow = TxFlowMode.OneToMany;
@@ -166,7 +167,7 @@ namespace Configuration
         public void Compatibility_Process()
         {
             string _old_version = this.version.ToString();
-            this.version = new Version(MAJOR_VERSION, MINOR_VERSION);
+            this.version = new System.Version(MAJOR_VERSION, MINOR_VERSION);
             // add some compatibility process.............
             switch (_old_version)
             {

@@ -434,6 +434,7 @@ namespace Configuration
         {
             Sync,
             Group,
+            Global = Sync, GOLBAL_TX = Sync, Local = Group, LOCAL_TX = Group,
         };
     }
 }

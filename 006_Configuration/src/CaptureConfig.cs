@@ -1,6 +1,5 @@
 using System;
 
-using NudeviceEnum;
 using NudeviceMemoryDataStruct;
 using CommonUse;
 using CommonUse.Language;

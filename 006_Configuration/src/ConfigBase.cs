@@ -45,6 +45,15 @@ namespace Configuration
             }
         }
 
+        /// <summary>
+        /// A copy of the same type for callers that hold only a ConfigBase. Arrays and lists are
+        /// shared with the original, so each config that holds them declares its own Clone.
+        /// </summary>
+        public ConfigBase Clone()
+        {
+            return (ConfigBase)this.MemberwiseClone();
+        }
+
         public override string ToString()
         {
             return string.Format("( {0}, {1}, {2} )", this.cid, this.bid, this.pid);

@@ -4,7 +4,7 @@ namespace Configuration
 {
     #region 全局项配置
     [System.Serializable]
-    public class GetDutMacConfig_Global
+    public class GetDutMacConfig_Global : ConfigBase
     {
         const int MAJOR_VERSION = 0;
         const int MINOR_VERSION = 0;
@@ -23,7 +23,7 @@ namespace Configuration
 
             return value;
         }
-        public void SetToDefault()
+        public override void SetToDefault()
         {
             count          = 4   ;
             timeout        = 1000;
@@ -157,6 +157,85 @@ namespace Configuration
         /// Returns false for a different length. It throws if dip or dut_ip is null.
         /// </summary>
         public bool CompareDutIP(byte[] dut_ip) { return this.dip.SequenceEqual(dut_ip); }
+    }
+    #endregion
+    #region 端口配置
+    /// <summary>
+    /// One port's list of DUT addresses whose MAC is asked for, with the request settings.
+    /// </summary>
+    [System.Serializable]
+    public class GetDutMacConfig : ConfigBase
+    {
+        public System.Collections.Generic.List<GetDutMacConfig_PerDut> dut_ips = new System.Collections.Generic.List<GetDutMacConfig_PerDut>();
+
+        public ushort count          = 4   ;
+        public uint   timeout        = 1000;
+        public uint   interval       = 200 ;
+        public ushort packet_length  = 60  ;
+
+        /// <summary>
+        /// Setting a larger count appends defaulted entries; a smaller one cuts from the end.
+        /// </summary>
+        public int Count
+        {
+            get { return dut_ips.Count; }
+            set
+            {
+                while (dut_ips.Count > value && dut_ips.Count > 0) { dut_ips.RemoveAt(dut_ips.Count - 1); }
+                while (dut_ips.Count < value) { dut_ips.Add(NewDut()); }
+            }
+        }
+
+        private GetDutMacConfig_PerDut NewDut()
+        {
+            GetDutMacConfig_PerDut dut = new GetDutMacConfig_PerDut();
+            dut.Init(cid, bid, pid, CardType, CardName, pidName, PortTag, PortName);
+            dut.SetToDefault();
+            return dut;
+        }
+
+        public GetDutMacConfig Clone()
+        {
+            GetDutMacConfig value = (GetDutMacConfig)this.MemberwiseClone();
+            value.dut_ips = dut_ips.ConvertAll(n => n.Clone());
+            return value;
+        }
+
+        public override void SetToDefault()
+        {
+            dirty = true;
+            dut_ips.Clear();
+            count = 4; timeout = 1000; interval = 200; packet_length = 60;
+        }
+
+        public void SelectAll()
+        {
+            foreach (GetDutMacConfig_PerDut dut in dut_ips) { dut.select = true; }
+        }
+
+        public void CopyConfigFrom(GetDutMacConfig config)
+        {
+            dut_ips = config.dut_ips.ConvertAll(n => n.Clone());
+            count = config.count; timeout = config.timeout; interval = config.interval; packet_length = config.packet_length;
+            dirty = true;
+        }
+
+        /// <summary>
+        /// One DUT per stream, addressed from the stream's SA, SIP and DIP.
+        /// </summary>
+        public void CopyConfigFrom(TxStreamConfig config)
+        {
+            dut_ips.Clear();
+            foreach (TxEntry entry in config.Entries)
+            {
+                GetDutMacConfig_PerDut dut = NewDut();
+                dut.SetSA(entry.GetSA());
+                dut.SetSIPv4(entry.GetSIPv4());
+                dut.SetDIPv4(entry.GetDIPv4());
+                dut_ips.Add(dut);
+            }
+            dirty = true;
+        }
     }
     #endregion
 }

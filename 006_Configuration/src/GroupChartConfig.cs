@@ -14,7 +14,7 @@ namespace Configuration
         const int MAJOR_VERSION = 1;
         const int MINOR_VERSION = 0;
 
-        private System.Version version = new Version(MAJOR_VERSION, MINOR_VERSION);
+        private System.Version version = new System.Version(MAJOR_VERSION, MINOR_VERSION);
 
         public const double XAXIS_MAX_SCALE_UNDER_AUTO = 600;
         public const double XAXIS_MAX_SCALE_UNDER_DYNAMIC = 600;
@@ -77,7 +77,7 @@ namespace Configuration
         {
             string ver = this.version.ToString();
 
-            this.version = new Version(MAJOR_VERSION, MINOR_VERSION);
+            this.version = new System.Version(MAJOR_VERSION, MINOR_VERSION);
 
             if (ver == "1.0")
             {

@@ -11,7 +11,7 @@ namespace Configuration
     {
         const int MAJOR_VERSION = 1;
         const int MINOR_VERSION = 0;
-        private System.Version version = new Version(MAJOR_VERSION, MINOR_VERSION);
+        private System.Version version = new System.Version(MAJOR_VERSION, MINOR_VERSION);
 
         //---------------------------------
 
@@ -120,7 +120,7 @@ namespace Configuration
         {
             string ver = this.version.ToString();
 
-            this.version = new Version(MAJOR_VERSION, MINOR_VERSION);
+            this.version = new System.Version(MAJOR_VERSION, MINOR_VERSION);
 
             if (ver == "1.0")
             {

@@ -206,7 +206,7 @@ namespace Configuration
         public override void Compatibility_Process(PortProperty portProperty)
         {
             string oldVer = this.version.ToString(); 
-            version = new Version(MAJOR_VERSION, MINOR_VERSION);  // always update version to new.
+            version = new System.Version(MAJOR_VERSION, MINOR_VERSION);  // always update version to new.
             Property_PortConfig property = portProperty.PortConfig;
 
             switch (oldVer)
@@ -397,13 +397,13 @@ namespace Configuration
 
             switch (media_cfg.MDIType)
             {
-                case (int)MDIType.Auto:
+                case (int)MediaTypeConfig.EnumMDIType.Auto_MDI_X:
                     cfg.EnableAutoMDIX = 1;
                     break;
-                case (int)MDIType.MDI:
+                case (int)MediaTypeConfig.EnumMDIType.Force_MDI:
                     cfg.EnableAutoMDIX = 0;
                     break;
-                case (int)MDIType.MDIX:
+                case (int)MediaTypeConfig.EnumMDIType.Force_MDI_X:
                     cfg.EnableAutoMDIX = 2;
                     break;
                 default:

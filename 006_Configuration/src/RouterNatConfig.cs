@@ -12,6 +12,7 @@ namespace Configuration
         public enum Switch { On, Off }
         public enum ConnToRouter { WAN, LAN }
         public enum ConnType { DHCP, StaticIP }
+        public const int ConnToRouter_WAN = (int)ConnToRouter.WAN, ConnToRouter_LAN = (int)ConnToRouter.LAN, DhcpType_DHCP = (int)ConnType.DHCP, DhcpType_StaticIP = (int)ConnType.StaticIP;
 
         private Version version = new Version(MAJOR_VERSION, MINOR_VERSION);
 

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using BrineTia;
 using CommonUse;
 using System.Linq;
+using Language = CommonUse.Language;
 
 namespace Configuration
 {

@@ -11,8 +11,6 @@ namespace ConfigurationForm
     using CommonUse.Language;
     using CommonUse.Spread9;
     using CommonUse.Forms;
-    using CommonUse.Grid;
-    using CommonUse.XmlHelper;
 
     using Configuration;
     using BrineTia;

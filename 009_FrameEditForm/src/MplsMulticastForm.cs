@@ -1,8 +1,5 @@
 using System.Windows.Forms;
-using CommonUse.FinitFastCollection;
-using CommonUse.Buffers;
 using FarPoint.Win.Spread.CellType;
-using FrameGenerate.Initial;
 
 
 namespace FrameEditForm

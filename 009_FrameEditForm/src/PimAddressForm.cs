@@ -44,7 +44,7 @@ namespace FrameEditForm
         /// rows show S, W, R and Mask Length; Holdtime and Priority stay hidden but are kept in the
         /// grid.
         /// </summary>
-        public void SetConfig(List<CaptureFile.headers.Pim.Address> config)
+        public void SetConfig(List<global::config.headers.Pim.Address> config)
         {
             fpSpread_source_address_Sheet1.Columns[(int)ColIndex.S].Visible = true;
             fpSpread_source_address_Sheet1.Columns[(int)ColIndex.W].Visible = true;
@@ -81,7 +81,7 @@ namespace FrameEditForm
             ChangeUI();
         }
 
-        public void GetConfig(ref List<CaptureFile.headers.Pim.Address> config)
+        public void GetConfig(ref List<global::config.headers.Pim.Address> config)
         {
             // The list is resized to the row count before copying, so the caller's list ends up
             // with exactly one entry per grid row. Removed rows drop trailing entries, and added
@@ -95,7 +95,7 @@ namespace FrameEditForm
                 int nCountToAdd = fpSpread_source_address_Sheet1.RowCount - config.Count;
                 for (int i = 0; i < nCountToAdd; i++)
                 {
-                    config.Add(new CaptureFile.headers.Pim.Address());
+                    config.Add(new global::config.headers.Pim.Address());
                 }
             }
 
@@ -117,7 +117,7 @@ namespace FrameEditForm
         /// Reuses the same grid for RP entries. Only family, encoding, addresses, holdtime and
         /// priority are shown or read back.
         /// </summary>
-        public void SetConfig(List<CaptureFile.headers.Pim.Bootstrap.Group.RPaddr> config)
+        public void SetConfig(List<global::config.headers.Pim.Bootstrap.Group.RPaddr> config)
         {
             fpSpread_source_address_Sheet1.Columns[(int)ColIndex.S].Visible = false;
             fpSpread_source_address_Sheet1.Columns[(int)ColIndex.W].Visible = false;
@@ -145,7 +145,7 @@ namespace FrameEditForm
             ChangeUI();
         }
 
-        public void GetConfig(ref List<CaptureFile.headers.Pim.Bootstrap.Group.RPaddr> config)
+        public void GetConfig(ref List<global::config.headers.Pim.Bootstrap.Group.RPaddr> config)
         {
             if (config.Count > fpSpread_source_address_Sheet1.RowCount)
             {
@@ -156,7 +156,7 @@ namespace FrameEditForm
                 int nCountToAdd = fpSpread_source_address_Sheet1.RowCount - config.Count;
                 for (int i = 0; i < nCountToAdd; i++)
                 {
-                    config.Add(new CaptureFile.headers.Pim.Bootstrap.Group.RPaddr());
+                    config.Add(new global::config.headers.Pim.Bootstrap.Group.RPaddr());
                 }
             }
 
@@ -182,8 +182,8 @@ namespace FrameEditForm
         private void InitGridAddressFamilyCombox()
         {
             Dictionary<String, String> dicRes = new Dictionary<String, String>();
-            dicRes.Add(((byte)(CaptureFile.headers.Pim.address_family.IPv4)).ToString(), ((byte)(CaptureFile.headers.Pim.address_family.IPv4)).ToString() + " - IPv4");
-            dicRes.Add(((byte)(CaptureFile.headers.Pim.address_family.IPv6)).ToString(), ((byte)(CaptureFile.headers.Pim.address_family.IPv6)).ToString() + " - IPv6");
+            dicRes.Add(((byte)(global::config.headers.Pim.AddressFamily.IPv4)).ToString(), ((byte)(global::config.headers.Pim.AddressFamily.IPv4)).ToString() + " - IPv4");
+            dicRes.Add(((byte)(global::config.headers.Pim.AddressFamily.IPv6)).ToString(), ((byte)(global::config.headers.Pim.AddressFamily.IPv6)).ToString() + " - IPv6");
 
 
             ComboBoxCellType cmType = fpSpread_source_address_Sheet1.Columns[(int)ColIndex.Addr_Family].CellType as ComboBoxCellType;
@@ -229,15 +229,15 @@ namespace FrameEditForm
         {
             for (int i = 0; i < fpSpread_source_address_Sheet1.RowCount; i++)
             {
-                CaptureFile.headers.Pim.address_family addr = (CaptureFile.headers.Pim.address_family)Convert.ToByte(fpSpread_source_address_Sheet1.Cells[i, (int)ColIndex.Addr_Family].Value);
+                global::config.headers.Pim.AddressFamily addr = (global::config.headers.Pim.AddressFamily)Convert.ToByte(fpSpread_source_address_Sheet1.Cells[i, (int)ColIndex.Addr_Family].Value);
 
                 switch (addr)
                 {
-                    case CaptureFile.headers.Pim.address_family.IPv4:
+                    case global::config.headers.Pim.AddressFamily.IPv4:
                         SpGridHelper.SetCellToReadOnlyWithGrayText(fpSpread_source_address_Sheet1, i, (int)ColIndex.Source_Address_IPv4, false);
                         SpGridHelper.SetCellToReadOnlyWithGrayText(fpSpread_source_address_Sheet1, i, (int)ColIndex.Source_Address_IPv6, true);
                         break;
-                    case CaptureFile.headers.Pim.address_family.IPv6:
+                    case global::config.headers.Pim.AddressFamily.IPv6:
                         SpGridHelper.SetCellToReadOnlyWithGrayText(fpSpread_source_address_Sheet1, i, (int)ColIndex.Source_Address_IPv4, true);
                         SpGridHelper.SetCellToReadOnlyWithGrayText(fpSpread_source_address_Sheet1, i, (int)ColIndex.Source_Address_IPv6, false);
                         break;
@@ -261,7 +261,7 @@ namespace FrameEditForm
             fpSpread_source_address_Sheet1.Rows.Add(nRowCount, 1);
             // New rows default to IPv4, so the IPv6 cell is locked here to match what ChangeUI
             // would set.
-            fpSpread_source_address_Sheet1.Cells[nRowCount, (int)ColIndex.Addr_Family].Value = ((byte)CaptureFile.headers.Pim.address_family.IPv4).ToString();
+            fpSpread_source_address_Sheet1.Cells[nRowCount, (int)ColIndex.Addr_Family].Value = ((byte)global::config.headers.Pim.AddressFamily.IPv4).ToString();
             fpSpread_source_address_Sheet1.Cells[nRowCount, (int)ColIndex.Encoding_Type].Value = 0;
             fpSpread_source_address_Sheet1.Cells[nRowCount, (int)ColIndex.Mask_Len].Value = 0;
             fpSpread_source_address_Sheet1.Cells[nRowCount, (int)ColIndex.S].Value = true;
@@ -293,18 +293,18 @@ namespace FrameEditForm
         /// </summary>
         private void FixMaskLen(SheetView sheet, int row)
         {
-            CaptureFile.headers.Pim.address_family addr = (CaptureFile.headers.Pim.address_family)Convert.ToByte(sheet.Cells[row, (int)ColIndex.Addr_Family].Value);
+            global::config.headers.Pim.AddressFamily addr = (global::config.headers.Pim.AddressFamily)Convert.ToByte(sheet.Cells[row, (int)ColIndex.Addr_Family].Value);
             ushort maskLen = 0;
             if (sheet.Cells[row, (int)ColIndex.Mask_Len].Value != null)
                 maskLen = Convert.ToUInt16(sheet.Cells[row, (int)ColIndex.Mask_Len].Value);
 
             switch (addr)
             {
-                case CaptureFile.headers.Pim.address_family.IPv4:
+                case global::config.headers.Pim.AddressFamily.IPv4:
                     maskLen = Math.Min((ushort)32, maskLen);
                     sheet.Cells[row, (int)ColIndex.Mask_Len].Value = maskLen;
                     break;
-                case CaptureFile.headers.Pim.address_family.IPv6:
+                case global::config.headers.Pim.AddressFamily.IPv6:
                     maskLen = Math.Min((ushort)128, maskLen);
                     sheet.Cells[row, (int)ColIndex.Mask_Len].Value = maskLen;
                     break;

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using CommonUse.Spread9;
 
 using config;
-using config.ex_tlv_format.headers;
 using config.headers;
-using config.buffer;
 
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
@@ -34,11 +32,11 @@ namespace FrameEditForm
 
                 switch (typeCode)
                 {
-                    case (byte)config.headers.Pim.Address.AddressType.IPV4:
+                    case (byte)config.headers.Pim.AddressFamily.IPv4:
                         SpGridHelper.SetCellToReadOnlyWithGrayText(sheet, row, 6, false);
                         SpGridHelper.SetCellToReadOnlyWithGrayText(sheet, row, 7, true);
                         break;
-                    case (byte)config.headers.Pim.Address.AddressType.IPV6:
+                    case (byte)config.headers.Pim.AddressFamily.IPv6:
                         SpGridHelper.SetCellToReadOnlyWithGrayText(sheet, row, 6, true);
                         SpGridHelper.SetCellToReadOnlyWithGrayText(sheet, row, 7, false);
                         break;
@@ -303,30 +301,30 @@ namespace FrameEditForm
             // *************
             // Header column
             // *************
-            sheet.Cells[row, (int)(headers.Pim.JoinPrune.Group.ColumnIndex.HeaderRecord)].Value = ((byte)1).ToString();
-            sheet.Cells[row, (int)(headers.Pim.JoinPrune.Group.ColumnIndex.Reserved)].Value = 0;
-            sheet.Cells[row, (int)(headers.Pim.JoinPrune.Group.ColumnIndex.MaskLen)].Value = 0;
+            sheet.Cells[row, (int)(config.headers.Pim.Join_Prune.Group.ColumnIndex.HeaderRecord)].Value = ((byte)1).ToString();
+            sheet.Cells[row, (int)(config.headers.Pim.Join_Prune.Group.ColumnIndex.Reserved)].Value = 0;
+            sheet.Cells[row, (int)(config.headers.Pim.Join_Prune.Group.ColumnIndex.MaskLen)].Value = 0;
 
             // **   NOTE   **
             // *********************
             // Non-header record ipv4
             // *********************
-            sheet.Cells[row, (int)(headers.Pim.JoinPrune.Group.ColumnIndex.AddressIpv4)].Value = "0.0.0.0";
+            sheet.Cells[row, (int)(config.headers.Pim.Join_Prune.Group.ColumnIndex.AddressIpv4)].Value = "0.0.0.0";
 
             // **   NOTE   **
             // *********************
             // Non-header record ipv6
             // *********************
-            sheet.Cells[row, (int)(headers.Pim.JoinPrune.Group.ColumnIndex.AddressIpv6)].Value = "0000:0000:0000:0000:0000:0000:0000:0000";
+            sheet.Cells[row, (int)(config.headers.Pim.Join_Prune.Group.ColumnIndex.AddressIpv6)].Value = "0000:0000:0000:0000:0000:0000:0000:0000";
             // The IPv6 cell starts read-only and grey, and the IPv4 cell stays editable, until the
             // row is re-checked by ChangeUI_Address_Grid.
-            SpGridHelper.SetCellToReadOnlyWithGrayText(sheet, row, (int)(headers.Pim.JoinPrune.Group.ColumnIndex.AddressIpv6), true);
+            SpGridHelper.SetCellToReadOnlyWithGrayText(sheet, row, (int)(config.headers.Pim.Join_Prune.Group.ColumnIndex.AddressIpv6), true);
 
             // These empty lists hold the joined and pruned source addresses for the row. The
             // button handler edits them through the Tag, and a row without them ignores its
             // buttons.
-            sheet.Cells[row, (int)(headers.Pim.JoinPrune.Group.ColumnIndex.J)].Tag = new List<headers.Pim.Address>();
-            sheet.Cells[row, (int)(headers.Pim.JoinPrune.Group.ColumnIndex.P)].Tag = new List<headers.Pim.Address>();
+            sheet.Cells[row, (int)(config.headers.Pim.Join_Prune.Group.ColumnIndex.J)].Tag = new List<config.headers.Pim.Address>();
+            sheet.Cells[row, (int)(config.headers.Pim.Join_Prune.Group.ColumnIndex.P)].Tag = new List<config.headers.Pim.Address>();
         }
 
         private void button_join_prune_groups_append_Click(object sender, EventArgs e)
@@ -366,32 +364,32 @@ namespace FrameEditForm
             // *************
             // Header column
             // *************
-            fpSpread_bootstrap_groups_Sheet1.Cells[row, (int)(headers.Pim.Bootstrap.Group.ColumnIndex.HeaderRecord)].Value = ((byte)1).ToString();
-            fpSpread_bootstrap_groups_Sheet1.Cells[row, (int)(headers.Pim.Bootstrap.Group.ColumnIndex.Reserved)].Value = 0;
-            fpSpread_bootstrap_groups_Sheet1.Cells[row, (int)(headers.Pim.Bootstrap.Group.ColumnIndex.MaskLen)].Value = 0;
+            fpSpread_bootstrap_groups_Sheet1.Cells[row, (int)(config.headers.Pim.Bootstrap.Group.ColumnIndex.HeaderRecord)].Value = ((byte)1).ToString();
+            fpSpread_bootstrap_groups_Sheet1.Cells[row, (int)(config.headers.Pim.Bootstrap.Group.ColumnIndex.Reserved)].Value = 0;
+            fpSpread_bootstrap_groups_Sheet1.Cells[row, (int)(config.headers.Pim.Bootstrap.Group.ColumnIndex.MaskLen)].Value = 0;
 
             // **   NOTE   **
             // *********************
             // Non-header record ipv4
             // *********************
-            fpSpread_bootstrap_groups_Sheet1.Cells[row, (int)(headers.Pim.Bootstrap.Group.ColumnIndex.AddressIpv4)].Value = "0.0.0.0";
+            fpSpread_bootstrap_groups_Sheet1.Cells[row, (int)(config.headers.Pim.Bootstrap.Group.ColumnIndex.AddressIpv4)].Value = "0.0.0.0";
 
             // **   NOTE   **
             // *********************
             // Non-header record ipv6
             // *********************
-            fpSpread_bootstrap_groups_Sheet1.Cells[row, (int)(headers.Pim.Bootstrap.Group.ColumnIndex.AddressIpv6)].Value = "0000:0000:0000:0000:0000:0000:0000:0000";
-            SpGridHelper.SetCellToReadOnlyWithGrayText(fpSpread_bootstrap_groups_Sheet1, row, (int)(headers.Pim.Bootstrap.Group.ColumnIndex.AddressIpv6), true);
+            fpSpread_bootstrap_groups_Sheet1.Cells[row, (int)(config.headers.Pim.Bootstrap.Group.ColumnIndex.AddressIpv6)].Value = "0000:0000:0000:0000:0000:0000:0000:0000";
+            SpGridHelper.SetCellToReadOnlyWithGrayText(fpSpread_bootstrap_groups_Sheet1, row, (int)(config.headers.Pim.Bootstrap.Group.ColumnIndex.AddressIpv6), true);
 
             // **   NOTE   **
             // ****************
             // RP Counts column
             // ****************
-            fpSpread_bootstrap_groups_Sheet1.Cells[row, (int)(headers.Pim.Bootstrap.Group.ColumnIndex.RPCount)].Value = 0;
+            fpSpread_bootstrap_groups_Sheet1.Cells[row, (int)(config.headers.Pim.Bootstrap.Group.ColumnIndex.RPCount)].Value = 0;
 
             // This list holds the RP addresses for the group. The Details button handler does
             // nothing when it is absent.
-            fpSpread_bootstrap_groups_Sheet1.Cells[row, (int)(headers.Pim.Bootstrap.Group.ColumnIndex.Details)].Tag = new List<headers.Pim.Bootstrap.Group.RPaddr>();
+            fpSpread_bootstrap_groups_Sheet1.Cells[row, (int)(config.headers.Pim.Bootstrap.Group.ColumnIndex.Details)].Tag = new List<config.headers.Pim.Bootstrap.Group.RPaddr>();
         }
 
         private void button_bootstrap_group_remove_Click(object sender, EventArgs e)
@@ -451,15 +449,15 @@ namespace FrameEditForm
         /// </summary>
         private void FixIpv6(FarPoint.Win.Spread.SheetView sheet, int row)
         {
-            if (sheet.Cells[row, (int)headers.Pim.JoinPrune.Group.ColumnIndex.AddressIpv6].Text == null
-                || sheet.Cells[row, (int)headers.Pim.JoinPrune.Group.ColumnIndex.AddressIpv6].Text == String.Empty)
+            if (sheet.Cells[row, (int)config.headers.Pim.Join_Prune.Group.ColumnIndex.AddressIpv6].Text == null
+                || sheet.Cells[row, (int)config.headers.Pim.Join_Prune.Group.ColumnIndex.AddressIpv6].Text == String.Empty)
             {
-                sheet.Cells[row, (int)headers.Pim.JoinPrune.Group.ColumnIndex.AddressIpv6].Value = "0000:0000:0000:0000:0000:0000:0000:0000";
+                sheet.Cells[row, (int)config.headers.Pim.Join_Prune.Group.ColumnIndex.AddressIpv6].Value = "0000:0000:0000:0000:0000:0000:0000:0000";
             }
             else
             {
-                sheet.Cells[row, (int)headers.Pim.JoinPrune.Group.ColumnIndex.AddressIpv6].Value
-                    = sheet.Cells[row, (int)headers.Pim.JoinPrune.Group.ColumnIndex.AddressIpv6].Text.ToString().ToUpper();
+                sheet.Cells[row, (int)config.headers.Pim.Join_Prune.Group.ColumnIndex.AddressIpv6].Value
+                    = sheet.Cells[row, (int)config.headers.Pim.Join_Prune.Group.ColumnIndex.AddressIpv6].Text.ToString().ToUpper();
             }
         }
 
@@ -471,26 +469,26 @@ namespace FrameEditForm
         /// </summary>
         private void FixMaskLen(FarPoint.Win.Spread.SheetView sheet, int row)
         {
-            byte typeCode = Convert.ToByte(sheet.Cells[row, (int)headers.Pim.JoinPrune.Group.ColumnIndex.AddressType].Value);
+            byte typeCode = Convert.ToByte(sheet.Cells[row, (int)config.headers.Pim.Join_Prune.Group.ColumnIndex.AddressType].Value);
             // Stays 0 when the cell is empty, so a known type then writes 0 back.
             UInt16 maskLen = 0;
 
-            if (sheet.Cells[row, (int)headers.Pim.JoinPrune.Group.ColumnIndex.MaskLen].Value != null)
+            if (sheet.Cells[row, (int)config.headers.Pim.Join_Prune.Group.ColumnIndex.MaskLen].Value != null)
             {
                 // An empty cell counts as length 0. A negative or non-numeric entry makes
                 // Convert.ToUInt16 throw.
-                maskLen = Convert.ToUInt16(sheet.Cells[row, (int)headers.Pim.JoinPrune.Group.ColumnIndex.MaskLen].Value);
+                maskLen = Convert.ToUInt16(sheet.Cells[row, (int)config.headers.Pim.Join_Prune.Group.ColumnIndex.MaskLen].Value);
             }
 
             switch (typeCode)
             {
-                case (byte)headers.Pim.Address.AddressType.IPV4:
+                case (byte)config.headers.Pim.AddressFamily.IPv4:
                     maskLen = (UInt16)(Math.Min(32, (int)maskLen));
-                    sheet.Cells[row, (int)headers.Pim.JoinPrune.Group.ColumnIndex.MaskLen].Value = maskLen;
+                    sheet.Cells[row, (int)config.headers.Pim.Join_Prune.Group.ColumnIndex.MaskLen].Value = maskLen;
                     break;
-                case (byte)headers.Pim.Address.AddressType.IPV6:
+                case (byte)config.headers.Pim.AddressFamily.IPv6:
                     maskLen = (UInt16)(Math.Min(128, (int)maskLen));
-                    sheet.Cells[row, (int)headers.Pim.JoinPrune.Group.ColumnIndex.MaskLen].Value = maskLen;
+                    sheet.Cells[row, (int)config.headers.Pim.Join_Prune.Group.ColumnIndex.MaskLen].Value = maskLen;
                     break;
             }
         }
@@ -697,12 +695,12 @@ namespace FrameEditForm
 
             switch (e.Column)
             {
-                case (int)headers.Pim.JoinPrune.Group.ColumnIndex.J:
-                case (int)headers.Pim.JoinPrune.Group.ColumnIndex.P:
+                case (int)config.headers.Pim.Join_Prune.Group.ColumnIndex.J:
+                case (int)config.headers.Pim.Join_Prune.Group.ColumnIndex.P:
 
                     // Rows added by Append_Join_Prune_Group always carry this list. Any other row
                     // is ignored.
-                    List<headers.Pim.Address> addrs = sheet.Cells[e.Row, e.Column].Tag as List<headers.Pim.Address>;
+                    List<config.headers.Pim.Address> addrs = sheet.Cells[e.Row, e.Column].Tag as List<config.headers.Pim.Address>;
 
                     if (addrs == null)
                     {
@@ -710,7 +708,7 @@ namespace FrameEditForm
                     }
 
                     PimAddressForm pimAddrForm = new PimAddressForm();
-                    if (e.Column == (int)headers.Pim.JoinPrune.Group.ColumnIndex.J)
+                    if (e.Column == (int)config.headers.Pim.Join_Prune.Group.ColumnIndex.J)
                     {
                         pimAddrForm.Text = "Encoded-Joined Source Address";
                     }
@@ -740,9 +738,9 @@ namespace FrameEditForm
         {
             switch (e.Column)
             {
-                case (int)headers.Pim.Bootstrap.Group.ColumnIndex.Details:
+                case (int)config.headers.Pim.Bootstrap.Group.ColumnIndex.Details:
 
-                    List<headers.Pim.Bootstrap.Group.RPaddr> addrs = fpSpread_bootstrap_groups_Sheet1.Cells[e.Row, e.Column].Tag as List<headers.Pim.Bootstrap.Group.RPaddr>;
+                    List<config.headers.Pim.Bootstrap.Group.RPaddr> addrs = fpSpread_bootstrap_groups_Sheet1.Cells[e.Row, e.Column].Tag as List<config.headers.Pim.Bootstrap.Group.RPaddr>;
 
                     if (addrs == null)
                     {

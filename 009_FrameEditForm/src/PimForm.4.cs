@@ -7,15 +7,11 @@ using System.Windows.Forms;
 using System.Timers;
 
 using CommonUse;
-using CommonUse.Crc;
 using CommonUse.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 
 using FrameGenerate;
-using FrameGenerate.Validation;
-using FrameGenerate.Protocols;
-using FrameGenerate.Protocols.IGMP;
 using CommonUse.Spread9;
 
 namespace FrameEditForm

@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using CommonUse;
-using TalviDor;
-using CommonUse.Forms.Controls;
-using CommonUse.DataObject;
 using CommonUse.Language;
 using CommonUse.Forms;
 

@@ -11,13 +11,10 @@ using CommonUse.Language;
 using CommonUse.Spread9;
 
 using CommonUse.Controls;
-using CommonUse.Spread9.InputMaps;
 
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 
-using FrameGenerate.PIM;
-using FrameGenerate.PIM.TLV;
 
 namespace FrameEditForm
 {

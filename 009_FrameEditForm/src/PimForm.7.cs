@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using CommonUse;
-using CommonUse.ControlEx;
 using CommonUse.Language;
-using FrameClass;
 
 namespace FrameEditForm
 {

@@ -112,7 +112,7 @@ namespace FrameEditForm
             }
 
             comboBox_code.SelectedValue = _head.code;
-            numericUpDown_session_id.SetValue(_head.session_id);
+            ControlHelper.SetValue(numericUpDown_session_id, _head.session_id);
 
             // At most 20 tags are shown, the same cap the append button enforces. Tags past the
             // 20th are not loaded into the grid.

@@ -126,10 +126,10 @@ namespace FrameEditForm
         /// </summary>
         public void GetConfig(ref config.headers.ProtocolHeads config)
         {
-            if (radioButton_l2_none.Checked) config.SetLayer2(l2.NONE);
-            if (radioButton_l2_ethII.Checked) config.SetLayer2(l2.ETH2);
-            if (radioButton_8023_snap.Checked) config.SetLayer2(l2.SNAP);
-            if (radioButton_8023_sap.Checked) config.SetLayer2(l2.SAP);
+            if (radioButton_l2_none.Checked) config.SetLayer2(l2.None);
+            if (radioButton_l2_ethII.Checked) config.SetLayer2(l2.ETHII);
+            if (radioButton_8023_snap.Checked) config.SetLayer2(l2.ETHSNAP);
+            if (radioButton_8023_sap.Checked) config.SetLayer2(l2.ETH8022);
             // The user-defined bytes come from this form's heads_, not from config, but their
             // length comes from config.packet_len. heads_ must therefore be set before this branch
             // can run.
@@ -138,16 +138,16 @@ namespace FrameEditForm
                 byte[] buf = heads_.GenProtocolHead(config.packet_len, false, false, padd);
                 config.SetToUDFWithPayload(buf, (int)MinUDFLength, (int)MaxUDFLength);
             }
-            if (radioButton_vlna_none.Checked) config.SetVlan(proto.vlan.NONE);
+            if (radioButton_vlna_none.Checked) config.SetVlan(proto.vlan.None);
             if (radioButton_vlan_vlan.Checked) config.SetVlan(proto.vlan.VLAN);
             if (radioButton_vlan_qinq.Checked) config.SetVlan(proto.vlan.QINQ);
-            if (radioButton_tag_none.Checked) config.SetTag(proto.tag_v2.NONE);
+            if (radioButton_tag_none.Checked) config.SetTag(proto.tag_v2.None);
             if (radioButton_tag_xns.Checked) config.SetTag(proto.tag_v2.XNS);
-            if (radioButton_tag_mpls_multicast.Checked) config.SetTag(proto.tag_v2.MPLS_M);
-            if (radioButton_tag_mpls_unicast.Checked) config.SetTag(proto.tag_v2.MPLS_U);
-            if (radioButton_l3_none.Checked) config.SetLayer3(proto.l3.NONE);
-            if (radioButton_l3_ipv4.Checked) config.SetLayer3(proto.l3.IPV4);
-            if (radioButton_l3_ipv6.Checked) config.SetLayer3(proto.l3.IPV6);
+            if (radioButton_tag_mpls_multicast.Checked) config.SetTag(proto.tag_v2.MPLS_Multicast);
+            if (radioButton_tag_mpls_unicast.Checked) config.SetTag(proto.tag_v2.MPLS_Unicast);
+            if (radioButton_l3_none.Checked) config.SetLayer3(proto.l3.None);
+            if (radioButton_l3_ipv4.Checked) config.SetLayer3(proto.l3.IPv4);
+            if (radioButton_l3_ipv6.Checked) config.SetLayer3(proto.l3.IPv6);
             if (radioButton_l3_arp.Checked) config.SetLayer3(proto.l3.ARP);
             if (radioButton_l3_rarp.Checked) config.SetLayer3(proto.l3.RARP);
             if (radioButton_l3_pause.Checked) config.SetLayer3(proto.l3.PAUSE);
@@ -163,28 +163,28 @@ namespace FrameEditForm
             if (radioButton_l3_cfm.Checked) config.SetLayer3(proto.l3.CFM);
             if (radioButton_l3_fcoe.Checked) config.SetLayer3(proto.l3.FCoE);
             if (radioButton_l3_fip.Checked) config.SetLayer3(proto.l3.FIP);
-            if (radioButton_l3_ecp.Checked) config.SetLayer3(proto.l3.EoE_ECP);
-            if (radioButton_l3_loop.Checked) config.SetLayer3(proto.l3.EoE_Loop);
+            if (radioButton_l3_ecp.Checked) config.SetLayer3(proto.l3.ECP);
+            if (radioButton_l3_loop.Checked) config.SetLayer3(proto.l3.LOOP);
             if (radioButton_l3_isis.Checked) config.SetLayer3(proto.l3.ISIS);
             if (radioButton_l3_trill.Checked) config.SetLayer3(proto.l3.TRILL);
-            if (radioButton_l4_none.Checked) config.SetLayer4(proto.l4.NONE);
+            if (radioButton_l4_none.Checked) config.SetLayer4(proto.l4.None);
             if (radioButton_l4_tcp.Checked) config.SetLayer4(proto.l4.TCP);
             if (radioButton_l4_udp.Checked) config.SetLayer4(proto.l4.UDP);
-            if (radioButton_l4_icmp.Checked) config.SetLayer4(proto.l4.ICMPv4);
+            if (radioButton_l4_icmp.Checked) config.SetLayer4(proto.l4.ICMP);
             if (radioButton_l4_igmp.Checked) config.SetLayer4(proto.l4.IGMP);
-            if (radioButton_l4_icmpv6.Checked) config.SetLayer4(proto.l4.ICMPv6);
-            if (radioButton_l4_ipv4inip.Checked) config.SetLayer4(proto.l4.IPV4_IP);
-            if (radioButton_l4_ipv6oip.Checked) config.SetLayer4(proto.l4.IPV6_IP);
+            if (radioButton_l4_icmpv6.Checked) config.SetLayer4(proto.l4.ICMPV6);
+            if (radioButton_l4_ipv4inip.Checked) config.SetLayer4(proto.l4.IPv4inIP);
+            if (radioButton_l4_ipv6oip.Checked) config.SetLayer4(proto.l4.IPv6inIP);
             if (radioButton_l4_rsvp.Checked) config.SetLayer4(proto.l4.RSVP);
             if (radioButton_l4_gre.Checked) config.SetLayer4(proto.l4.GRE);
             if (radioButton_l4_ospfv2.Checked) config.SetLayer4(proto.l4.OSPFv2);
             if (radioButton_l4_pim.Checked) config.SetLayer4(proto.l4.PIM);
             if (radioButton_l4_vrrp.Checked) config.SetLayer4(proto.l4.VRRP);
             if (radioButton_l4_l2tpv3.Checked) config.SetLayer4(proto.l4.L2TPv3);
-            if (radioButton_l4_isis.Checked) config.SetLayer4(proto.l4.ISIS_IP);
-            if (radioButton_l4_ipx.Checked) config.SetLayer4(proto.l4.IPX_IP);
-            if (radioButton_l4_mpls.Checked) config.SetLayer4(proto.l4.MPLS_IP);
-            if (radioButton_l5_none.Checked) config.SetLayer5(proto.l5.NONE);
+            if (radioButton_l4_isis.Checked) config.SetLayer4(proto.l4.ISIS);
+            if (radioButton_l4_ipx.Checked) config.SetLayer4(proto.l4.IPX);
+            if (radioButton_l4_mpls.Checked) config.SetLayer4(proto.l4.MPLS);
+            if (radioButton_l5_none.Checked) config.SetLayer5(proto.l5.None);
             if (radioButton_l5_dhcp.Checked) config.SetLayer5(proto.l5.DHCP);
             if (radioButton_l5_dhcpv6.Checked) config.SetLayer5(proto.l5.DHCPv6);
             if (radioButton_l5_rip.Checked) config.SetLayer5(proto.l5.RIP);
@@ -209,27 +209,27 @@ namespace FrameEditForm
             // Assigning true also clears the other radios in the same panel, and assigning false
             // clears nothing. With at most one true comparison per group, the group settles on the
             // matching radio whatever the order of these lines.
-            radioButton_l2_none.Checked = (l2p == proto.l2.NONE);
-            radioButton_l2_ethII.Checked = (l2p == proto.l2.ETH2);
-            radioButton_8023_snap.Checked = (l2p == proto.l2.SNAP);
-            radioButton_8023_sap.Checked = (l2p == proto.l2.SAP);
+            radioButton_l2_none.Checked = (l2p == proto.l2.None);
+            radioButton_l2_ethII.Checked = (l2p == proto.l2.ETHII);
+            radioButton_8023_snap.Checked = (l2p == proto.l2.ETHSNAP);
+            radioButton_8023_sap.Checked = (l2p == proto.l2.ETH8022);
             radioButton_udf.Checked = (l2p == proto.l2.UDF);
 
             proto.vlan vlanp = heads_.GetVlanProtocol();
-            radioButton_vlna_none.Checked = (vlanp == proto.vlan.NONE);
+            radioButton_vlna_none.Checked = (vlanp == proto.vlan.None);
             radioButton_vlan_vlan.Checked = (vlanp == proto.vlan.VLAN);
             radioButton_vlan_qinq.Checked = (vlanp == proto.vlan.QINQ);
 
             proto.tag_v2 tagp = heads_.GetTagProtocol();
-            radioButton_tag_none.Checked = (tagp == proto.tag_v2.NONE);
+            radioButton_tag_none.Checked = (tagp == proto.tag_v2.None);
             radioButton_tag_xns.Checked = (tagp == proto.tag_v2.XNS);
-            radioButton_tag_mpls_multicast.Checked = (tagp == proto.tag_v2.MPLS_M);
-            radioButton_tag_mpls_unicast.Checked = (tagp == proto.tag_v2.MPLS_U);
+            radioButton_tag_mpls_multicast.Checked = (tagp == proto.tag_v2.MPLS_Multicast);
+            radioButton_tag_mpls_unicast.Checked = (tagp == proto.tag_v2.MPLS_Unicast);
 
             proto.l3 l3p = heads_.GetLayer3Protocol();
-            radioButton_l3_none.Checked = (l3p == proto.l3.NONE);
-            radioButton_l3_ipv4.Checked = (l3p == proto.l3.IPV4);
-            radioButton_l3_ipv6.Checked = (l3p == proto.l3.IPV6);
+            radioButton_l3_none.Checked = (l3p == proto.l3.None);
+            radioButton_l3_ipv4.Checked = (l3p == proto.l3.IPv4);
+            radioButton_l3_ipv6.Checked = (l3p == proto.l3.IPv6);
             radioButton_l3_arp.Checked = (l3p == proto.l3.ARP);
             radioButton_l3_rarp.Checked = (l3p == proto.l3.RARP);
             radioButton_l3_pause.Checked = (l3p == proto.l3.PAUSE);
@@ -245,32 +245,32 @@ namespace FrameEditForm
             radioButton_l3_cfm.Checked = (l3p == proto.l3.CFM);
             radioButton_l3_fcoe.Checked = (l3p == proto.l3.FCoE);
             radioButton_l3_fip.Checked = (l3p == proto.l3.FIP);
-            radioButton_l3_ecp.Checked = (l3p == proto.l3.EoE_ECP);
-            radioButton_l3_loop.Checked = (l3p == proto.l3.EoE_Loop);
+            radioButton_l3_ecp.Checked = (l3p == proto.l3.ECP);
+            radioButton_l3_loop.Checked = (l3p == proto.l3.LOOP);
             radioButton_l3_isis.Checked = (l3p == proto.l3.ISIS);
             radioButton_l3_trill.Checked = (l3p == proto.l3.TRILL);
 
             proto.l4 l4p = heads_.GetLayer4Protocol();
-            radioButton_l4_none.Checked = (l4p == proto.l4.NONE);
+            radioButton_l4_none.Checked = (l4p == proto.l4.None);
             radioButton_l4_tcp.Checked = (l4p == proto.l4.TCP);
             radioButton_l4_udp.Checked = (l4p == proto.l4.UDP);
-            radioButton_l4_icmp.Checked = (l4p == proto.l4.ICMPv4);
+            radioButton_l4_icmp.Checked = (l4p == proto.l4.ICMP);
             radioButton_l4_igmp.Checked = (l4p == proto.l4.IGMP);
-            radioButton_l4_icmpv6.Checked = (l4p == proto.l4.ICMPv6);
-            radioButton_l4_ipv4inip.Checked = (l4p == proto.l4.IPV4_IP);
-            radioButton_l4_ipv6oip.Checked = (l4p == proto.l4.IPV6_IP);
+            radioButton_l4_icmpv6.Checked = (l4p == proto.l4.ICMPV6);
+            radioButton_l4_ipv4inip.Checked = (l4p == proto.l4.IPv4inIP);
+            radioButton_l4_ipv6oip.Checked = (l4p == proto.l4.IPv6inIP);
             radioButton_l4_rsvp.Checked = (l4p == proto.l4.RSVP);
             radioButton_l4_gre.Checked = (l4p == proto.l4.GRE);
             radioButton_l4_ospfv2.Checked = (l4p == proto.l4.OSPFv2);
             radioButton_l4_pim.Checked = (l4p == proto.l4.PIM);
             radioButton_l4_vrrp.Checked = (l4p == proto.l4.VRRP);
             radioButton_l4_l2tpv3.Checked = (l4p == proto.l4.L2TPv3);
-            radioButton_l4_isis.Checked = (l4p == proto.l4.ISIS_IP);
-            radioButton_l4_ipx.Checked = (l4p == proto.l4.IPX_IP);
-            radioButton_l4_mpls.Checked = (l4p == proto.l4.MPLS_IP);
+            radioButton_l4_isis.Checked = (l4p == proto.l4.ISIS);
+            radioButton_l4_ipx.Checked = (l4p == proto.l4.IPX);
+            radioButton_l4_mpls.Checked = (l4p == proto.l4.MPLS);
 
             proto.l5 l5p = heads_.GetLayer5Protocol();
-            radioButton_l5_none.Checked = (l5p == proto.l5.NONE);
+            radioButton_l5_none.Checked = (l5p == proto.l5.None);
             radioButton_l5_dhcp.Checked = (l5p == proto.l5.DHCP);
             radioButton_l5_dhcpv6.Checked = (l5p == proto.l5.DHCPv6);
             radioButton_l5_rip.Checked = (l5p == proto.l5.RIP);
@@ -293,24 +293,24 @@ namespace FrameEditForm
             if (radio == null) return;
 
             if (radio.Checked == false) return;
-            if ((radio == radioButton_l2_none) && radioButton_l2_none.Checked) heads_.SetLayer2(l2.NONE);
-            if ((radio == radioButton_l2_ethII) && radioButton_l2_ethII.Checked) heads_.SetLayer2(l2.ETH2);
-            if ((radio == radioButton_8023_snap) && radioButton_8023_snap.Checked) heads_.SetLayer2(l2.SNAP);
-            if ((radio == radioButton_8023_sap) && radioButton_8023_sap.Checked) heads_.SetLayer2(l2.SAP);
+            if ((radio == radioButton_l2_none) && radioButton_l2_none.Checked) heads_.SetLayer2(l2.None);
+            if ((radio == radioButton_l2_ethII) && radioButton_l2_ethII.Checked) heads_.SetLayer2(l2.ETHII);
+            if ((radio == radioButton_8023_snap) && radioButton_8023_snap.Checked) heads_.SetLayer2(l2.ETHSNAP);
+            if ((radio == radioButton_8023_sap) && radioButton_8023_sap.Checked) heads_.SetLayer2(l2.ETH8022);
             // Choosing User Defined converts the whole stack to raw data of the current packet
             // length, using padd and the UDF length bounds.
             if ((radio == radioButton_udf) && radioButton_udf.Checked)
                 heads_.TransferToUDF(heads_.packet_len, padd, (int)MinUDFLength, (int)MaxUDFLength);
-            if ((radio == radioButton_vlna_none) && radioButton_vlna_none.Checked) heads_.SetVlan(proto.vlan.NONE);
+            if ((radio == radioButton_vlna_none) && radioButton_vlna_none.Checked) heads_.SetVlan(proto.vlan.None);
             if ((radio == radioButton_vlan_vlan) && radioButton_vlan_vlan.Checked) heads_.SetVlan(proto.vlan.VLAN);
             if ((radio == radioButton_vlan_qinq) && radioButton_vlan_qinq.Checked) heads_.SetVlan(proto.vlan.QINQ);
-            if ((radio == radioButton_tag_none) && radioButton_tag_none.Checked) heads_.SetTag(proto.tag_v2.NONE);
+            if ((radio == radioButton_tag_none) && radioButton_tag_none.Checked) heads_.SetTag(proto.tag_v2.None);
             if ((radio == radioButton_tag_xns) && radioButton_tag_xns.Checked) heads_.SetTag(proto.tag_v2.XNS);
-            if ((radio == radioButton_tag_mpls_multicast) && radioButton_tag_mpls_multicast.Checked) heads_.SetTag(proto.tag_v2.MPLS_M);
-            if ((radio == radioButton_tag_mpls_unicast) && radioButton_tag_mpls_unicast.Checked) heads_.SetTag(proto.tag_v2.MPLS_U);
-            if ((radio == radioButton_l3_none) && radioButton_l3_none.Checked) heads_.SetLayer3(proto.l3.NONE);
-            if ((radio == radioButton_l3_ipv4) && radioButton_l3_ipv4.Checked) heads_.SetLayer3(proto.l3.IPV4);
-            if ((radio == radioButton_l3_ipv6) && radioButton_l3_ipv6.Checked) heads_.SetLayer3(proto.l3.IPV6);
+            if ((radio == radioButton_tag_mpls_multicast) && radioButton_tag_mpls_multicast.Checked) heads_.SetTag(proto.tag_v2.MPLS_Multicast);
+            if ((radio == radioButton_tag_mpls_unicast) && radioButton_tag_mpls_unicast.Checked) heads_.SetTag(proto.tag_v2.MPLS_Unicast);
+            if ((radio == radioButton_l3_none) && radioButton_l3_none.Checked) heads_.SetLayer3(proto.l3.None);
+            if ((radio == radioButton_l3_ipv4) && radioButton_l3_ipv4.Checked) heads_.SetLayer3(proto.l3.IPv4);
+            if ((radio == radioButton_l3_ipv6) && radioButton_l3_ipv6.Checked) heads_.SetLayer3(proto.l3.IPv6);
             if ((radio == radioButton_l3_arp) && radioButton_l3_arp.Checked) heads_.SetLayer3(proto.l3.ARP);
             if ((radio == radioButton_l3_rarp) && radioButton_l3_rarp.Checked) heads_.SetLayer3(proto.l3.RARP);
             if ((radio == radioButton_l3_pause) && radioButton_l3_pause.Checked) heads_.SetLayer3(proto.l3.PAUSE);
@@ -326,28 +326,28 @@ namespace FrameEditForm
             if ((radio == radioButton_l3_cfm) && radioButton_l3_cfm.Checked) heads_.SetLayer3(proto.l3.CFM);
             if ((radio == radioButton_l3_fcoe) && radioButton_l3_fcoe.Checked) heads_.SetLayer3(proto.l3.FCoE);
             if ((radio == radioButton_l3_fip) && radioButton_l3_fip.Checked) heads_.SetLayer3(proto.l3.FIP);
-            if ((radio == radioButton_l3_ecp) && radioButton_l3_ecp.Checked) heads_.SetLayer3(proto.l3.EoE_ECP);
-            if ((radio == radioButton_l3_loop) && radioButton_l3_loop.Checked) heads_.SetLayer3(proto.l3.EoE_Loop);
+            if ((radio == radioButton_l3_ecp) && radioButton_l3_ecp.Checked) heads_.SetLayer3(proto.l3.ECP);
+            if ((radio == radioButton_l3_loop) && radioButton_l3_loop.Checked) heads_.SetLayer3(proto.l3.LOOP);
             if ((radio == radioButton_l3_isis) && radioButton_l3_isis.Checked) heads_.SetLayer3(proto.l3.ISIS);
             if ((radio == radioButton_l3_trill) && radioButton_l3_trill.Checked) heads_.SetLayer3(proto.l3.TRILL);
-            if ((radio == radioButton_l4_none) && radioButton_l4_none.Checked) heads_.SetLayer4(proto.l4.NONE);
+            if ((radio == radioButton_l4_none) && radioButton_l4_none.Checked) heads_.SetLayer4(proto.l4.None);
             if ((radio == radioButton_l4_tcp) && radioButton_l4_tcp.Checked) heads_.SetLayer4(proto.l4.TCP);
             if ((radio == radioButton_l4_udp) && radioButton_l4_udp.Checked) heads_.SetLayer4(proto.l4.UDP);
-            if ((radio == radioButton_l4_icmp) && radioButton_l4_icmp.Checked) heads_.SetLayer4(proto.l4.ICMPv4);
+            if ((radio == radioButton_l4_icmp) && radioButton_l4_icmp.Checked) heads_.SetLayer4(proto.l4.ICMP);
             if ((radio == radioButton_l4_igmp) && radioButton_l4_igmp.Checked) heads_.SetLayer4(proto.l4.IGMP);
-            if ((radio == radioButton_l4_icmpv6) && radioButton_l4_icmpv6.Checked) heads_.SetLayer4(proto.l4.ICMPv6);
-            if ((radio == radioButton_l4_ipv4inip) && radioButton_l4_ipv4inip.Checked) heads_.SetLayer4(proto.l4.IPV4_IP);
-            if ((radio == radioButton_l4_ipv6oip) && radioButton_l4_ipv6oip.Checked) heads_.SetLayer4(proto.l4.IPV6_IP);
+            if ((radio == radioButton_l4_icmpv6) && radioButton_l4_icmpv6.Checked) heads_.SetLayer4(proto.l4.ICMPV6);
+            if ((radio == radioButton_l4_ipv4inip) && radioButton_l4_ipv4inip.Checked) heads_.SetLayer4(proto.l4.IPv4inIP);
+            if ((radio == radioButton_l4_ipv6oip) && radioButton_l4_ipv6oip.Checked) heads_.SetLayer4(proto.l4.IPv6inIP);
             if ((radio == radioButton_l4_rsvp) && radioButton_l4_rsvp.Checked) heads_.SetLayer4(proto.l4.RSVP);
             if ((radio == radioButton_l4_gre) && radioButton_l4_gre.Checked) heads_.SetLayer4(proto.l4.GRE);
             if ((radio == radioButton_l4_ospfv2) && radioButton_l4_ospfv2.Checked) heads_.SetLayer4(proto.l4.OSPFv2);
             if ((radio == radioButton_l4_pim) && radioButton_l4_pim.Checked) heads_.SetLayer4(proto.l4.PIM);
             if ((radio == radioButton_l4_vrrp) && radioButton_l4_vrrp.Checked) heads_.SetLayer4(proto.l4.VRRP);
             if ((radio == radioButton_l4_l2tpv3) && radioButton_l4_l2tpv3.Checked) heads_.SetLayer4(proto.l4.L2TPv3);
-            if ((radio == radioButton_l4_isis) && radioButton_l4_isis.Checked) heads_.SetLayer4(proto.l4.ISIS_IP);
-            if ((radio == radioButton_l4_ipx) && radioButton_l4_ipx.Checked) heads_.SetLayer4(proto.l4.IPX_IP);
-            if ((radio == radioButton_l4_mpls) && radioButton_l4_mpls.Checked) heads_.SetLayer4(proto.l4.MPLS_IP);
-            if ((radio == radioButton_l5_none) && radioButton_l5_none.Checked) heads_.SetLayer5(proto.l5.NONE);
+            if ((radio == radioButton_l4_isis) && radioButton_l4_isis.Checked) heads_.SetLayer4(proto.l4.ISIS);
+            if ((radio == radioButton_l4_ipx) && radioButton_l4_ipx.Checked) heads_.SetLayer4(proto.l4.IPX);
+            if ((radio == radioButton_l4_mpls) && radioButton_l4_mpls.Checked) heads_.SetLayer4(proto.l4.MPLS);
+            if ((radio == radioButton_l5_none) && radioButton_l5_none.Checked) heads_.SetLayer5(proto.l5.None);
             if ((radio == radioButton_l5_dhcp) && radioButton_l5_dhcp.Checked) heads_.SetLayer5(proto.l5.DHCP);
             if ((radio == radioButton_l5_dhcpv6) && radioButton_l5_dhcpv6.Checked) heads_.SetLayer5(proto.l5.DHCPv6);
             if ((radio == radioButton_l5_rip) && radioButton_l5_rip.Checked) heads_.SetLayer5(proto.l5.RIP);
@@ -434,24 +434,24 @@ namespace FrameEditForm
         /// </summary>
         private void ChangeUI()
         {
-            radioButton_l2_none.Enabled = heads_.IsEditable(l2.NONE);
-            radioButton_l2_ethII.Enabled = heads_.IsEditable(l2.ETH2);
-            radioButton_8023_snap.Enabled = heads_.IsEditable(l2.SNAP);
-            radioButton_8023_sap.Enabled = heads_.IsEditable(l2.SAP);
+            radioButton_l2_none.Enabled = heads_.IsEditable(l2.None);
+            radioButton_l2_ethII.Enabled = heads_.IsEditable(l2.ETHII);
+            radioButton_8023_snap.Enabled = heads_.IsEditable(l2.ETHSNAP);
+            radioButton_8023_sap.Enabled = heads_.IsEditable(l2.ETH8022);
             radioButton_udf.Enabled = heads_.IsEditable(l2.UDF);
 
-            radioButton_vlna_none.Enabled = heads_.IsEditable(proto.vlan.NONE);
+            radioButton_vlna_none.Enabled = heads_.IsEditable(proto.vlan.None);
             radioButton_vlan_vlan.Enabled = heads_.IsEditable(proto.vlan.VLAN);
             radioButton_vlan_qinq.Enabled = heads_.IsEditable(proto.vlan.QINQ);
 
-            radioButton_tag_none.Enabled = heads_.IsEditable(proto.tag_v2.NONE);
+            radioButton_tag_none.Enabled = heads_.IsEditable(proto.tag_v2.None);
             radioButton_tag_xns.Enabled = heads_.IsEditable(proto.tag_v2.XNS);
-            radioButton_tag_mpls_unicast.Enabled = heads_.IsEditable(proto.tag_v2.MPLS_U);
-            radioButton_tag_mpls_multicast.Enabled = heads_.IsEditable(proto.tag_v2.MPLS_M);
+            radioButton_tag_mpls_unicast.Enabled = heads_.IsEditable(proto.tag_v2.MPLS_Unicast);
+            radioButton_tag_mpls_multicast.Enabled = heads_.IsEditable(proto.tag_v2.MPLS_Multicast);
 
-            radioButton_l3_none.Enabled = heads_.IsEditable(proto.l3.NONE);
-            radioButton_l3_ipv4.Enabled = heads_.IsEditable(proto.l3.IPV4);
-            radioButton_l3_ipv6.Enabled = heads_.IsEditable(proto.l3.IPV6);
+            radioButton_l3_none.Enabled = heads_.IsEditable(proto.l3.None);
+            radioButton_l3_ipv4.Enabled = heads_.IsEditable(proto.l3.IPv4);
+            radioButton_l3_ipv6.Enabled = heads_.IsEditable(proto.l3.IPv6);
             radioButton_l3_arp.Enabled = heads_.IsEditable(proto.l3.ARP);
             radioButton_l3_rarp.Enabled = heads_.IsEditable(proto.l3.RARP);
             radioButton_l3_pause.Enabled = heads_.IsEditable(proto.l3.PAUSE);
@@ -468,30 +468,30 @@ namespace FrameEditForm
             radioButton_l3_cfm.Enabled = heads_.IsEditable(proto.l3.CFM);
             radioButton_l3_fcoe.Enabled = heads_.IsEditable(proto.l3.FCoE);
             radioButton_l3_fip.Enabled = heads_.IsEditable(proto.l3.FIP);
-            radioButton_l3_ecp.Enabled = heads_.IsEditable(proto.l3.EoE_ECP);
-            radioButton_l3_loop.Enabled = heads_.IsEditable(proto.l3.EoE_Loop);
+            radioButton_l3_ecp.Enabled = heads_.IsEditable(proto.l3.ECP);
+            radioButton_l3_loop.Enabled = heads_.IsEditable(proto.l3.LOOP);
             radioButton_l3_isis.Enabled = heads_.IsEditable(proto.l3.ISIS);
             radioButton_l3_trill.Enabled = heads_.IsEditable(proto.l3.TRILL);
 
-            radioButton_l4_none.Enabled = heads_.IsEditable(proto.l4.NONE);
+            radioButton_l4_none.Enabled = heads_.IsEditable(proto.l4.None);
             radioButton_l4_tcp.Enabled = heads_.IsEditable(proto.l4.TCP);
             radioButton_l4_udp.Enabled = heads_.IsEditable(proto.l4.UDP);
-            radioButton_l4_icmp.Enabled = heads_.IsEditable(proto.l4.ICMPv4);
+            radioButton_l4_icmp.Enabled = heads_.IsEditable(proto.l4.ICMP);
             radioButton_l4_igmp.Enabled = heads_.IsEditable(proto.l4.IGMP);
-            radioButton_l4_icmpv6.Enabled = heads_.IsEditable(proto.l4.ICMPv6);
-            radioButton_l4_ipv4inip.Enabled = heads_.IsEditable(proto.l4.IPV4_IP);
-            radioButton_l4_ipv6oip.Enabled = heads_.IsEditable(proto.l4.IPV6_IP);
+            radioButton_l4_icmpv6.Enabled = heads_.IsEditable(proto.l4.ICMPV6);
+            radioButton_l4_ipv4inip.Enabled = heads_.IsEditable(proto.l4.IPv4inIP);
+            radioButton_l4_ipv6oip.Enabled = heads_.IsEditable(proto.l4.IPv6inIP);
             radioButton_l4_rsvp.Enabled = heads_.IsEditable(proto.l4.RSVP);
             radioButton_l4_gre.Enabled = heads_.IsEditable(proto.l4.GRE);
             radioButton_l4_ospfv2.Enabled = heads_.IsEditable(proto.l4.OSPFv2);
             radioButton_l4_pim.Enabled = heads_.IsEditable(proto.l4.PIM);
             radioButton_l4_vrrp.Enabled = heads_.IsEditable(proto.l4.VRRP);
             radioButton_l4_l2tpv3.Enabled = heads_.IsEditable(proto.l4.L2TPv3);
-            radioButton_l4_isis.Enabled = heads_.IsEditable(proto.l4.ISIS_IP);
-            radioButton_l4_ipx.Enabled = heads_.IsEditable(proto.l4.IPX_IP);
-            radioButton_l4_mpls.Enabled = heads_.IsEditable(proto.l4.MPLS_IP);
+            radioButton_l4_isis.Enabled = heads_.IsEditable(proto.l4.ISIS);
+            radioButton_l4_ipx.Enabled = heads_.IsEditable(proto.l4.IPX);
+            radioButton_l4_mpls.Enabled = heads_.IsEditable(proto.l4.MPLS);
 
-            radioButton_l5_none.Enabled = heads_.IsEditable(proto.l5.NONE);
+            radioButton_l5_none.Enabled = heads_.IsEditable(proto.l5.None);
             radioButton_l5_dhcp.Enabled = heads_.IsEditable(proto.l5.DHCP);
             radioButton_l5_dhcpv6.Enabled = heads_.IsEditable(proto.l5.DHCPv6);
             radioButton_l5_rip.Enabled = heads_.IsEditable(proto.l5.RIP);

@@ -60,12 +60,12 @@ namespace FrameEditForm
 	            return;
 
             // set values by head
-            numericUpDown_version.SetValue(h.version);
+            ControlHelper.SetValue(numericUpDown_version, h.version);
             // The hex box takes a byte array, so the single flags byte is wrapped in a one-element
             // array.
             hexTextBox_flags.Value = new byte[]{h.flags};
             comboBox_message_type.SelectedValue = h.message_type;
-            numericUpDown_send_tll.SetValue(h.send_tll);
+            ControlHelper.SetValue(numericUpDown_send_tll, h.send_tll);
            
             // The grid shows at most 20 objects. If the head holds more, GetConfig later sees
             // fewer rows than objects and passes the surplus to RemoveTlv.

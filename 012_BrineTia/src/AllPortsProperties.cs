@@ -15,11 +15,11 @@ namespace BrineTia
         /// <summary>
         /// 註冊Port卡
         /// </summary>
-        public static void RegisterAllCards(QuaviRa.DeviceType device_type)
+        public static void RegisterAllCards(NuDevice.DeviceType device_type)
         {
             // Only the card set matching the given device type is registered. A device type
             // matching neither branch leaves the registry unchanged.
-            if (QuaviRa.DeviceType.Leopard == device_type)
+            if (NuDevice.DeviceType.NuStreams == device_type)
             {
                 // Each card is keyed by its own CardID. If two cards share an ID, the first one
                 // registered wins and later ones are dropped, so order in this list matters.
@@ -84,7 +84,7 @@ namespace BrineTia
                 // ID takes precedence over it.
                 AllPortsProperties.RegisterCard(Properties_Abnormal.CardID, Properties_Abnormal.GenProperty());  
             }
-            if (QuaviRa.DeviceType.Knight == device_type)
+            if (NuDevice.DeviceType.Knight == device_type)
             {
                 AllPortsProperties.RegisterCard(Properties_Knight_x2D_PG_Server.CardID, Properties_Knight_x2D_PG_Server.GenProperty());
                 AllPortsProperties.RegisterCard(Properties_Knight_x2D_PG.CardID, Properties_Knight_x2D_PG.GenProperty());

@@ -1,4 +1,3 @@
-using CommonUse.baseIO;
 using System;
 using System.Runtime.InteropServices;
 

@@ -12,6 +12,13 @@ namespace BrineTia
 	/// </summary>
 	public class HandleReport_Scnt
 	{
+		/// <summary>Stream counter kind by the traffic it counts: UDP streams carry the XTAG, Ethernet ones the general counters</summary>
+		public enum StreamType
+		{
+			UDP = (int)Stream_Counter_Type.RxUsc0XTAGJitterOff,
+			Ethernet = (int)Stream_Counter_Type.RxUsc0General,
+		}
+
 		#region psedo struct define
 
 		/// <summary>
@@ -587,7 +594,7 @@ namespace BrineTia
 					if (scnt.cnt.rx_xtag_stream_cnt.RxLostPkt > 0) //detect lost packet
 						is_unstable = true;
 					else
-						if (rx_state == NuDevice.Port.TxState.START && tx_state == NuDevice.Port.TxState.START) //detect exam oscilation
+						if (rx_state == NuDevice.Port.TxState.Start && tx_state == NuDevice.Port.TxState.Start) //detect exam oscilation
 							is_unstable = true;
 					else
 						if (scnt.cnt.rx_xtag_stream_cnt.RxPkt == 0)  //detect Rx = 0

@@ -48,6 +48,26 @@ namespace BrineTia
             LrpgCounter,
             PhyBriefReport,
         };
+        /// <summary>EventType under the names of the controller's event handler; GLOBAL_RELEASE_LED is never raised</summary>
+        public enum ACTION
+        {
+            GLOBAL_LOCK_ALERT = (int)EventType.OtherLock,
+            GLOBAL_RELEASE = (int)EventType.Unlock,
+            GLOBAL_START_TRAFFIC = (int)EventType.TxStart,
+            GLOBAL_STOP_TRAFFIC = (int)EventType.TxStop,
+            GLOBAL_PAUSE_TRAFFIC = (int)EventType.TxPause,
+            REPORT_SYSTEM_INFO = (int)EventType.BoardStatusReport,
+            REPORT_ABOUT_INFO = (int)EventType.EepromReport,
+            REPORT_COUNTER = (int)EventType.MainCounter,
+            REPORT_STREAM_COUNTER = (int)EventType.StreamCounter,
+            SPEED_CHANGED = (int)EventType.LinkReport,
+            RX_AUTO_NEGOTIATION_SUCCESS = (int)EventType.PhyReport,
+            LOW_RATE_TX_SEND_STATE_HANDLE = (int)EventType.LrpgTxStart,
+            LOW_RATE_TX_STOP_STATE_HANDLE = (int)EventType.LrpgTxStop,
+            LOW_RATE_TX_HANDLE_RECIVIED_COUNTER_REPORT = (int)EventType.LrpgCounter,
+            REPORT_PHY_LINK_PARTNER_ABILITY = (int)EventType.PhyBriefReport,
+            GLOBAL_RELEASE_LED = 100,
+        }
 
         /// <summary>本类中的事件</summary>
         public event CommonUseEventArgs.EventHandler EventHandler;

@@ -699,7 +699,7 @@ namespace BrineTia
         /// </summary>
         public new static ushort CardID
         {
-            get { return (ushort)e_CardType_ID.Abnormal; }
+            get { return (ushort)CardType.Abnormal; }
         }
         /// <summary>
         /// The "new static" keyword hides the base GenProperty; it does not override it. A call
@@ -716,7 +716,7 @@ namespace BrineTia
 
             // The ID, name and usable flag must be set after the base call. If they were set
             // before it, the base values would replace them.
-            property.CardTypeID = (ushort)e_CardType_ID.Abnormal;
+            property.CardTypeID = (ushort)CardType.Abnormal;
             property.CardName = "Abnormal";
             property.CardUseable = false;
 
@@ -734,7 +734,7 @@ namespace BrineTia
     {
         public new static ushort CardID
         {
-            get { return (ushort)e_CardType_ID.Baron_i4S; }
+            get { return (ushort)CardType.Baron_i4S; }
         }
         /// <summary>
         /// Hides, rather than overrides, the base generator. The Baron identity appears only when
@@ -746,7 +746,7 @@ namespace BrineTia
             // the Viscount i4S.
             PortProperty property = Properties_Viscount_i4S.GenProperty();
 
-            property.CardTypeID = (ushort)e_CardType_ID.Baron_i4S;
+            property.CardTypeID = (ushort)CardType.Baron_i4S;
             property.CardName = "Baron i4S";
             // A false value here keeps the card listed under its own name while marking it as not
             // usable. The base i4S result is left as the base class sets it.
@@ -766,7 +766,7 @@ namespace BrineTia
     {
         public new static ushort CardID
         {
-            get { return (ushort)e_CardType_ID.Bart_x4T; }
+            get { return (ushort)CardType.Bart_x4T; }
         }
         /// <summary>
         /// Hides the base generator. A call through the Viscount x4T type returns the x4T identity
@@ -778,7 +778,7 @@ namespace BrineTia
             // matches the pattern used by the Abnormal and Baron classes.
             PortProperty property = Properties_Viscount_x4T.GenProperty();
 
-            property.CardTypeID = (ushort)e_CardType_ID.Bart_x4T;
+            property.CardTypeID = (ushort)CardType.Bart_x4T;
             property.CardName = "Bart x4T";
             property.CardUseable = false;
 

@@ -5,10 +5,6 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using w = CommonUse.NPOI2.HSSF.UserModel;
-using s = CommonUse.NPOI2.SS.UserModel;
-using xssf = CommonUse.NPOI2.XSSF.UserModel;
-using hssf = CommonUse.NPOI2.HSSF.UserModel;
 
 using CommonUse;
 

@@ -85,7 +85,7 @@ namespace BrineTia
                     Use_ManualMaster_With_Force = true,
                     Use_ManualSlave_With_Force = true,
 
-                    Default_MasterSlaveMode_Setting = (int)Property_AlterPHYType.MasterSlaveMode.AUTO_DETECT,
+                    Default_MasterSlaveMode_Setting = (int)Property_MediaType.MasterSlave.AutoDetect,
                 },
                 
                 PortConfig = 
@@ -120,7 +120,7 @@ namespace BrineTia
                     UseUdf_16K_EntryNum_4 = false,
 
                     Default_EnableElongatedGap_Setting = true, 
-                    Default_ppm_Setting = Property_PortConfig.PPM.PPM_100, 
+                    Default_ppm_Setting = (int)Property_PortConfig.EnlongateGap.ppm_15, 
                     Use_ppm_120 = false,
                 },
 
@@ -795,7 +795,7 @@ namespace BrineTia
             PP.Media.Use_ManualMaster_With_Force = true;
             PP.Media.Use_ManualSlave_With_Force = true;
             
-            PP.Media.Default_MasterSlaveMode_Setting = (int)Property_AlterPHYType.MasterSlaveMode.AUTO_DETECT;
+            PP.Media.Default_MasterSlaveMode_Setting = (int)Property_MediaType.MasterSlave.AutoDetect;
 
             // The base has already set these same values; clearing and adding them again keeps the
             // result the same if RM881's map changes.

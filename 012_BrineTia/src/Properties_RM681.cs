@@ -1,5 +1,4 @@
-using Property_PhyRegister;
-using Zaldevio;
+using static BrineTia.Property_PhyRegister;
 using BrineTia;
 
 namespace BrineTia

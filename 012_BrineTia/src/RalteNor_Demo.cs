@@ -6,7 +6,7 @@ using CommonUse;
 using System.Timers;
 using System.Runtime.InteropServices;
 using System.Net.NetworkInformation;
-using CommonUse.CommonUseEventArgs;
+using static CommonUse.CommonUseEventArgs;
 
 using System.Windows.Forms;
 
@@ -1896,7 +1896,7 @@ namespace BrineTia
                 #region An header to both the device info report and the link status report
                 NU_SYS_PKT_FORMAT_T header = new NU_SYS_PKT_FORMAT_T();
                 header.reserved1 = new byte[7];
-                header.cmdid = Helper_Endian.SwapUInt16((ushort)ReportID.RMModule_DBGREAD_VCXO_ID);
+                header.cmdid = Helper_Endian.SwapUInt16((ushort)ReportID.RMModule_DBGREPORT_ID);
                 header.cardtype = Helper_Endian.SwapUInt16((ushort)port.CardType);
                 Utility.StructureToIntPtr<NU_SYS_PKT_FORMAT_T>(header, buff_intptr_, 0, 20);
                 #endregion
@@ -2108,7 +2108,7 @@ namespace BrineTia
                 #region An header to both the device info report and the link status report
                 NU_SYS_PKT_FORMAT_T header = new NU_SYS_PKT_FORMAT_T();
                 header.reserved1 = new byte[7];
-                header.cmdid = Helper_Endian.SwapUInt16((ushort)ReportID.RMModule_EEPROMREAD_ID);
+                header.cmdid = Helper_Endian.SwapUInt16((ushort)ReportID.RMModule_EEPROMREPORT_ID);
                 header.cardtype = Helper_Endian.SwapUInt16((ushort)port.CardType);
                 Utility.StructureToIntPtr<NU_SYS_PKT_FORMAT_T>(header, buff_intptr_, 0, 20);
                 #endregion
@@ -2395,7 +2395,7 @@ namespace BrineTia
                 #region An header to both the device info report and the link status report
                 NU_SYS_PKT_FORMAT_T header = new NU_SYS_PKT_FORMAT_T();
                 header.reserved1 = new byte[7];
-                header.cmdid = Helper_Endian.SwapUInt16((ushort)ReportID.RMModule_DPHYBRIEF_REPORT_ID);
+                header.cmdid = Helper_Endian.SwapUInt16((ushort)ReportID.RMModule_RDPHYBRIEF_REPORT_ID);
                 header.cardtype = Helper_Endian.SwapUInt16((ushort)port.CardType);
                 Utility.StructureToIntPtr<NU_SYS_PKT_FORMAT_T>(header, buff_intptr_, 0, 20);
                 #endregion
@@ -2507,7 +2507,7 @@ namespace BrineTia
                 #region An header to both the device info report and the link status report
                 NU_SYS_PKT_FORMAT_T header = new NU_SYS_PKT_FORMAT_T();
                 header.reserved1 = new byte[7];
-                header.cmdid = Helper_Endian.SwapUInt16((ushort)ReportID.RMModule_LRPG_COUNTER_REPORT_ID);
+                header.cmdid = Helper_Endian.SwapUInt16((ushort)ReportID.RMModule_LRPG_COUNTERREPORT_ID);
                 header.cardtype = Helper_Endian.SwapUInt16((ushort)port.CardType);
                 Utility.StructureToIntPtr<NU_SYS_PKT_FORMAT_T>(header, buff_intptr_, 0, 20);
                 #endregion
@@ -2553,7 +2553,7 @@ namespace BrineTia
             #region An header to both the device info report and the link status report
             NU_SYS_PKT_FORMAT_T header = new NU_SYS_PKT_FORMAT_T();
             header.reserved1 = new byte[7];
-            header.cmdid = Helper_Endian.SwapUInt16((ushort)ReportID.RMModule_STREAMCTR_SIMPLE_REPORT_ID);
+            header.cmdid = Helper_Endian.SwapUInt16((ushort)ReportID.RMModule_STREAMCounterREPORT_ID);
             header.cardtype = Helper_Endian.SwapUInt16((ushort)port.CardType);
             Utility.StructureToIntPtr<NU_SYS_PKT_FORMAT_T>(header, buff_intptr_, 0, 20);
             #endregion
@@ -2578,7 +2578,7 @@ namespace BrineTia
                 foreach (UInt32 index in port.demo_txscnt.GetTxingEntryIndex())
                 {
                     DemoReport_TxScnt.TxPerStream txstream = port.demo_txscnt.tx_streams[index];
-                    EntryCfg entry = txstream.entry;
+                    RMModule_FILLTXPKT_ADDENTRY_EX_T entry = txstream.entry;
 
 
                     RMModule_TXSTREAMCOUNTERREPORT_T tx_report;

@@ -2,10 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Reflection;
-using Socket_Mng;
 using CommonUse;
-using Interface;
-using Transmit_API;
 
 namespace BrineTia
 {

@@ -148,7 +148,7 @@ namespace BrineTia
             {
                 if (board_status_rpt_available)
                 {
-                    return CommonUse.Version.GenString(board_status_rpt.PROMMajorVersion, board_status_rpt.PROMMinorVersion, board_status_rpt.PROMBuildNo);
+                    return Version.GenString(board_status_rpt.PROMMajorVersion, board_status_rpt.PROMMinorVersion, board_status_rpt.PROMBuildNo);
                 }
                 else
                 {
@@ -216,7 +216,7 @@ namespace BrineTia
         public HandleReport_EEPROM()
         {
             eeprom_info = new CommonUse.APIDeclare.RalteNor_LicenseCheck.EEPROM_Info_T();
-            eeprom_info = CommonUse.APIDeclare.RalteNor_LicenseCheck.Default(eeprom_info);
+            eeprom_info = (CommonUse.APIDeclare.RalteNor_LicenseCheck.EEPROM_Info_T)CommonUse.APIDeclare.RalteNor_LicenseCheck.Default(eeprom_info);
         }
 
         public bool EepromDataIsReady

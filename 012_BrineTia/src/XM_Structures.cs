@@ -913,6 +913,7 @@ namespace BrineTia {
         MULTI_READ_PHY = 96,
         MULTI_WRITE_PHY = 97,
         TAP_CONFIG = 98,		  //add Tap settings
+        LOG_CONFIG = 99,
     };
 
     /// <summary>

@@ -1,11 +1,11 @@
 namespace proto
 {
     /// <summary>
-    /// These enums are the program's own selection codes, not wire values. NetworkProtocol.IPv4 is
-    /// 1 while its EtherType is 0x0800, and TransportProtocol.TCP is 1 while its IP protocol number
+    /// These enums are the program's own selection codes, not wire values. l3.IPv4 is
+    /// 1 while its EtherType is 0x0800, and l4.TCP is 1 while its IP protocol number
     /// is 6. Map through EthIIType or IPHeadProtocol rather than casting.
     /// </summary>
-    public enum LinkLayerProtocol : int
+    public enum l2 : int
     {
         None = 0,
         ETHII = 1,
@@ -14,7 +14,7 @@ namespace proto
         ETHSNAP = 4,
     }
 
-    public enum NetworkProtocol : int
+    public enum l3 : int
     {
         None = 0,
         IPv4 = 1,
@@ -40,7 +40,7 @@ namespace proto
         SV = 21,
     }
 
-    public enum TransportProtocol : int
+    public enum l4 : int
     {
         None = 0,
         TCP = 1,
@@ -62,7 +62,7 @@ namespace proto
         VRRP = 17,
     }
 
-    public enum ApplicationProtocol : int
+    public enum l5 : int
     {
         None = 0,
         DHCP = 1,
@@ -74,7 +74,7 @@ namespace proto
     }
 
     /// <summary>
-    /// TagType includes MPLS beside VLAN and QINQ; VlanKind covers only the two VLAN forms.
+    /// TagType includes MPLS beside VLAN and QINQ; vlan covers only the two VLAN forms.
     /// </summary>
     public enum TagType : int
     {
@@ -92,7 +92,7 @@ namespace proto
         MPLS_Multicast = 3,
     }
 
-    public enum VlanKind : int
+    public enum vlan : int
     {
         None = 0,
         VLAN = 1,

@@ -123,7 +123,43 @@ namespace config.headers
         /// <returns></returns>
         public override void setData(ProtocolHeads heads, byte[] data, int offset, int length)
         {
+            Array.Copy(data, offset, this.da, 0, 6);
+            offset += 6;
+            Array.Copy(data, offset, this.sa, 0, 6);
+            offset += 6;
+            heads.da = (byte[])this.da.Clone();
+            heads.sa = (byte[])this.sa.Clone();
 
+            // A tag sits before the length field, as in getData.
+            switch (Endian.SwapUInt16(BitConverter.ToUInt16(data, offset)))
+            {
+                case 0x8100:
+                    SetVlan(vlan.VLAN, heads);
+                    break;
+                case 0x88A8:
+                    SetVlan(vlan.QINQ, heads);
+                    break;
+            }
+            protocol_head_base tag = heads.GetNextHead(this, false);
+            if (ProtocolHeads.IsVlan(tag))
+            {
+                tag.setData(heads, data, offset, length);
+                offset += tag.getHeadLength();
+            }
+
+            offset += 2;
+            dsap = data[offset++];
+            ssap = data[offset++];
+            ctrl_field = data[offset++];
+            code = (UInt32)((data[offset] << 16) | (data[offset + 1] << 8) | data[offset + 2]);
+            offset += 3;
+            e_type = Endian.SwapUInt16(BitConverter.ToUInt16(data, offset));
+            offset += 2;
+            SetEType(e_type, heads);
+
+            protocol_head_base next = heads.GetNextHead(this, true);
+            if (next != null)
+                next.setData(heads, data, offset, length);
         }
 
         public override int getHeadLength(ProtocolHeads heads = null)

@@ -756,6 +756,12 @@ namespace config.headers
             [Serializable]
             public class Group
             {
+                /// <summary>
+                /// Columns of a group row in the frame editor's grid: the encoded group address
+                /// (family, encoding, S/W/R, mask length, IPv4 or IPv6), then joins and prunes.
+                /// </summary>
+                public enum ColumnIndex { HeaderRecord = 0, AddressType = 0, Reserved = 1, MaskLen = 5, AddressIpv4 = 6, AddressIpv6 = 7, J = 8, P = 9 }
+
                 public Address group_addr                   = new Address();
                 public List<Address> joined_source_addr    = new List<Address>();
                 public List<Address> pruned_source_addr    = new List<Address>();
@@ -988,6 +994,12 @@ namespace config.headers
             [Serializable]
             public class Group
             {
+                /// <summary>
+                /// Columns of a group row in the frame editor's grid: the encoded group address,
+                /// then the RP count and the RP addresses.
+                /// </summary>
+                public enum ColumnIndex { HeaderRecord = 0, Reserved = 1, MaskLen = 5, AddressIpv4 = 6, AddressIpv6 = 7, RPCount = 8, Details = 9 }
+
                 /// <summary>
                 /// Written as given and not tied to rp_addrs.Count, so the two bytes can differ.
                 /// </summary>

@@ -17,6 +17,22 @@ namespace config.headers
             return "3COM XNS";
         }
 
+        /// <summary>
+        /// EtherType values of the header after XNS. Loop (0xFFFF) means no header follows; Loop2
+        /// is the loopback protocol 0x9000.
+        /// </summary>
+        public enum Type : ushort
+        {
+            Ipv4 = EthIIType.IPv4, Arp = EthIIType.ARP, Trill = EthIIType.TRILL, Isis = EthIIType.L2ISIS,
+            Rarp = EthIIType.RARP, Ipx = EthIIType.IPX, Bpdu = EthIIType.BPDU, Ipv6 = EthIIType.IPv6,
+            Pause = EthIIType.MACC, Slow = EthIIType.SLOW, Mplsunicast = EthIIType.MPLS_Unicast,
+            Mplsmulticast = EthIIType.MPLS_Multicast, Pppoediscovery = EthIIType.PPPoE_Discovery,
+            PppoeSession = EthIIType.PPPoE_Session, Goose = EthIIType.GOOSE, Sv = EthIIType.SV,
+            Lldp = EthIIType.LLDP, Ptpv2 = EthIIType.PTPv2, Cfm = EthIIType.CFM, Fcoe = EthIIType.FCoE,
+            Fip = EthIIType.FCoE_Initialization_Protocol, Ecp = EthIIType.ECP,
+            Loop = EthIIType.Reserved, Loop2 = EthIIType.LOOP,
+        }
+
         public UInt16 e_type = (UInt16)Type.Loop;       
 
         public override protocol_head_base Clone()
@@ -50,7 +66,11 @@ namespace config.headers
             return data.ToArray();
         }
         public override void setData(ProtocolHeads heads, byte[] data, int offset, int length)
-        { 
+        {
+            SetType(Endian.SwapUInt16(BitConverter.ToUInt16(data, offset)), heads);
+            protocol_head_base next = heads.GetNextHead(this, true);
+            if (next != null)
+                next.setData(heads, data, offset + 2, length);
         }
         public override int getHeadLength(ProtocolHeads heads = null)
         {

@@ -1,0 +1,14 @@
+using System.Runtime.InteropServices;
+
+namespace BrineTia
+{
+	/// <summary>
+	/// Same layout as RMModule_DBGWRITE_ADDR_T, field for field.
+	/// </summary>
+	[ StructLayout (LayoutKind.Sequential,Pack = 1)]
+	public unsafe struct Knight_DBGWRITE_ADDR_T
+	{
+		public uint address;
+		public uint data;
+	}
+}
