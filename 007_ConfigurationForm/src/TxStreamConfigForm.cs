@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Configuration;
 using System.IO;
@@ -12,6 +13,7 @@ using FarPoint.Win.Spread.CellType;
 using CommonUse.Language;
 using CommonUse.Forms;
 using CommonUse.Controls;
+using BrineTia;
 
 namespace ConfigurationForm
 {
@@ -849,6 +851,896 @@ namespace ConfigurationForm
             }
         }
 
+        #region state, events and the controller's surface
+        /// <summary>The event types the controller's dispatch reads (e.type) from this form.</summary>
+        public enum EventType
+        {
+            LoadDefault = 0,
+            SetArp = 1,
+            GetDutMac = 2,
+            Apply = 3,
+            ShowColumnVisibleSetting = 4,
+        }
+
+        public event CommonUseEventArgs.EventHandler EventHandler;
+
+        /// <summary>The form's own copy of the port's streams; the controller's copy changes on Apply only.</summary>
+        private TxStreamConfig config_ = null;
+        private PortProperty property_ = new PortProperty();
+        private PortConfig port_cfg_ = new PortConfig();
+        private uint speed_ = 1000;
+        private bool dscp_ = false;
+
+        private Dictionary<TxStreamConfig.ColType, int> cols_index_ = TxStreamConfig.GetColIndex();
+
+        private bool update_toolbar = true;
+        private bool update_stream_grid = true;
+        private bool update_tx_ctrl = true;
+        private bool update_payload = true;
+        private int update_payload_row = -1;
+        private bool transfering_ = false;
+
+        private bool cur_checkbox_value = false;
+        private string cur_combox_text = string.Empty;
+
+        public string CardName { get; private set; } = string.Empty;
+        public string pidName { get; private set; } = string.Empty;
+        public string PortTag { get; private set; } = string.Empty;
+        public string PortName { get; private set; } = string.Empty;
+
+        /// <summary>The extension of the stream files that Load and Save read and write.</summary>
+        public string Save_File_ExtName = "xml";
+        public bool UseStreamGroup = true;
+
+        public TxStreamConfigForm()
+        {
+            InitializeComponent();
+            TxStreamGrid.InitColumns(fpSpread1_Sheet1, cols_index_);
+
+            // Designer text is English, so translation runs from English to the current language.
+            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.English, LanguageManage.CurrentLanguageType, this);
+        }
+
+        public void SetConfig(TxStreamConfig config)
+        {
+            if (config == null)
+            {
+                return;
+            }
+            config_ = config.Clone();
+            config_.dirty = false;
+            RefreshAll();
+        }
+
+        /// <summary>Hands back the form's streams, edits included.</summary>
+        public void GetConfig(ref TxStreamConfig config)
+        {
+            if (config_ != null)
+            {
+                config = config_.Clone();
+            }
+        }
+
+        public void SetPortConfig(PortProperty property, PortConfig port_cfg)
+        {
+            if (property != null)
+            {
+                property_ = property;
+            }
+            if (port_cfg != null)
+            {
+                port_cfg_ = port_cfg.Clone();
+            }
+            RefreshAll();
+        }
+
+        public void SetProperty(PortProperty property)
+        {
+            if (property != null)
+            {
+                property_ = property;
+                RefreshAll();
+            }
+        }
+
+        public void SetSpeed(uint speed)
+        {
+            speed_ = speed;
+            RefreshAll();
+        }
+
+        public void SetPort(string card_name, string pid_name, string port_tag, string port_name)
+        {
+            CardName = card_name;
+            pidName = pid_name;
+            PortTag = port_tag;
+            PortName = port_name;
+            label_titel.Text = LanguageManage.L(port_name);
+            Text = LanguageManage.L(port_name);
+        }
+
+        public void SetDSCP(bool dscp)
+        {
+            dscp_ = dscp;
+        }
+
+        public void SetColShowConfig(Dictionary<TxStreamConfig.ColType, bool> col_show)
+        {
+            if (config_ != null && col_show != null)
+            {
+                config_.SetColShow(col_show, property_);
+                RefreshAll();
+            }
+        }
+
+        public int GetStreamCount()
+        {
+            return config_ == null ? 0 : config_.Count;
+        }
+
+        public List<byte[]> GetSAList()
+        {
+            return config_ == null ? new List<byte[]>() : config_.GetSAList();
+        }
+
+        public List<byte[]> GetSIPv4List()
+        {
+            return config_ == null ? new List<byte[]>() : config_.GetSIPv4List();
+        }
+
+        public List<byte[]> GetSIPv6List()
+        {
+            return config_ == null ? new List<byte[]>() : config_.GetSIPv6List();
+        }
+
+        /// <summary>Sets the DA of the stream at each index to the address at the same position.</summary>
+        public void SetDAList(List<int> index_list, List<byte[]> da_list)
+        {
+            if (config_ == null || index_list == null || da_list == null)
+            {
+                return;
+            }
+            for (int i = 0; i < index_list.Count && i < da_list.Count; i++)
+            {
+                if (index_list[i] >= 0 && index_list[i] < config_.Count)
+                {
+                    config_[index_list[i]].SetDA(da_list[i], property_);
+                    config_.dirty = true;
+                }
+            }
+            RefreshAll();
+        }
+
+        /// <summary>Asks before closing while the streams hold unapplied changes.</summary>
+        public bool CloseCheck()
+        {
+            if (config_ == null || !config_.dirty)
+            {
+                return true;
+            }
+            return MessageBoxForm.Show(LanguageManage.L("The configuration has been changed. Do you want to discard the changes?"),
+                LanguageManage.L("Message"), MessageBoxButtons.YesNo, MessageBoxIcon.None) == DialogResult.Yes;
+        }
+
+        public bool TabChangeCheck()
+        {
+            return CloseCheck();
+        }
+
+        public void ChangeLanguage(LanguageManage.LanguageType old_lng, LanguageManage.LanguageType new_lng)
+        {
+            LanguageManage.ChangeLanguage(old_lng, new_lng, this);
+            RefreshAll();
+        }
+
+        private void PostEvent(EventType type, object data = null)
+        {
+            if (config_ != null)
+            {
+                CommonUseEventArgs.PostEvent(this, EventHandler, (int)type, config_.cid, config_.bid, config_.pid, data);
+            }
+        }
+
+        private void Apply()
+        {
+            if (config_ == null || !CheckInput())
+            {
+                return;
+            }
+            PostEvent(EventType.Apply, config_.Clone());
+            config_.dirty = false;
+            RefreshAll();
+        }
+        #endregion
+
+        #region grid
+        private int GetColIndex(TxStreamConfig.ColType type)
+        {
+            int index;
+            return cols_index_.TryGetValue(type, out index) ? index : -1;
+        }
+
+        private TxStreamConfig.ColType GetColType(int col)
+        {
+            foreach (KeyValuePair<TxStreamConfig.ColType, int> kv in cols_index_)
+            {
+                if (kv.Value == col)
+                {
+                    return kv.Key;
+                }
+            }
+            return TxStreamConfig.ColType.End;
+        }
+
+        /// <summary>Writes a cell's value into its stream.</summary>
+        private void SaveCellValue(int row, int col)
+        {
+            if (config_ == null || transfering_ || row < 0 || row >= config_.Count)
+            {
+                return;
+            }
+            TxStreamGrid.SetValue(config_[row], GetColType(col), fpSpread1_Sheet1.Cells[row, col].Value, config_, speed_, property_, port_cfg_);
+            config_.dirty = true;
+            update_toolbar = true;
+            update_tx_ctrl = true;
+            update_stream_grid = true;
+            TransferDataToWindow();
+        }
+
+        private void RefreshAll()
+        {
+            update_toolbar = true;
+            update_tx_ctrl = true;
+            update_stream_grid = true;
+            update_payload = true;
+            TransferDataToWindow();
+        }
+
+        private void ShowStreamGrid()
+        {
+            fpSpread1_Sheet1.RowCount = config_.Count;
+            for (int row = 0; row < config_.Count; row++)
+            {
+                TxStreamGrid.ShowEntry(fpSpread1_Sheet1, row, config_[row], speed_, cols_index_);
+                ChangeUI_PerRow(row);
+            }
+            foreach (KeyValuePair<TxStreamConfig.ColType, int> kv in cols_index_)
+            {
+                bool show;
+                if (!config_.TxStream_ColShow.TryGetValue(kv.Key, out show))
+                {
+                    show = true;
+                }
+                fpSpread1_Sheet1.Columns[kv.Value].Visible = show && (UseStreamGroup || kv.Key != TxStreamConfig.ColType.Group);
+            }
+        }
+
+        private void ShowTxCtrl()
+        {
+            comboBox_txrateControl.SelectedIndex = Math.Min((int)config_.TxRateCtrl, comboBox_txrateControl.Items.Count - 1);
+            comboBox_stream_looptime.SelectedIndex = Math.Max(comboBox_stream_looptime.Items.IndexOf(config_.loop_time.ToString(System.Globalization.CultureInfo.InvariantCulture)), 0);
+            comboBox_stream_tx_mode.SelectedIndex = Math.Min((int)config_.TxPacketMode, comboBox_stream_tx_mode.Items.Count - 1);
+            SetNumeric(numericUpDown_packets, config_.TxPacketNumber);
+            SetNumeric(numericUpDown_second, config_.TxTime);
+            double total = config_.GetTotalInputLineRate();
+            SetNumeric(numericUpDown_total_line_rate, total);
+            SetNumeric(numericUpDown_total_uti, speed_ == 0 ? 0 : total * 100 / speed_);
+            SetNumeric(numericUpDown_total_pps, config_.Entries.Where(e => e.select).Sum(e => Convert.ToDouble(TxStreamGrid.GetValue(e, TxStreamConfig.ColType.PPS, speed_))));
+            bool packets = config_.TxPacketMode == (uint)TxPacketMode.PacketsMode;
+            bool time = config_.TxPacketMode == (uint)TxPacketMode.TimeMode;
+            label_tx_packets.Visible = numericUpDown_packets.Visible = packets;
+            label_tx_time.Visible = numericUpDown_second.Visible = time;
+        }
+
+        private static void SetNumeric(NumericUpDown ctrl, double value)
+        {
+            ctrl.Value = Math.Min(Math.Max((decimal)value, ctrl.Minimum), ctrl.Maximum);
+        }
+
+        private void ShowPayload()
+        {
+            int row = update_payload_row;
+            if (row < 0 || row >= config_.Count)
+            {
+                hexBox_payload.ByteProvider = new Be.Windows.Forms.DynamicByteProvider(new byte[0]);
+                return;
+            }
+            int header_len;
+            hexBox_payload.ByteProvider = new Be.Windows.Forms.DynamicByteProvider(config_[row].BuildFrame(config_[row].packet_len, dscp_, out header_len));
+        }
+
+        private void ChangeUI_Toolbar()
+        {
+            bool have = config_ != null;
+            int count = have ? config_.Count : 0;
+            toolStripButton_save.Enabled = have && count > 0;
+            toolStripButton_default.Enabled = have;
+            toolStripButton_add_stream.Enabled = have && count < port_cfg_.GetMaxEntryNumber(property_);
+            toolStripButton_del_stream.Enabled = have && count > 0;
+            toolStripButton_transit_to_arp.Enabled = have && count > 0;
+            toolStripButton_get_dut_mac.Enabled = have && count > 0;
+            toolStripButton_apply.Enabled = have && config_.dirty;
+        }
+
+        private void TransferDataToWindow()
+        {
+            if (transfering_)
+            {
+                return;
+            }
+            transfering_ = true;
+            try
+            {
+                if (update_toolbar)
+                {
+                    ChangeUI_Toolbar();
+                    update_toolbar = false;
+                }
+                if (config_ == null)
+                {
+                    return;
+                }
+                if (update_tx_ctrl)
+                {
+                    ShowTxCtrl();
+                    update_tx_ctrl = false;
+                }
+                if (update_stream_grid)
+                {
+                    ShowStreamGrid();
+                    update_stream_grid = false;
+                }
+                if (update_payload)
+                {
+                    ShowPayload();
+                    update_payload = false;
+                }
+            }
+            finally
+            {
+                transfering_ = false;
+            }
+        }
+        #endregion
+
+        #region stream editing
+        private int[] SelectedRows()
+        {
+            int[] rows = SpGridHelper.GetSelWholeRows(fpSpread1_Sheet1);
+            if (rows == null || rows.Length == 0)
+            {
+                rows = new int[] { fpSpread1_Sheet1.ActiveRowIndex };
+            }
+            return rows.Where(r => r >= 0 && r < config_.Count).Distinct().OrderBy(r => r).ToArray();
+        }
+
+        private TxEntry NewEntry()
+        {
+            double rate = config_.Count == 0 ? speed_ : 0;
+            return TxEntry.GenNewTxEntry(config_.Count, config_.cid, config_.bid, config_.pid, config_.CardType, CardName, pidName, PortTag, PortName,
+                property_, speed_, rate, null, null, false, null, null, false, null, null, false, 0, 0, false, 0, 0);
+        }
+
+        private void AddStream()
+        {
+            config_.Append(NewEntry(), speed_, property_, port_cfg_);
+        }
+
+        private void DelStreams(IEnumerable<int> rows)
+        {
+            foreach (int row in rows.OrderByDescending(r => r))
+            {
+                config_.Entries.RemoveAt(row);
+            }
+            config_.ReCalStream(speed_, property_, port_cfg_);
+        }
+
+        private void CopyStreams(TxStreamConfig.CopyMode mode)
+        {
+            TxStreamConfig copy = new TxStreamConfig();
+            copy.copy_mode = mode;
+            copy.Entries = SelectedRows().Select(r => config_[r].Clone()).ToList();
+            CommonUse.Clipboard.SetDataObject(CommonUse.Clipboard.DataType.TxEntry, copy);
+        }
+
+        /// <summary>Inserts the copied streams before the first selected row, or appends them.</summary>
+        private void PasteStreams(bool insert)
+        {
+            TxStreamConfig copied = CommonUse.Clipboard.IsTxEntryCopied() ? CommonUse.Clipboard.GetData() as TxStreamConfig : null;
+            if (copied == null)
+            {
+                return;
+            }
+            int[] rows = SelectedRows();
+            int at = insert && rows.Length != 0 ? rows[0] : config_.Count;
+            foreach (TxEntry entry in copied.Entries)
+            {
+                if (config_.Count >= port_cfg_.GetMaxEntryNumber(property_))
+                {
+                    break;
+                }
+                TxEntry copy = entry.Clone();
+                copy.Init(config_.cid, config_.bid, config_.pid, config_.CardType, CardName, pidName, PortTag, PortName);
+                config_.Entries.Insert(at++, copy);
+            }
+            config_.ReCalStream(speed_, property_, port_cfg_);
+        }
+
+        private void SetCheckColumn(int col, Func<bool, bool> value)
+        {
+            TxStreamConfig.ColType type = GetColType(col);
+            foreach (TxEntry entry in config_.Entries)
+            {
+                if (entry.IsEditable(type, config_, property_, port_cfg_))
+                {
+                    TxStreamGrid.SetValue(entry, type, value(Convert.ToBoolean(TxStreamGrid.GetValue(entry, type, speed_))), config_, speed_, property_, port_cfg_);
+                }
+            }
+        }
+
+        private void SaveToFile()
+        {
+            SaveFileDialog dlg = new SaveFileDialog();
+            dlg.Filter = string.Format("(*.{0})|*.{0}", Save_File_ExtName);
+            if (dlg.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(TxStreamConfig));
+            using (FileStream fs = new FileStream(dlg.FileName, FileMode.Create))
+            {
+                xs.Serialize(fs, config_);
+            }
+        }
+
+        /// <summary>Reads a file written by Save; its streams and transmit control replace the form's.</summary>
+        private void LoadFromFile()
+        {
+            OpenFileDialog dlg = new OpenFileDialog();
+            dlg.Filter = string.Format("(*.{0})|*.{0}", Save_File_ExtName);
+            if (dlg.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            TxStreamConfig loaded;
+            try
+            {
+                System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(TxStreamConfig));
+                using (FileStream fs = new FileStream(dlg.FileName, FileMode.Open))
+                {
+                    loaded = (TxStreamConfig)xs.Deserialize(fs);
+                }
+            }
+            catch (InvalidOperationException)
+            {
+                MessageBoxForm.Show(LanguageManage.L("The file is not a stream file."), LanguageManage.L("Message"), MessageBoxButtons.OK, MessageBoxIcon.None);
+                return;
+            }
+            loaded.Init(config_.cid, config_.bid, config_.pid, config_.CardType, CardName, pidName, PortTag, PortName);
+            foreach (TxEntry entry in loaded.Entries)
+            {
+                entry.Init(config_.cid, config_.bid, config_.pid, config_.CardType, CardName, pidName, PortTag, PortName);
+            }
+            loaded.CorrectConfig(speed_, property_, port_cfg_);
+            config_ = loaded;
+        }
+        #endregion
+
+        #region designer handlers
+        private void TxStreamConfigForm_Load(object sender, EventArgs e)
+        {
+            RefreshAll();
+        }
+
+        private void TxStreamConfigForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing && !CloseCheck())
+            {
+                e.Cancel = true;
+            }
+        }
+
+        private void toolStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            if (config_ == null)
+            {
+                return;
+            }
+            if (e.ClickedItem == toolStripButton_default)
+            {
+                PostEvent(EventType.LoadDefault);
+                return;
+            }
+            if (e.ClickedItem == toolStripButton_view)
+            {
+                PostEvent(EventType.ShowColumnVisibleSetting);
+                return;
+            }
+            if (e.ClickedItem == toolStripButton_transit_to_arp)
+            {
+                PostEvent(EventType.SetArp);
+                return;
+            }
+            if (e.ClickedItem == toolStripButton_get_dut_mac)
+            {
+                PostEvent(EventType.GetDutMac);
+                return;
+            }
+            if (e.ClickedItem == toolStripButton_apply)
+            {
+                Apply();
+                return;
+            }
+            if (e.ClickedItem == toolStripButton_save)
+            {
+                SaveToFile();
+                return;
+            }
+            if (e.ClickedItem == toolStripButton_load)
+            {
+                LoadFromFile();
+            }
+            else if (e.ClickedItem == toolStripButton_add_stream)
+            {
+                AddStream();
+            }
+            else if (e.ClickedItem == toolStripButton_del_stream)
+            {
+                DelStreams(SelectedRows());
+            }
+            else
+            {
+                return;
+            }
+            config_.dirty = true;
+            RefreshAll();
+        }
+
+        /// <summary>
+        /// Runs a menu command on the streams. Value dialogs work on the column of the active
+        /// cell; a cancelled dialog changes nothing.
+        /// </summary>
+        private void contextMenuStrip_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            if (config_ == null)
+            {
+                return;
+            }
+            ContextMenuStrip cms = sender as ContextMenuStrip;
+            if (cms != null)
+            {
+                cms.Hide();
+            }
+            SheetView sheet = fpSpread1_Sheet1;
+            int col = sheet.ActiveColumnIndex;
+            string name = e.ClickedItem.Name;
+            switch (name)
+            {
+                case "toolStripMenuItem_add": AddStream(); break;
+                case "toolStripMenuItem_export_stream": CopyStreams(TxStreamConfig.CopyMode.AllItems); SaveToFile(); return;
+                case "toolStripMenuItem_import_stream": LoadFromFile(); break;
+                case "toolStripMenuItem_copy_stream": CopyStreams(TxStreamConfig.CopyMode.AllItems); return;
+                case "toolStripMenuItem_copy_sel_items": CopyStreams(TxStreamConfig.CopyMode.SelectedItems); return;
+                case "toolStripMenuItem_paste_stream": PasteStreams(false); break;
+                case "toolStripMenuItem_insert_stream": PasteStreams(true); break;
+                case "toolStripMenuItem_duplicate":
+                    CopyStreams(TxStreamConfig.CopyMode.AllItems);
+                    PasteStreams(false);
+                    break;
+                case "toolStripMenuItem_del_stream": DelStreams(SelectedRows()); break;
+                case "toolStripMenuItem_del_oter":
+                    {
+                        int[] keep = SelectedRows();
+                        DelStreams(Enumerable.Range(0, config_.Count).Where(r => !keep.Contains(r)).ToArray());
+                        break;
+                    }
+                case "toolStripMenuItem_enable_move": fpSpread1.AllowRowMove = !fpSpread1.AllowRowMove; return;
+                case "toolStripMenuItem_sel_all": config_.GrouSet_boolType(TxStreamConfig.ColType.Enable, true, speed_, config_, property_, port_cfg_, false); break;
+                case "toolStripMenuItem_cancel_all": config_.GrouSet_boolType(TxStreamConfig.ColType.Enable, false, speed_, config_, property_, port_cfg_, false); break;
+                case "toolStripMenuItem_enable_all": SetCheckColumn(Convert.ToInt32(e.ClickedItem.Tag), v => true); break;
+                case "toolStripMenuItem_disable_all": SetCheckColumn(Convert.ToInt32(e.ClickedItem.Tag), v => false); break;
+                case "toolStripMenuItem_invert_all": SetCheckColumn(Convert.ToInt32(e.ClickedItem.Tag), v => !v); break;
+                case "ToolStripMenuItem_group_none": config_.GroupSet_Group(0, config_, property_, port_cfg_); break;
+                case "ToolStripMenuItem_stream_group1": config_.GroupSet_Group(1, config_, property_, port_cfg_); break;
+                case "ToolStripMenuItem_stream_group2": config_.GroupSet_Group(2, config_, property_, port_cfg_); break;
+                case "ToolStripMenuItem_stream_group3": config_.GroupSet_Group(3, config_, property_, port_cfg_); break;
+                case "ToolStripMenuItem_stream_group4": config_.GroupSet_Group(4, config_, property_, port_cfg_); break;
+                case "ToolStripMenuItem_stream_group5": config_.GroupSet_Group(5, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_step2": config_.GroupSet_LengthStep(TxEntry.LengthStep.Step2, speed_, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_step3": config_.GroupSet_LengthStep(TxEntry.LengthStep.Step3, speed_, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_step4": config_.GroupSet_LengthStep(TxEntry.LengthStep.Step4, speed_, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_step5": config_.GroupSet_LengthStep(TxEntry.LengthStep.Step5, speed_, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_step6": config_.GroupSet_LengthStep(TxEntry.LengthStep.Step6, speed_, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_step7": config_.GroupSet_LengthStep(TxEntry.LengthStep.Step7, speed_, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_step8": config_.GroupSet_LengthStep(TxEntry.LengthStep.Step8, speed_, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_all0": config_.GroupSet_Payload(TxEntry.PayloadType.All0, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_increase": config_.GroupSet_Payload(TxEntry.PayloadType.ByteIncreasing, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_decrease": config_.GroupSet_Payload(TxEntry.PayloadType.ByteDecreasing, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_worl_increase": config_.GroupSet_Payload(TxEntry.PayloadType.WordIncreasing, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_word_decrease": config_.GroupSet_Payload(TxEntry.PayloadType.WordDecreasing, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_55aa": config_.GroupSet_Payload(TxEntry.PayloadType.P0x55AA, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_5555aaaa": config_.GroupSet_Payload(TxEntry.PayloadType.P0x5555AAAA, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_8081": config_.GroupSet_Payload(TxEntry.PayloadType.P0x80810081, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_160161": config_.GroupSet_Payload(TxEntry.PayloadType.P0x01600161, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_320321": config_.GroupSet_Payload(TxEntry.PayloadType.P0x03200321, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_640641": config_.GroupSet_Payload(TxEntry.PayloadType.P0x06400641, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_random": config_.GroupSet_Payload(TxEntry.PayloadType.Random, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_all1": config_.GroupSet_Payload(TxEntry.PayloadType.All1, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_no_error": config_.GroupSet_ErrorMode(TxEntry.Error_Mode.NoError, speed_, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_crc_error": config_.GroupSet_ErrorMode(TxEntry.Error_Mode.CRCError, speed_, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_dribble_bits": config_.GroupSet_ErrorMode(TxEntry.Error_Mode.DribbleBits, speed_, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_alignment_error": config_.GroupSet_ErrorMode(TxEntry.Error_Mode.AlignmentError, speed_, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_ipcs_error": config_.GroupSet_ErrorMode(TxEntry.Error_Mode.IPChecksErr, speed_, config_, property_, port_cfg_); break;
+                case "toolStripMenuItem_alias":
+                    {
+                        string alias;
+                        if (!GroupConfig.GroupConfig_Alias(sheet, out alias, GetColIndex(TxStreamConfig.ColType.Alias))) return;
+                        config_.GroupSet_Alias(alias);
+                        break;
+                    }
+                case "toolStripMenuItem_length":
+                    {
+                        string length;
+                        if (!GroupConfig.GroupConfig_Length(sheet, property_.TxStream.MinPgLength, property_.TxStream.MaxPgLength, out length, GetColIndex(TxStreamConfig.ColType.Length))) return;
+                        config_.GroupSet_LengthControl(length, speed_, config_, property_, port_cfg_);
+                        break;
+                    }
+                case "toolStripMenuItem_line_rate":
+                    {
+                        double value;
+                        if (!GroupConfig.GroupConfig_LineRate(sheet, LanguageManage.L("Group Line Rate Configuration"), speed_, out value, GetColIndex(TxStreamConfig.ColType.LineRate))) return;
+                        config_.GroupSet_LineRate(value, speed_, config_, property_, port_cfg_);
+                        break;
+                    }
+                case "toolStripMenuItem_line_utlization":
+                    {
+                        double value;
+                        if (!GroupConfig.GroupConfig_Utilization(sheet, LanguageManage.L("Group Utilization Configuration"), TxStreamConfig.GetMinUti(speed_), TxStreamConfig.GetUtiDecimalPlaces(speed_), out value, GetColIndex(TxStreamConfig.ColType.Utilization))) return;
+                        config_.GroupSet_Utilization(value, speed_, config_, property_, port_cfg_);
+                        break;
+                    }
+                case "toolStripMenuItem_pps":
+                    {
+                        ulong value;
+                        if (!GroupConfig.GroupConfig_PPS(sheet, LanguageManage.L("Group Packet Rate Configuration"), config_.GetAutoModeMaxPPS(speed_, property_, port_cfg_), out value, GetColIndex(TxStreamConfig.ColType.PPS))) return;
+                        config_.GroupSet_PPS(value, speed_, config_, property_, port_cfg_);
+                        break;
+                    }
+                case "toolStripMenuItem_ifg":
+                    {
+                        ulong value;
+                        if (!GroupConfig.GroupConfig_IFG(sheet, property_.TxStream.MinFrameGAP, property_.TxStream.MaxFrameGAP, out value, GetColIndex(TxStreamConfig.ColType.IFG))) return;
+                        config_.GroupSet_IFG(value, speed_, config_, property_, port_cfg_);
+                        break;
+                    }
+                case "toolStripMenuItem_ibg":
+                    {
+                        ulong value;
+                        if (!GroupConfig.GroupConfig_IBG(sheet, property_.TxStream.MinFrameGAP, property_.TxStream.MaxFrameGAP, out value, GetColIndex(TxStreamConfig.ColType.IBG))) return;
+                        config_.GroupSet_IBG(value, speed_, config_, property_, port_cfg_);
+                        break;
+                    }
+                case "toolStripMenuItem_frames":
+                    {
+                        uint value;
+                        if (!GroupConfig.GroupConfig_Frames(sheet, property_.TxStream.MaxLoopCount, out value, GetColIndex(TxStreamConfig.ColType.Frames))) return;
+                        config_.GroupSet_Frames(value, speed_, config_, property_, port_cfg_);
+                        break;
+                    }
+                case "toolStripMenuItem_xid":
+                    {
+                        int[] values;
+                        if (!GroupConfig.GroupConfig_XID(sheet, config_.Count, out values, GetColIndex(TxStreamConfig.ColType.XID))) return;
+                        for (int i = 0; i < values.Length && i < config_.Count; i++) config_[i].SetXID(values[i]);
+                        break;
+                    }
+                case "toolStripMenuItem_configvid1":
+                case "toolStripMenuItem_configvid2":
+                case "toolStripMenuItem_configvid3":
+                    {
+                        TxStreamConfig.ColType type = name.EndsWith("1") ? TxStreamConfig.ColType.VID1 : name.EndsWith("2") ? TxStreamConfig.ColType.VID2 : TxStreamConfig.ColType.VID3;
+                        ushort[] values;
+                        if (!GroupConfig.GroupConfig_VID(sheet, config_.Count, out values, GetColIndex(type))) return;
+                        for (int i = 0; i < values.Length && i < config_.Count; i++) TxStreamGrid.SetValue(config_[i], type, values[i], config_, speed_, property_, port_cfg_);
+                        break;
+                    }
+                case "toolStripMenuItem_tcp_dport":
+                case "toolStripMenuItem_tcp_sport":
+                case "toolStripMenuItem_udp_dport":
+                case "toolStripMenuItem_udp_sport":
+                    {
+                        TxStreamConfig.ColType type = name == "toolStripMenuItem_tcp_dport" ? TxStreamConfig.ColType.TCPDP : name == "toolStripMenuItem_tcp_sport" ? TxStreamConfig.ColType.TCPSP
+                            : name == "toolStripMenuItem_udp_dport" ? TxStreamConfig.ColType.UDPDP : TxStreamConfig.ColType.UDPSP;
+                        ushort[] values;
+                        if (!GroupConfig.GroupConfig_PortNumber(sheet, LanguageManage.L("Group Port Configuration"), LanguageManage.L(type.ToString()), config_.Count, out values, GetColIndex(type))) return;
+                        for (int i = 0; i < values.Length && i < config_.Count; i++) TxStreamGrid.SetValue(config_[i], type, values[i], config_, speed_, property_, port_cfg_);
+                        break;
+                    }
+                case "toolStripMenuItem_da_config":
+                case "toolStripMenuItem_sa_config":
+                    {
+                        TxStreamConfig.ColType type = name == "toolStripMenuItem_da_config" ? TxStreamConfig.ColType.DA : TxStreamConfig.ColType.SA;
+                        List<byte[]> values = config_.Entries.Select(en => type == TxStreamConfig.ColType.DA ? en.GetDA() : en.GetSA()).ToList();
+                        if (!GroupConfig.GroupConfig_MAC(sheet, LanguageManage.L("Group MAC Configuration"), LanguageManage.L(type.ToString()), ref values, GetColIndex(type))) return;
+                        for (int i = 0; i < values.Count && i < config_.Count; i++)
+                        {
+                            if (type == TxStreamConfig.ColType.DA) config_[i].SetDA(values[i], property_); else config_[i].SetSA(values[i], property_);
+                        }
+                        break;
+                    }
+                case "toolStripMenuItem_dip_config":
+                case "toolStripMenuItem_sip_config":
+                    {
+                        bool dip = name == "toolStripMenuItem_dip_config";
+                        List<byte[]> values = config_.Entries.Select(en => dip ? en.GetDIPv4() : en.GetSIPv4()).ToList();
+                        if (!GroupConfig.GroupConfig_IPv4(sheet, LanguageManage.L("Group IPv4 Configuration"), LanguageManage.L(dip ? "DIP" : "SIP"), ref values, GetColIndex(dip ? TxStreamConfig.ColType.DIPv4 : TxStreamConfig.ColType.SIPv4))) return;
+                        for (int i = 0; i < values.Count && i < config_.Count; i++)
+                        {
+                            if (dip) config_[i].SetDIPv4(values[i], property_); else config_[i].SetSIPv4(values[i], property_);
+                        }
+                        break;
+                    }
+                case "toolStripMenuItem_dipv6_config":
+                case "toolStripMenuItem_sipv6_config":
+                    {
+                        bool dip = name == "toolStripMenuItem_dipv6_config";
+                        List<byte[]> values = config_.Entries.Select(en => dip ? en.GetDIPv6() : en.GetSIPv6()).ToList();
+                        if (!GroupConfig.GroupConfig_IPv6(sheet, LanguageManage.L("Group IPv6 Configuration"), LanguageManage.L(dip ? "DIPv6" : "SIPv6"), ref values, GetColIndex(dip ? TxStreamConfig.ColType.DIPv6 : TxStreamConfig.ColType.SIPv6))) return;
+                        for (int i = 0; i < values.Count && i < config_.Count; i++)
+                        {
+                            if (dip) config_[i].SetDIPv6(values[i]); else config_[i].SetSIPv6(values[i]);
+                        }
+                        break;
+                    }
+                default:
+                    return;
+            }
+            config_.dirty = true;
+            RefreshAll();
+        }
+
+        private void ChangeUI_TxRateControlChanged(object sender, EventArgs e)
+        {
+            if (config_ == null || transfering_ || comboBox_txrateControl.SelectedIndex < 0)
+            {
+                return;
+            }
+            config_.SetTxRateControl((uint)comboBox_txrateControl.SelectedIndex, speed_, property_, port_cfg_);
+            config_.dirty = true;
+            RefreshAll();
+        }
+
+        private void ChangeUI_LoopTimeChanged(object sender, EventArgs e)
+        {
+            if (config_ == null || transfering_ || comboBox_stream_looptime.SelectedIndex < 0)
+            {
+                return;
+            }
+            config_.SetStreamLoopTime(Convert.ToDouble(comboBox_stream_looptime.SelectedItem, System.Globalization.CultureInfo.InvariantCulture), speed_, property_, port_cfg_);
+            config_.dirty = true;
+            RefreshAll();
+        }
+
+        private void ChangeUI_StreamTxModeChanged(object sender, EventArgs e)
+        {
+            if (config_ == null || transfering_ || comboBox_stream_tx_mode.SelectedIndex < 0)
+            {
+                return;
+            }
+            config_.SetTxPacketMode((uint)comboBox_stream_tx_mode.SelectedIndex);
+            config_.dirty = true;
+            RefreshAll();
+        }
+
+        private void numericUpDown_ValueChanged(object sender, EventArgs e)
+        {
+            if (!transfering_)
+            {
+                update_toolbar = true;
+                toolStripButton_apply.Enabled = true;
+            }
+        }
+
+        /// <summary>Enter commits the value as leaving the box does.</summary>
+        private void numericUpDown_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
+            if (sender == numericUpDown_packets) numericUpDown_packets_ValueChanged(sender, e);
+            else if (sender == numericUpDown_second) numericUpDown_second_ValueChanged(sender, e);
+            else if (sender == numericUpDown_total_line_rate) numericUpDown_total_line_rate_ValueChanged(sender, e);
+            else if (sender == numericUpDown_total_uti) numericUpDown_total_uti_ValueChanged(sender, e);
+            else if (sender == numericUpDown_total_pps) numericUpDown_total_pps_ValueChanged(sender, e);
+        }
+
+        private void CommitTxCtrl(Action<TxStreamConfig> set)
+        {
+            if (config_ == null || transfering_)
+            {
+                return;
+            }
+            set(config_);
+            config_.dirty = true;
+            RefreshAll();
+        }
+
+        private void numericUpDown_packets_ValueChanged(object sender, EventArgs e)
+        {
+            CommitTxCtrl(c => c.SetTxPacket((ulong)numericUpDown_packets.Value, property_));
+        }
+
+        private void numericUpDown_second_ValueChanged(object sender, EventArgs e)
+        {
+            CommitTxCtrl(c => c.SetTxTime((int)numericUpDown_second.Value, property_));
+        }
+
+        private void numericUpDown_total_line_rate_ValueChanged(object sender, EventArgs e)
+        {
+            CommitTxCtrl(c => c.SetTotalLineRate((double)numericUpDown_total_line_rate.Value, speed_, property_, port_cfg_));
+        }
+
+        private void numericUpDown_total_uti_ValueChanged(object sender, EventArgs e)
+        {
+            CommitTxCtrl(c => c.SetTotalUtilization((double)numericUpDown_total_uti.Value, speed_, property_, port_cfg_));
+        }
+
+        private void numericUpDown_total_pps_ValueChanged(object sender, EventArgs e)
+        {
+            CommitTxCtrl(c => c.SetTotalPPS((ulong)numericUpDown_total_pps.Value, speed_, property_, port_cfg_));
+        }
+
+        private void fpSpread1_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            update_payload = true;
+            update_payload_row = fpSpread1_Sheet1.ActiveRowIndex;
+            TransferDataToWindow();
+        }
+
+        private void fpSpread1_EnterCell(object sender, EnterCellEventArgs e)
+        {
+        }
+
+        private void fpSpread1_LeaveCell(object sender, LeaveCellEventArgs e)
+        {
+        }
+
+        /// <summary>A cell whose stream may not be edited in its column does not open an editor.</summary>
+        private void fpSpread1_EditModeStarting(object sender, EditModeStartingEventArgs e)
+        {
+            int row = e.Row;
+            int col = e.Column;
+            if (config_ != null && row >= 0 && row < config_.Count &&
+                !config_[row].IsEditable(GetColType(col), config_, property_, port_cfg_))
+            {
+                e.Cancel = true;
+            }
+        }
+
+        private void fpSpread1_ButtonClicked(object sender, EditorNotifyEventArgs e)
+        {
+            SaveCellValue(e.Row, e.Column);
+        }
+
+        private void fpSpread1_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        /// <summary>Moves the dragged stream to the row it was dropped on.</summary>
+        private void fpSpread1_RowDragMoveCompleted(object sender, DragMoveCompletedEventArgs e)
+        {
+            if (config_ == null || e.FromIndex < 0 || e.FromIndex >= config_.Count)
+            {
+                return;
+            }
+            TxEntry entry = config_[e.FromIndex];
+            config_.Entries.RemoveAt(e.FromIndex);
+            config_.Entries.Insert(Math.Min(Math.Max(e.ToIndex, 0), config_.Count), entry);
+            config_.dirty = true;
+            RefreshAll();
+        }
+        #endregion
     }
     // TxStreamConfigForm
 }

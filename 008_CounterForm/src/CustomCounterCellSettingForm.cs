@@ -13,8 +13,6 @@ using CommonUse;
 using CommonUse.Language;
 using CommonUse.Controls;
 using CounterForm;
-using CommonUse.Controls.ExpressionBuilding;
-using CommonUse.Controls.ExpressionBuilding.Parser.Ast;
 
 namespace CounterForm
 {

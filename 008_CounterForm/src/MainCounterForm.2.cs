@@ -7,7 +7,7 @@ using FarPoint.Win.Spread;
 using FarPoint.Win;
 using FarPoint.Win.Spread.CellType;
 using CommonUse.Forms;
-using BrineTia.HandleReport_MainCounter;
+using Report = BrineTia.HandleReport_MainCounter.Report;
 using CommonUse.Language;
 using CommonUse.Spread9;
 using Configuration;

@@ -9,8 +9,7 @@ using Configuration;
 using CommonUse;
 using CommonUse.Forms;
 using CommonUse.Spread9;
-using BrineTia.NuDevice;
-using NudaqType =  BrineTia.NuDevice.NudaqType;
+using static BrineTia.NuDevice;
 using CommonUse.Language;
 
 

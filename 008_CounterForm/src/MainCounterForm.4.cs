@@ -1,15 +1,13 @@
 using System;
 using System.Windows.Forms;
 using System.Linq;
-using BrineTia.NuDevice;
+using static BrineTia.NuDevice;
 
 using CommonUse;
 using CommonUse.Forms;
 using CommonUse.Language;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using GrapeCity.Win.PluginInputMan;
-using CommonUse.MessageHandle;
 
 namespace CounterForm
 {

@@ -13,12 +13,6 @@ namespace CounterForm
 {
     public partial class MainCounterForm : Form
     {
-        /// <summary>
-        /// Reads one port's statistics; the return value reports success and counter is valid only
-        /// when it is true.
-        /// </summary>
-        public delegate bool GetCounterDelegate(ushort cid, byte bid, byte pid, out Port_Statistics counter);
-
         public GetCounterDelegate GetCounterFun;
         private SortedList<uint, Port> all_ports_ = new SortedList<uint, Port>();
         private List<Port> sel_ports_ = new List<Port>();

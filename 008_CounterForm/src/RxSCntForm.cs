@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using CommonUse;
-using CommonUse.CommonUseEventArgs;
+using static CommonUse.CommonUseEventArgs;
 using CommonUse.Forms;
 using CommonUse.Language;
 using BrineTia;

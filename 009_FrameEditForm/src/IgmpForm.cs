@@ -131,9 +131,11 @@ namespace FrameEditForm
             version.Add(2, "2");
             BindingSource bs = new BindingSource();
             bs.DataSource = version;
-            comboBox_igmp_version.DataSource = bs;
+            // The members come first: binding raises SelectedIndexChanged (ChangeUI), which reads
+            // SelectedValue as the key.
             comboBox_igmp_version.ValueMember = "Key";
             comboBox_igmp_version.DisplayMember = "Value";
+            comboBox_igmp_version.DataSource = bs;
         }
 
         /// <summary>

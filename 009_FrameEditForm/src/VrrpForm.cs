@@ -188,9 +188,11 @@ namespace FrameEditForm
             var source = new BindingSource();
             source.DataSource = items;
             // ValueMember "Key" makes SelectedValue the byte key and not the display text.
-            comboBox_version.DataSource = source;
+            // The members come first: binding raises SelectedIndexChanged (ChangeUI), which reads
+            // SelectedValue as the key.
             comboBox_version.ValueMember = "Key";
             comboBox_version.DisplayMember = "Value";
+            comboBox_version.DataSource = source;
         }
 
         void InitCombox_AuthType()

@@ -353,9 +353,9 @@ namespace Knight_Dashboard
             // The copy/paste context menus for MAC, IPv4 and IPv6 cells come from
             // GetContextMenuStrip, not from any one form, so they are retranslated here
             // separately. A new cell type that has its own menu needs a line of its own.
-            CommonUse.Language.LanguageManage.ChangeLanguage_MenuStrip(old_lng, new_lng, CommonUse.Spread9.SpGridCopyPasteMenu.GetContextMenuStrip(CommonUse.Spread9.CellType.MacAddress, true).Items);
-            CommonUse.Language.LanguageManage.ChangeLanguage_MenuStrip(old_lng, new_lng, CommonUse.Spread9.SpGridCopyPasteMenu.GetContextMenuStrip(CommonUse.Spread9.CellType.IPv4Address, true).Items);
-            CommonUse.Language.LanguageManage.ChangeLanguage_MenuStrip(old_lng, new_lng, CommonUse.Spread9.SpGridCopyPasteMenu.GetContextMenuStrip(CommonUse.Spread9.CellType.IPv6Address, true).Items);
+            CommonUse.Language.LanguageManage.ChangeLanguage_MenuStrip(old_lng, new_lng, CommonUse.Spread9.SpGridCopyPasteMenu.GetContextMenuStrip(CommonUse.Spread9.CellType.MAC, true).Items);
+            CommonUse.Language.LanguageManage.ChangeLanguage_MenuStrip(old_lng, new_lng, CommonUse.Spread9.SpGridCopyPasteMenu.GetContextMenuStrip(CommonUse.Spread9.CellType.IPv4, true).Items);
+            CommonUse.Language.LanguageManage.ChangeLanguage_MenuStrip(old_lng, new_lng, CommonUse.Spread9.SpGridCopyPasteMenu.GetContextMenuStrip(CommonUse.Spread9.CellType.IPv6, true).Items);
         }
         #endregion
     }

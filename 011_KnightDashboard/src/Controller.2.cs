@@ -456,7 +456,7 @@ namespace Knight_Dashboard
         public void LoadDefaultConfiguration()
         {
             LogFile.WriteLog("Load default configuration...");
-            PortBase[] lock_ports = nu_device_.GetLockstatusPorts(NuDevice.Port.PortLockStatus.Capturing);
+            PortBase[] lock_ports = nu_device_.GetLockstatusPorts(NuDevice.Port.PortLockStatus.MyLock);
             // The checks run in order: capture, then ping IPv4, then ping IPv6. Only the first
             // blocking reason is shown before returning.
             if (SomePortsAreInCapState(lock_ports))
@@ -466,14 +466,14 @@ namespace Knight_Dashboard
                 return;
             }
 
-            if (ping_ipv4_task != null && ping_ipv4_task.GetState() == PingIPv4Task.State.Doing)
+            if (ping_ipv4_task != null && ping_ipv4_task.GetState() == PingIPv4Task.State.Start)
             {
                 string title = LanguageManage.L("Message");
                 CommonUse.Forms.MessageBoxForm.Show(LanguageManage.L("Can't load default configuration while performing Ping IPv4."), title, MessageBoxButtons.OK, MessageBoxIcon.None);
                 return;
             }
 
-            if (ping_ipv6_task != null && ping_ipv6_task.GetState() == PingIPv6Task.State.Doing)
+            if (ping_ipv6_task != null && ping_ipv6_task.GetState() == PingIPv6Task.State.Start)
             {
                 string title = LanguageManage.L("Message");
                 CommonUse.Forms.MessageBoxForm.Show(LanguageManage.L("Can't load default configuration while performing Ping IPv6."), title, MessageBoxButtons.OK, MessageBoxIcon.None);
@@ -490,7 +490,7 @@ namespace Knight_Dashboard
                 foreach (Port port in chassis.Ports.Values)
                 {
                     ShowProgressBar(LanguageManage.L("Load Default Configurations") + ": "
-                        + LanguageManage.L(port.PortName), CommonUse.Forms.ProgressBar.ShowMode.Progressing, false, false);
+                        + LanguageManage.L(port.PortName), CommonUse.Forms.ProgressBar.ShowMode.AppendText, false, false);
                     // The 10 ms delay per port gives the progress bar time to repaint. With 24
                     // ports it adds about 240 ms in total.
                     CommonUse.SysFunction.Delay(10);

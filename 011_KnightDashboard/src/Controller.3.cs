@@ -382,7 +382,7 @@ namespace Knight_Dashboard
                 Port port = GetPort(port_base.cid, port_base.bid, port_base.pid);
                 if (port == null)
                 { continue; }
-                if (GetCapState(port.cid, port.bid, port.pid) == NuDevice.Port.CapState.Capturing)
+                if (GetCapState(port.cid, port.bid, port.pid) == NuDevice.Port.CapState.Start)
                 {
                     return true;
                 }

@@ -64,7 +64,7 @@ namespace Knight_Dashboard
 
 			#region Stop Cap
 			//Capture Task
-			if (GetCapState(cid, bid, pid) == NuDevice.Port.CapState.Capturing)
+			if (GetCapState(cid, bid, pid) == NuDevice.Port.CapState.Start)
 			{
 				// Capture is stopped only when the port reports Capturing and the pool exists; a
 				// null pool means no capture was ever started here.
@@ -79,7 +79,7 @@ namespace Knight_Dashboard
 			//Dhcpv4_Server
 			if (dhcpv4_server_task != null)
 			{
-				if (dhcpv4_server_task.GetState(cid, bid, pid) == Task.Dhcpv4ServerTask.State.Running)
+				if (dhcpv4_server_task.GetState(cid, bid, pid) == Task.Dhcpv4ServerTask.State.Start)
 				{
 					dhcpv4_server_task.Stop(cid, bid, pid);
 				}
@@ -88,7 +88,7 @@ namespace Knight_Dashboard
 			//Dhcpv4_Client
 			if (dhcpv4_client_task != null)
 			{
-				if (dhcpv4_client_task.GetState(cid, bid, pid) == Task.Dhcpv4ClientTask.State.Running)
+				if (dhcpv4_client_task.GetState(cid, bid, pid) == Task.Dhcpv4ClientTask.State.Start)
 				{
 					dhcpv4_client_task.Stop(cid, bid, pid);
 				}
@@ -97,7 +97,7 @@ namespace Knight_Dashboard
 			//Dhcpv6_Server
 			if (dhcpv6_server_task != null)
 			{
-				if (dhcpv6_server_task.GetState(cid, bid, pid) == Task.Dhcpv6ServerTask.State.Running)
+				if (dhcpv6_server_task.GetState(cid, bid, pid) == Task.Dhcpv6ServerTask.State.Start)
 				{
 					dhcpv6_server_task.Stop(cid, bid, pid);
 				}
@@ -106,7 +106,7 @@ namespace Knight_Dashboard
 			//Dhcpv6_Client
 			if (dhcpv6_client_task != null)
 			{
-				if (dhcpv6_client_task.GetState(cid, bid, pid) == Task.Dhcpv6ClientTask.State.Running)
+				if (dhcpv6_client_task.GetState(cid, bid, pid) == Task.Dhcpv6ClientTask.State.Start)
 				{
 					dhcpv6_client_task.Stop(cid, bid, pid);
 				}
@@ -115,7 +115,7 @@ namespace Knight_Dashboard
 			//Get Dut Ipv4 Address
 			if (ping_ipv4_task != null)
 			{
-				if (ping_ipv4_task.GetState(cid, bid, pid) == Task.PingIPv4Task.State.Running)
+				if (ping_ipv4_task.GetState(cid, bid, pid) == Task.PingIPv4Task.State.Start)
 				{
 					ping_ipv4_task.Stop(cid, bid, pid);
 				}
@@ -124,7 +124,7 @@ namespace Knight_Dashboard
 			//Get Dut Ipv6 Address
 			if (ping_ipv6_task != null)
 			{
-				if (ping_ipv6_task.GetState(cid, bid, pid) == Task.PingIPv6Task.State.Running)
+				if (ping_ipv6_task.GetState(cid, bid, pid) == Task.PingIPv6Task.State.Start)
 				{
 					ping_ipv6_task.Stop(cid, bid, pid);
 				}
@@ -133,7 +133,7 @@ namespace Knight_Dashboard
 			//Get Dut Mac Address
 			if (get_dut_mac_task != null)
 			{
-				if (get_dut_mac_task.GetState(cid, bid, pid) == GetDutMacTask.State.Running)
+				if (get_dut_mac_task.GetState(cid, bid, pid) == GetDutMacTask.State.Start)
 				{
 					get_dut_mac_task.Stop(cid, bid, pid);
 				}
@@ -151,7 +151,7 @@ namespace Knight_Dashboard
 				// covers just those indices; with none running no stop command is sent.
 				for (int i = 0; i < prop.Lrpg.MaxEntryNumber; i++)
 				{
-					if (nu_device_.GetLrpgTxState(cid, bid, pid, i) == NuDevice.Port.LrpgTxState.Running)
+					if (nu_device_.GetLrpgTxState(cid, bid, pid, i) == NuDevice.Port.LrpgTxState.Start)
 						lr_index.Add(i);
 				}
 				if (lr_index.Count > 0)
@@ -163,7 +163,7 @@ namespace Knight_Dashboard
 			}
 
 			//Main TX
-			if (nu_device_.GetTxState(cid, bid, pid) == NuDevice.Port.TxState.Running)
+			if (nu_device_.GetTxState(cid, bid, pid) == NuDevice.Port.TxState.Start)
 			{
 				nu_device_.LocalStopTx(cid, bid, pid);
 			}
@@ -191,7 +191,7 @@ namespace Knight_Dashboard
 			if (ports == null || ports.Length == 0)
 				return;
 
-			ShowProgressBar(LanguageManage.L("Reserve Port Starting") + " ...", ProgressBar.ShowMode.UnFlexibility, false, false);
+			ShowProgressBar(LanguageManage.L("Reserve Port Starting") + " ...", ProgressBar.ShowMode.AppendText, false, false);
 
 			//尋找被其他端口鎖住的地方
 			nu_device_.LockPorts(ports);
@@ -230,7 +230,7 @@ namespace Knight_Dashboard
 						{
 							SysFunction.Delay(100);
 						}
-						ShowProgressBar(LanguageManage.L("Reserve Port") + ": " + LanguageManage.L(port.PortName), ProgressBar.ShowMode.UnFlexibility, false, false);
+						ShowProgressBar(LanguageManage.L("Reserve Port") + ": " + LanguageManage.L(port.PortName), ProgressBar.ShowMode.AppendText, false, false);
 						i--;
 						waiting_ports.Remove(port);
 						continue;
@@ -245,10 +245,10 @@ namespace Knight_Dashboard
 
 			// Ports are picked by the device's Unlock status, not by the ones this loop saw
 			// locked, so the configuration step works from what the device reports after the wait.
-			unlocked = nu_device_.FetchPortsbyLockState(ports, NuDevice.Port.PortLockStatus.Unlock);
+			unlocked = nu_device_.FetchPortsbyLockState(ports, NuDevice.Port.PortLockStatus.UnLock);
 			foreach (PortBase port in unlocked)
 			{
-				ShowProgressBar(LanguageManage.L("Load Configurations") + ": " + LanguageManage.L(port.PortName), ProgressBar.ShowMode.UnFlexibility, false, false);
+				ShowProgressBar(LanguageManage.L("Load Configurations") + ": " + LanguageManage.L(port.PortName), ProgressBar.ShowMode.AppendText, false, false);
 				AddPort(port.cid, port.bid, port.pid);
 				SetLockStatusToAllForms(port.cid, port.bid, port.pid);
 			}
@@ -289,7 +289,7 @@ namespace Knight_Dashboard
 		{
 			if (ports == null || ports.Length == 0)
 				return;
-			ShowProgressBar(LanguageManage.L("Release Port Starting") + " ...", ProgressBar.ShowMode.UnFlexibility, false, false);
+			ShowProgressBar(LanguageManage.L("Release Port Starting") + " ...", ProgressBar.ShowMode.AppendText, false, false);
 
 			nu_device_.CommandMode = true;
 			foreach (PortBase port in ports)
@@ -297,7 +297,7 @@ namespace Knight_Dashboard
 				if (GetPort(port.cid, port.bid, port.pid) == null)
 					continue;
 
-				ShowProgressBar(LanguageManage.L("Release Port") + ": " + LanguageManage.L(port.PortName), ProgressBar.ShowMode.UnFlexibility, false, false);
+				ShowProgressBar(LanguageManage.L("Release Port") + ": " + LanguageManage.L(port.PortName), ProgressBar.ShowMode.AppendText, false, false);
 				PrepairUnlock(port.cid, port.bid, port.pid);
 
 				nu_device_.UnLockPort(port.cid, port.bid, port.pid);
@@ -337,7 +337,7 @@ namespace Knight_Dashboard
 			if (ports == null || ports.Length == 0)
 				return;
 
-			ShowProgressBar(LanguageManage.L("Force Module to Release") + " ...", ProgressBar.ShowMode.UnFlexibility, false, false);
+			ShowProgressBar(LanguageManage.L("Force Module to Release") + " ...", ProgressBar.ShowMode.AppendText, false, false);
 
 			nu_device_.ForceUnlockPorts(ports);
 
@@ -365,7 +365,7 @@ namespace Knight_Dashboard
 
 			// always_send lets a caller restart a port already running, as ApplyTxStreamConfig
 			// does to resend the stream setup.
-			if (always_send == false && nu_device_.GetTxState(cid, bid, pid) == NuDevice.Port.TxState.Running)
+			if (always_send == false && nu_device_.GetTxState(cid, bid, pid) == NuDevice.Port.TxState.Start)
 			{	//已經傳送就不管了～
 				return false;
 			}
@@ -383,7 +383,7 @@ namespace Knight_Dashboard
 				return false;
 			}
 			// A paused port is resumed rather than restarted, so its stream position is kept.
-			if (nu_device_.GetTxState(cid, bid, pid) == NuDevice.Port.TxState.Pausing)
+			if (nu_device_.GetTxState(cid, bid, pid) == NuDevice.Port.TxState.Pause)
 			{
 				return LocalResumeTx(cid, bid, pid);
 			}
@@ -396,7 +396,7 @@ namespace Knight_Dashboard
 			if (ExistPort(cid, bid, pid) == false)
 				return false;
 
-			if (nu_device_.GetTxState(cid, bid, pid) == NuDevice.Port.TxState.Idle)
+			if (nu_device_.GetTxState(cid, bid, pid) == NuDevice.Port.TxState.Stop)
 			{	//沒在傳送就不管了～
 				return false;
 			}
@@ -408,7 +408,7 @@ namespace Knight_Dashboard
 			if (ExistPort(cid, bid, pid) == false)
 				return false;
 
-			if (nu_device_.GetTxState(cid, bid, pid) == NuDevice.Port.TxState.Pausing)
+			if (nu_device_.GetTxState(cid, bid, pid) == NuDevice.Port.TxState.Pause)
 			{   //已經暫停就不管了～
 				return false;
 			}
@@ -420,7 +420,7 @@ namespace Knight_Dashboard
 			if (ExistPort(cid, bid, pid) == false)
 				return false;
 
-			if (nu_device_.GetTxState(cid, bid, pid) != NuDevice.Port.TxState.Pausing)
+			if (nu_device_.GetTxState(cid, bid, pid) != NuDevice.Port.TxState.Pause)
 			{   //不是暫停狀態，無法恢復
 				return false;
 			}
@@ -438,8 +438,8 @@ namespace Knight_Dashboard
 				return false;
 
 			bool no_err = true;
-			PortBase[] idle_ports = nu_device_.FetchPortsbyTxState(ports, NuDevice.Port.TxState.Idle);
-			PortBase[] pauseing_ports = nu_device_.FetchPortsbyTxState(ports, NuDevice.Port.TxState.Pausing);
+			PortBase[] idle_ports = nu_device_.FetchPortsbyTxState(ports, NuDevice.Port.TxState.Stop);
+			PortBase[] pauseing_ports = nu_device_.FetchPortsbyTxState(ports, NuDevice.Port.TxState.Pause);
 			// Task checks run only on idle ports; paused ports are resumed without this check.
 			if (CheckAllTaskState(idle_ports) == false)
 				return false;
@@ -461,7 +461,7 @@ namespace Knight_Dashboard
 				{
 					// The state is read again because the device may have changed it since
 					// idle_ports was fetched.
-					if (nu_device_.GetTxState(port.cid, port.bid, port.pid) != NuDevice.Port.TxState.Idle)
+					if (nu_device_.GetTxState(port.cid, port.bid, port.pid) != NuDevice.Port.TxState.Stop)
 						continue;
 					Port p = GetPort(port.cid, port.bid, port.pid);
 					if (p == null)
@@ -514,7 +514,7 @@ namespace Knight_Dashboard
 
 			nu_device_.CommandMode = true;	//阻止nu和pd tester介入
 
-			PortBase[] running_ports = nu_device_.FetchPortsbyTxState(ports, NuDevice.Port.TxState.Running);
+			PortBase[] running_ports = nu_device_.FetchPortsbyTxState(ports, NuDevice.Port.TxState.Start);
 			bool r = nu_device_.LocalPauseTx(running_ports);
 
 			nu_device_.CommandMode = false;	//恢復pd testerr存取
@@ -534,7 +534,7 @@ namespace Knight_Dashboard
 
 			nu_device_.CommandMode = true;	//阻止nu和pd tester介入
 
-			PortBase[] pausing_ports = nu_device_.FetchPortsbyTxState(ports, NuDevice.Port.TxState.Pausing);
+			PortBase[] pausing_ports = nu_device_.FetchPortsbyTxState(ports, NuDevice.Port.TxState.Pause);
 			bool r = nu_device_.LocalResumeTx(pausing_ports);
 
 			nu_device_.CommandMode = false;	//恢復pd testerr存取
@@ -556,8 +556,8 @@ namespace Knight_Dashboard
 				return false;
 
 			bool no_err = true;
-			PortBase[] idle_ports = nu_device_.FetchPortsbyTxState(ports, NuDevice.Port.TxState.Idle);
-			PortBase[] pauseing_ports = nu_device_.FetchPortsbyTxState(ports, NuDevice.Port.TxState.Pausing);
+			PortBase[] idle_ports = nu_device_.FetchPortsbyTxState(ports, NuDevice.Port.TxState.Stop);
+			PortBase[] pauseing_ports = nu_device_.FetchPortsbyTxState(ports, NuDevice.Port.TxState.Pause);
 
 			if (CheckAllTaskState(idle_ports) == false)
 				return false;
@@ -573,7 +573,7 @@ namespace Knight_Dashboard
 
 				foreach (PortBase port in idle_ports)
 				{
-					if (nu_device_.GetTxState(port.cid, port.bid, port.pid) != NuDevice.Port.TxState.Idle)
+					if (nu_device_.GetTxState(port.cid, port.bid, port.pid) != NuDevice.Port.TxState.Stop)
 						continue;
 					Port p = GetPort(port.cid, port.bid, port.pid);
 					if (p == null)
@@ -627,7 +627,7 @@ namespace Knight_Dashboard
 
 			nu_device_.CommandMode = true;	//阻止nu和pd tester介入
 
-			PortBase[] running_ports = nu_device_.FetchPortsbyTxState(ports, NuDevice.Port.TxState.Running);
+			PortBase[] running_ports = nu_device_.FetchPortsbyTxState(ports, NuDevice.Port.TxState.Start);
 			bool r = nu_device_.GlobalPauseTx(running_ports);
 
 			nu_device_.CommandMode = false;	//恢復pd testerr存取
@@ -645,7 +645,7 @@ namespace Knight_Dashboard
 
 			nu_device_.CommandMode = true;	//阻止nu和pd tester介入
 
-			PortBase[] pausing_ports = nu_device_.FetchPortsbyTxState(ports, NuDevice.Port.TxState.Pausing);
+			PortBase[] pausing_ports = nu_device_.FetchPortsbyTxState(ports, NuDevice.Port.TxState.Pause);
 			bool r = nu_device_.GlobalResumeTx(pausing_ports);
 
 			nu_device_.CommandMode = false;	//恢復pd testerr存取
@@ -697,7 +697,7 @@ namespace Knight_Dashboard
 
 			// The pause-or-resume choice is made from all locked ports' state, not from the ports
 			// passed in: if any locked port is paused, everything passed is resumed.
-			if (SomeLockedPortsHaveTheTxState(NuDevice.Port.TxState.Pausing) == true)
+			if (SomeLockedPortsHaveTheTxState(NuDevice.Port.TxState.Pause) == true)
 			{
 				if (config.global_config.bs_tx_stream_config.tx_mode == BSTxStreamConfig.TxMode.Global)
 				{
@@ -754,7 +754,7 @@ namespace Knight_Dashboard
 			if (ports == null || ports.Length == 0)
 				return false;
 
-			ShowProgressBar(LanguageManage.L("Apply port setting") + " ...", ProgressBar.ShowMode.UnFlexibility, false, false);
+			ShowProgressBar(LanguageManage.L("Apply port setting") + " ...", ProgressBar.ShowMode.AppendText, false, false);
 			nu_device_.CommandMode = true;	//阻止nu和pd tester介入
 			foreach (PortBase port in ports)
 			{
@@ -775,7 +775,7 @@ namespace Knight_Dashboard
 				// The line rate at apply time is kept so a later speed change can be detected
 				// against it.
 				cfg_port.last_speed_when_apply_tx_stream = max_line_rate;
-				ShowProgressBar(LanguageManage.L("Apply port setting") + ": " + LanguageManage.L(cfg_port.PortName), ProgressBar.ShowMode.UnFlexibility, false, false);
+				ShowProgressBar(LanguageManage.L("Apply port setting") + ": " + LanguageManage.L(cfg_port.PortName), ProgressBar.ShowMode.AppendText, false, false);
 				RMModule_PORTCONFIG_T port_config = ppc.PortConfig.ToNSConfig(ppc.MediaType,nu_dev_prop);
 				ppc.PortConfig.dirty = false;
 				nu_device_.SetPortConfig(port.cid, port.bid, port.pid, port_config);
@@ -883,11 +883,11 @@ namespace Knight_Dashboard
 			bool no_err = true;
 			if (show_progress)
 			{
-				ShowProgressBar(LanguageManage.L("Apply port setting") + " ...", ProgressBar.ShowMode.UnFlexibility, false, false);
+				ShowProgressBar(LanguageManage.L("Apply port setting") + " ...", ProgressBar.ShowMode.AppendText, false, false);
 			}
 
 			//若選擇TxState為Running的埠口，apply tx stream時也要一併restart tx
-			PortBase[] locked_with_tx_state_running_ports = FetchLockedTxStatePorts(ports, NuDevice.Port.TxState.Running);
+			PortBase[] locked_with_tx_state_running_ports = FetchLockedTxStatePorts(ports, NuDevice.Port.TxState.Start);
 
 			foreach (PortBase port in ports)
 			{
@@ -906,7 +906,7 @@ namespace Knight_Dashboard
 
 				if (show_progress)
 				{
-					ShowProgressBar(LanguageManage.L("Apply port setting") + ": " + LanguageManage.L(cfg_port.PortName), ProgressBar.ShowMode.UnFlexibility, false, false);
+					ShowProgressBar(LanguageManage.L("Apply port setting") + ": " + LanguageManage.L(cfg_port.PortName), ProgressBar.ShowMode.AppendText, false, false);
 				}
 				PortProperty nu_dev_prop = nu_device_.GetProperty(cfg_port.cid, cfg_port.bid, cfg_port.pid);
 
@@ -930,13 +930,13 @@ namespace Knight_Dashboard
 				// A running port left with no selected streams is stopped, since it would have
 				// nothing to send.
 				if (ppc.TxStream.SelectedStreamCount == 0 &&
-					nu_device_.GetTxState(port.cid, port.bid, port.pid) == NuDevice.Port.TxState.Running)
+					nu_device_.GetTxState(port.cid, port.bid, port.pid) == NuDevice.Port.TxState.Start)
 				{
 					this.LocalStopTx(port.cid, port.bid, port.pid);
 				}
 
 				if (ppc.TxStream.SelectedStreamCount != 0 &&
-					nu_device_.GetTxState(port.cid, port.bid, port.pid) == NuDevice.Port.TxState.Running)
+					nu_device_.GetTxState(port.cid, port.bid, port.pid) == NuDevice.Port.TxState.Start)
 				{
 					if (resend_start_tx == true)
 					{

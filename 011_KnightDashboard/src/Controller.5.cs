@@ -24,7 +24,7 @@ namespace Knight_Dashboard
         {
             if (show_progress)
                 ShowProgressBar(LanguageManage.L("Apply port setting") + "...",
-                                CommonUse.Forms.ProgressBar.ShowMode.PERCENTAGE);
+                                CommonUse.Forms.ProgressBar.ShowMode.AppendText);
 
             // CommandMode is set for the whole batch and cleared only at the end. If an exception
             // is thrown in between, it stays set.
@@ -56,7 +56,7 @@ namespace Knight_Dashboard
  
                 if (show_progress)
                     ShowProgressBar(LanguageManage.L("Apply port setting") + ": " + LanguageManage.L(port.PortName),
-                                    CommonUse.Forms.ProgressBar.ShowMode.PERCENTAGE);
+                                    CommonUse.Forms.ProgressBar.ShowMode.AppendText);
 
                 PortConfig pc = ppc.PortConfig;
 
@@ -186,7 +186,7 @@ namespace Knight_Dashboard
                 }
                 
                 ShowProgressBar(LanguageManage.L("Apply port setting") + ": " + LanguageManage.L(port.PortName),
-                                CommonUse.Forms.ProgressBar.ShowMode.PERCENTAGE);
+                                CommonUse.Forms.ProgressBar.ShowMode.AppendText);
 
                 MediaType mt = ppc.MediaType;
 
@@ -417,7 +417,7 @@ namespace Knight_Dashboard
         private void SetCounterToAllForms(ushort cid, byte bid, byte pid, HandleReport_MainCounter.Report cnt)
         {
             // Only ports locked by me
-            if (nu_device_.GetLockStatus(cid, bid, pid) != NuDevice.Port.PortLockStatus.MINE)
+            if (nu_device_.GetLockStatus(cid, bid, pid) != NuDevice.Port.PortLockStatus.MyLock)
                 return;
 
 
@@ -800,7 +800,7 @@ namespace Knight_Dashboard
                 return;
 
             // Only ports locked by me
-            if (nu_device_.GetLockStatus(cid, bid, pid) != NuDevice.Port.PortLockStatus.MINE)
+            if (nu_device_.GetLockStatus(cid, bid, pid) != NuDevice.Port.PortLockStatus.MyLock)
                 return;
 
             if (port.tx_scnt_form_ != null && !port.tx_scnt_form_.IsDisposed)
@@ -971,7 +971,7 @@ namespace Knight_Dashboard
 
             foreach (PortBase p in ports)
             {
-                if (nu_device_.GetStreamCounterState(p.cid, p.bid, p.pid) != NuDevice.Port.CounterState.STARTED)
+                if (nu_device_.GetStreamCounterState(p.cid, p.bid, p.pid) != NuDevice.Port.CounterState.Start)
                 {
                     if (!nu_device_.StartStreamCounter(p.cid, p.bid, p.pid))
                         rtn = false;
@@ -1004,7 +1004,7 @@ namespace Knight_Dashboard
 
             foreach (PortBase p in ports)
             {
-                if (nu_device_.GetStreamCounterState(p.cid, p.bid, p.pid) != NuDevice.Port.CounterState.STOPED)
+                if (nu_device_.GetStreamCounterState(p.cid, p.bid, p.pid) != NuDevice.Port.CounterState.Stop)
                 {
                     if (!nu_device_.StopStreamCounter(p.cid, p.bid, p.pid))
                         rtn = false;

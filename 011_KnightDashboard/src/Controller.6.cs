@@ -466,7 +466,7 @@ namespace Knight_Dashboard
             }
             // A test that is already running is left alone, and nothing in the stored config is
             // changed.
-            if (nat_task.GetState() == Task.RouterNatTask.State.RUNNING)
+            if (nat_task.GetState() == Task.RouterNatTask.State.Start)
             {
                 return;
             }
@@ -702,7 +702,7 @@ namespace Knight_Dashboard
                 return false;
             }
 
-            ShowProgressBar(LanguageManage.L("Start Capture") + " ...", CommonUse.Forms.ProgressBar.ShowMode.ALWAYS_SHOW, true);
+            ShowProgressBar(LanguageManage.L("Start Capture") + " ...", CommonUse.Forms.ProgressBar.ShowMode.AppendText, true);
 
             if (this.capture_task == null)
             {
@@ -715,7 +715,7 @@ namespace Knight_Dashboard
             {
                 // Ports already capturing keep their buffers and settings, but they are still in
                 // the array passed to StartCap.
-                if (GetCapState(pb.cid, pb.bid, pb.pid) == NuDevice.Port.CapState.RUNNING)
+                if (GetCapState(pb.cid, pb.bid, pb.pid) == NuDevice.Port.CapState.Start)
                 {
                     continue;
                 }
@@ -778,7 +778,7 @@ namespace Knight_Dashboard
             foreach (CommonUse.PortBase pb in ports)
             {
                 // Running captures are not cleared; only stopped ports lose their data.
-                if (GetCapState(pb.cid, pb.bid, pb.pid) == NuDevice.Port.CapState.RUNNING)
+                if (GetCapState(pb.cid, pb.bid, pb.pid) == NuDevice.Port.CapState.Start)
                 {
                     continue;
                 }
@@ -829,7 +829,7 @@ namespace Knight_Dashboard
             }
 
             // The progress bar is shown before StopCap.
-            ShowProgressBar(LanguageManage.L("Stop Capture") + " ...", CommonUse.Forms.ProgressBar.ShowMode.ALWAYS_SHOW, false);
+            ShowProgressBar(LanguageManage.L("Stop Capture") + " ...", CommonUse.Forms.ProgressBar.ShowMode.AppendText, false);
             this.capture_task.StopCap(ports);
 
             return true;

@@ -228,37 +228,37 @@ namespace Knight_Dashboard
         {
 			if (!(cur_task is Task.Dhcpv4ServerTaskPool) && this.dhcpv4_server_task != null)
             {
-				if (this.dhcpv4_server_task.GetState(cid, bid, pid) ==  Task.Dhcpv4ServerTask.State.Running)
+				if (this.dhcpv4_server_task.GetState(cid, bid, pid) ==  Task.Dhcpv4ServerTask.State.Start)
 					return true;
             }
 			if (!(cur_task is Task.Dhcpv6ServerTaskPool) && this.dhcpv6_server_task != null)
 			{
-				if (this.dhcpv6_server_task.GetState(cid, bid, pid) == Task.Dhcpv6ServerTask.State.Running)
+				if (this.dhcpv6_server_task.GetState(cid, bid, pid) == Task.Dhcpv6ServerTask.State.Start)
 					return true;
 			}
 			if (!(cur_task is Task.Dhcpv4ClientTaskPool) && this.dhcpv4_client_task != null)
 			{
-				if (this.dhcpv4_client_task.GetState(cid, bid, pid) == Task.Dhcpv4ClientTask.State.Running)
+				if (this.dhcpv4_client_task.GetState(cid, bid, pid) == Task.Dhcpv4ClientTask.State.Start)
 					return true;
 			}
 			if (!(cur_task is Task.Dhcpv6ClientTaskPool) && this.dhcpv6_client_task != null)
 			{
-                if (this.dhcpv6_client_task.GetState(cid, bid, pid) == Task.Dhcpv6ClientTask.State.Running)
+                if (this.dhcpv6_client_task.GetState(cid, bid, pid) == Task.Dhcpv6ClientTask.State.Start)
 					return true;
 			}
 			if (!(cur_task is Task.PingIPv4TaskPool) && this.ping_ipv4_task != null)
 			{
-				if (this.ping_ipv4_task.GetState(cid, bid, pid) == Task.PingIPv4Task.State.Running)
+				if (this.ping_ipv4_task.GetState(cid, bid, pid) == Task.PingIPv4Task.State.Start)
 					return true;
 			}
 			if (!(cur_task is Task.PingIPv6TaskPool) && this.ping_ipv6_task != null)
 			{
-				if (this.ping_ipv6_task.GetState(cid, bid, pid) == Task.PingIPv6Task.State.Running)
+				if (this.ping_ipv6_task.GetState(cid, bid, pid) == Task.PingIPv6Task.State.Start)
 					return true;
 			}
 			if (!(cur_task is Task.GetDutMacTaskPool) && this.get_dut_mac_task != null)
 			{
-				if (this.get_dut_mac_task.GetState(cid, bid, pid) == Task.GetDutMacTask.State.Running)
+				if (this.get_dut_mac_task.GetState(cid, bid, pid) == Task.GetDutMacTask.State.Start)
 					return true;
 			}
 			// Pools not yet created count as not running.

@@ -33,7 +33,7 @@ namespace Knight_Dashboard
             bool complete_successfully = true;
 
             if (show_progress)
-                ShowProgressBar("Apply port setting".L() + " ...", CommonUse.Forms.ProgressBar.ShowMode.Marquee, false, false);
+                ShowProgressBar("Apply port setting".L() + " ...", CommonUse.Forms.ProgressBar.ShowMode.AppendText, false, false);
 
             for (int i = 0; i < ports.Length; ++i)
             {
@@ -54,7 +54,7 @@ namespace Knight_Dashboard
                 }
 
                 if (show_progress)
-                    ShowProgressBar("Apply port setting".L() + ": " + port.PortName.L(), CommonUse.Forms.ProgressBar.ShowMode.Marquee, false, false);
+                    ShowProgressBar("Apply port setting".L() + ": " + port.PortName.L(), CommonUse.Forms.ProgressBar.ShowMode.AppendText, false, false);
 
                 int[] index = null;
                 if (indexes != null)
@@ -302,7 +302,7 @@ namespace Knight_Dashboard
                 nu_device_.GetProperty(port.cid, port.bid, port.pid);
                 if (nu_device_.IsLrpgEnable(port.cid, port.bid, port.pid))
                 {
-                    if (nu_device_.GetLrpgCounterState(port.cid, port.bid, port.pid) != NuDevice.Port.CounterState.run)
+                    if (nu_device_.GetLrpgCounterState(port.cid, port.bid, port.pid) != NuDevice.Port.CounterState.Start)
                     {
                         if (!nu_device_.StartLrpgCounter(port.cid, port.bid, port.pid, 1))
                         {
@@ -340,7 +340,7 @@ namespace Knight_Dashboard
                 nu_device_.GetProperty(port.cid, port.bid, port.pid);
                 if (nu_device_.IsLrpgEnable(port.cid, port.bid, port.pid))
                 {
-                    if (nu_device_.GetLrpgCounterState(port.cid, port.bid, port.pid) != NuDevice.Port.CounterState.stop)
+                    if (nu_device_.GetLrpgCounterState(port.cid, port.bid, port.pid) != NuDevice.Port.CounterState.Stop)
                     {
                         if (!nu_device_.StopLrpgCounter(port.cid, port.bid, port.pid))
                         {
@@ -417,48 +417,48 @@ namespace Knight_Dashboard
             byte bid = e.bid;
             byte pid = e.pid;
 
-            switch (e.nodetype)
+            switch ((MainTreeForm.NodeType)e.nodetype)
             {
-                case MainTreeForm.NodeType.ABOUT: ShowDialog_About(); break;
-                case MainTreeForm.NodeType.RESERVE_RELEASE: ShowDialog_ReservReleasePorts(); break;
-                case MainTreeForm.NodeType.MODULE_INFO: CreateForm_ModuleInformation(cid); break;
-                case MainTreeForm.NodeType.PORT_TXSTREAM: CreateForm_TxStreamConfig(cid, bid, pid); break;
-                case MainTreeForm.NodeType.PORT_MEDIA: ShowDialog_MediaType(cid, bid, pid); break;
-                case MainTreeForm.NodeType.PORT_PORT: ShowDialog_PortConfig(cid, bid, pid); break;
-                case MainTreeForm.NodeType.PORT_CAPTURE_CTRL: ShowDialog_CaptureConfig(cid, bid, pid); break;
-                case MainTreeForm.NodeType.PORT_ARP: ShowDialog_ArpConfig(cid, bid, pid); break;
-                case MainTreeForm.NodeType.PORT_LOOP_PORT: ShowDialog_LoopbackSetup(cid, bid, pid); break;
-                case MainTreeForm.NodeType.PORT_LOOP_PHY: ShowDialog_PhySetup(cid, bid, pid); break;
-                case MainTreeForm.NodeType.PORT_COUNTER: ShowDialog_SCntSetup(cid, bid, pid); break;
-                case MainTreeForm.NodeType.DUT_CLK: ShowDialog_DutClockTest(); break;
-                case MainTreeForm.NodeType.PORT_GROUP: CreateForm_GroupSetup(); break;
-                case MainTreeForm.NodeType.PORT_COUNTER_MAIN: CreateForm_MainCounter(); break;
+                case MainTreeForm.NodeType.About: ShowDialog_About(); break;
+                case MainTreeForm.NodeType.ReservedPorts: ShowDialog_ReservReleasePorts(); break;
+                case MainTreeForm.NodeType.SystemInformation: CreateForm_ModuleInformation(cid); break;
+                case MainTreeForm.NodeType.StreamConfig: CreateForm_TxStreamConfig(cid, bid, pid); break;
+                case MainTreeForm.NodeType.MediaTypeConfig: ShowDialog_MediaType(cid, bid, pid); break;
+                case MainTreeForm.NodeType.PortConfig: ShowDialog_PortConfig(cid, bid, pid); break;
+                case MainTreeForm.NodeType.CaptureConfig: ShowDialog_CaptureConfig(cid, bid, pid); break;
+                case MainTreeForm.NodeType.ArpConfig: ShowDialog_ArpConfig(cid, bid, pid); break;
+                case MainTreeForm.NodeType.LoopbackSetup: ShowDialog_LoopbackSetup(cid, bid, pid); break;
+                case MainTreeForm.NodeType.PhySetup: ShowDialog_PhySetup(cid, bid, pid); break;
+                case MainTreeForm.NodeType.StreamCounterConfig: ShowDialog_SCntSetup(cid, bid, pid); break;
+                case MainTreeForm.NodeType.DutClockTest: ShowDialog_DutClockTest(); break;
+                case MainTreeForm.NodeType.GroupSetup: CreateForm_GroupSetup(); break;
+                case MainTreeForm.NodeType.MainCounter: CreateForm_MainCounter(); break;
                 // This node is chosen by its position among the tree nodes rather than by port
                 // address.
-                case MainTreeForm.NodeType.PORT_COUNTER_SPECIFIC: ShowForm_SpecificCounter(e.index_in_nodes); break;
-                case MainTreeForm.NodeType.PORT_COUNTER_CHART: CreateForm_Chart(); break;
-                case MainTreeForm.NodeType.PORT_COUNTER_TX: CreateForm_TxScnt(); break;
-                case MainTreeForm.NodeType.PORT_COUNTER_RX: CreateForm_RxScnt(); break;
-                case MainTreeForm.NodeType.PORT_COUNTER_SUMMARY: CreateForm_ScntSummary(); break;
-                case MainTreeForm.NodeType.PORT_COUNTER_CUSTOM: CreateForm_CustomCounter(); break;
-                case MainTreeForm.NodeType.PORT_SEND_MSG: CreateForm_SendMessage(); break;
-                case MainTreeForm.NodeType.PORT_CAPTURE: CreateForm_CaptureBuffer(); break;
-                case MainTreeForm.NodeType.PORT_PING4: CreateForm_PingIPv4(); break;
-                case MainTreeForm.NodeType.PORT_PING6: CreateForm_PingIPv6(); break;
-                case MainTreeForm.NodeType.PORT_DHCPV4: CreateForm_Dhcpv4Server(); break;
-                case MainTreeForm.NodeType.PORT_DHCPV4C: CreateForm_Dhcpv4Client(); break;
-                case MainTreeForm.NodeType.PORT_DHCPV6: CreateForm_Dhcpv6Server(); break;
-                case MainTreeForm.NodeType.PORT_DHCPV6C: CreateForm_Dhcpv6Client(); break;
-                case MainTreeForm.NodeType.PORT_BATCH_STREAM: CreateForm_BsTxStreamConfig(); break;
-                case MainTreeForm.NodeType.PORT_BATCH_MEDIA: CreateForm_BsMediaConfig(); break;
-                case MainTreeForm.NodeType.PORT_BATCH_PORT: CreateForm_BsPortConfig(); break;
-                case MainTreeForm.NodeType.PORT_BATCH_ARP: CreateForm_BsArpConfig(); break;
-                case MainTreeForm.NodeType.PORT_BATCH_SCNT: CreateForm_BsStreamCounterConfig(); break;
-                case MainTreeForm.NodeType.PORT_BATCH_CAPTURE: CreateForm_BsCaptureConfig(); break;
-                case MainTreeForm.NodeType.PORT_BATCH_LOOP: CreateForm_BsLoopbackConfig(); break;
-                case MainTreeForm.NodeType.PORT_GET_DUTMAC: CreateForm_GetDutMac(); break;
-                case MainTreeForm.NodeType.PORT_ROUTERNAT: CreateForm_RouterNat(); break;
-                case MainTreeForm.NodeType.PORT_LOW_RX_TX: CreateForm_LowRatePacketGen(); break;
+                case MainTreeForm.NodeType.SpecificCounter: ShowForm_SpecificCounter(e.index_in_nodes); break;
+                case MainTreeForm.NodeType.MainCounterChart: CreateForm_Chart(); break;
+                case MainTreeForm.NodeType.TxStreamCounter: CreateForm_TxScnt(); break;
+                case MainTreeForm.NodeType.RxStreamCounter: CreateForm_RxScnt(); break;
+                case MainTreeForm.NodeType.SCSummary: CreateForm_ScntSummary(); break;
+                case MainTreeForm.NodeType.CustomCounter: CreateForm_CustomCounter(); break;
+                case MainTreeForm.NodeType.SendMessage: CreateForm_SendMessage(); break;
+                case MainTreeForm.NodeType.CaptureBuffer: CreateForm_CaptureBuffer(); break;
+                case MainTreeForm.NodeType.PingIPv4: CreateForm_PingIPv4(); break;
+                case MainTreeForm.NodeType.PingIPv6: CreateForm_PingIPv6(); break;
+                case MainTreeForm.NodeType.DHCPv4Server: CreateForm_Dhcpv4Server(); break;
+                case MainTreeForm.NodeType.DHCPv4Client: CreateForm_Dhcpv4Client(); break;
+                case MainTreeForm.NodeType.DHCPv6Server: CreateForm_Dhcpv6Server(); break;
+                case MainTreeForm.NodeType.DHCPv6Client: CreateForm_Dhcpv6Client(); break;
+                case MainTreeForm.NodeType.BrowseSetup_StreamConfig: CreateForm_BsTxStreamConfig(); break;
+                case MainTreeForm.NodeType.BrowseSetup_MediaConfig: CreateForm_BsMediaConfig(); break;
+                case MainTreeForm.NodeType.BrowseSetup_PortConfig: CreateForm_BsPortConfig(); break;
+                case MainTreeForm.NodeType.BrowseSetup_ArpConfig: CreateForm_BsArpConfig(); break;
+                case MainTreeForm.NodeType.BrowseSetup_StreamCounterConfig: CreateForm_BsStreamCounterConfig(); break;
+                case MainTreeForm.NodeType.BrowseSetup_CaptureConfig: CreateForm_BsCaptureConfig(); break;
+                case MainTreeForm.NodeType.BrowseSetup_LoopbackConfig: CreateForm_BsLoopbackConfig(); break;
+                case MainTreeForm.NodeType.PreConfig_GetDUTMAC: CreateForm_GetDutMac(); break;
+                case MainTreeForm.NodeType.PreConfig_RouterNAT: CreateForm_RouterNat(); break;
+                case MainTreeForm.NodeType.LowRatePacketGeneration: CreateForm_LowRatePacketGen(); break;
 
                 default: break;
             }

@@ -52,7 +52,7 @@ namespace Knight_Dashboard
                                 {
                                     String s = CommonUse.Language.LanguageManage.L("Release Port");
                                     s += ": " + CommonUse.Language.LanguageManage.L(port.PortName);
-                                    ShowProgressBar(s, CommonUse.Forms.ProgressBar.ShowMode.DEFAULT, true, false);
+                                    ShowProgressBar(s, CommonUse.Forms.ProgressBar.ShowMode.AppendText, true, false);
                                 }
                                 // The port is deleted before forms receive the lock state and
                                 // before the UI refresh is posted, so the refresh no longer sees
@@ -76,12 +76,12 @@ namespace Knight_Dashboard
                             break;
 
                         case 6: // EVENT_START_TX_DONE
-                            SetTxStateToAllForms(e.cid, e.bid, e.pid, BrineTia.NuDevice.Port.TxState.TsRun);
+                            SetTxStateToAllForms(e.cid, e.bid, e.pid, BrineTia.NuDevice.Port.TxState.Start);
                             CommonUse.CommonUseEventArgs.PostEvent(this, EventHandler, 0);// 0 = Event UpdateUI
                             CommonUse.CommonUseEventArgs.PostEvent(this, EventHandler, 11);// 11 = Event UpdateTxRxButtonEx
                             break;
                         case 7: // EVENT_STOP_TX_DONE
-                            SetTxStateToAllForms(e.cid, e.bid, e.pid, BrineTia.NuDevice.Port.TxState.TsStop);
+                            SetTxStateToAllForms(e.cid, e.bid, e.pid, BrineTia.NuDevice.Port.TxState.Stop);
                             // The global transmit state is refreshed only after the last locked
                             // port has stopped sending. A stop on one port while others still
                             // transmit leaves it alone.
@@ -92,7 +92,7 @@ namespace Knight_Dashboard
                             CommonUse.CommonUseEventArgs.PostEvent(this, EventHandler, 11);// 11 = Event UpdateTxRxButtonEx
                             break;
                         case 8: // EVENT_PAUSE_TX_DONE
-                            SetTxStateToAllForms(e.cid, e.bid, e.pid, BrineTia.NuDevice.Port.TxState.TsPause);
+                            SetTxStateToAllForms(e.cid, e.bid, e.pid, BrineTia.NuDevice.Port.TxState.Pause);
                             // A pause is handled like a stop for the global transmit state: it is
                             // refreshed only when no locked port is still transmitting.
                             if (nu_device_.SomeLockedPortStartTx() == false)
@@ -239,7 +239,7 @@ namespace Knight_Dashboard
                             {
                                 if (report1[j] == 1)
                                 {
-                                    low_rate_tx_form_.SetTxState(e.cid, e.bid, e.pid, j, BrineTia.NuDevice.Port.LrpgTxState.StreamTxOn);
+                                    low_rate_tx_form_.SetTxState(e.cid, e.bid, e.pid, j, BrineTia.NuDevice.Port.LrpgTxState.Start);
                                 }
                             }
                             break;
@@ -256,7 +256,7 @@ namespace Knight_Dashboard
                             {
                                 if (report2[j] == 1)
                                 {
-                                    low_rate_tx_form_.SetTxState(e.cid, e.bid, e.pid, j, BrineTia.NuDevice.Port.LrpgTxState.StreamTxOff);
+                                    low_rate_tx_form_.SetTxState(e.cid, e.bid, e.pid, j, BrineTia.NuDevice.Port.LrpgTxState.Stop);
                                 }
                             }
                             break;
@@ -1670,7 +1670,7 @@ namespace Knight_Dashboard
                             {
                                 break;
                             }
-                            clock_test_dlg.SetTestState(e.cid, e.bid, e.pid, TaskForm.ClockTestForm.TestState.Testing);
+                            clock_test_dlg.SetTestState(e.cid, e.bid, e.pid, TaskForm.ClockTestForm.TestState.Start);
                             break;
                         case 1: // Cancel
                             if (clock_test_dlg == null ||
@@ -1678,7 +1678,7 @@ namespace Knight_Dashboard
                             {
                                 break;
                             }
-                            clock_test_dlg.SetTestState(e.cid, e.bid, e.pid, TaskForm.ClockTestForm.TestState.None);
+                            clock_test_dlg.SetTestState(e.cid, e.bid, e.pid, TaskForm.ClockTestForm.TestState.Stop);
                             break;
                         case 2: // Report
                             ClockTestTask.Report report = (ClockTestTask.Report)e.data;
@@ -2469,7 +2469,7 @@ namespace Knight_Dashboard
                                     // Dialogs stay disabled for the whole lookup and are enabled
                                     // again only by event 4.
                                     EnableAllDialog(false);
-                                    ShowProgressBar(CommonUse.Language.LanguageManage.L("Get DUT MAC") + " ...", CommonUse.Forms.ProgressBar.ShowMode.DEFAULT, false, false);
+                                    ShowProgressBar(CommonUse.Language.LanguageManage.L("Get DUT MAC") + " ...", CommonUse.Forms.ProgressBar.ShowMode.AppendText, false, false);
                                 }
                                 break;
 
@@ -2482,7 +2482,7 @@ namespace Knight_Dashboard
                                     }
                                     String app = CommonUse.Language.LanguageManage.L(port.PortName);
                                     String content = String.Format("{0} {1}", app, CommonUse.Language.LanguageManage.L("Get DUT MAC Progress"));
-                                    ShowProgressBar(content, CommonUse.Forms.ProgressBar.ShowMode.DEFAULT, false, false);
+                                    ShowProgressBar(content, CommonUse.Forms.ProgressBar.ShowMode.AppendText, false, false);
                                 }
                                 break;
 
@@ -2505,7 +2505,7 @@ namespace Knight_Dashboard
                                                                                  , CommonUse.Language.LanguageManage.L("Get DUT MAC Progress")
                                                                                  , progress);
 
-                                    ShowProgressBar(content, CommonUse.Forms.ProgressBar.ShowMode.WITH_PROGRESS, false, false);
+                                    ShowProgressBar(content, CommonUse.Forms.ProgressBar.ShowMode.AppendText, false, false);
                                 }
                                 break;
 
@@ -2717,10 +2717,10 @@ namespace Knight_Dashboard
                                     }
 
                                     string text = String.Format("{0} {1} ... ", CommonUse.Language.LanguageManage.L(port.PortName), CommonUse.Language.LanguageManage.L("Start Capture"));
-                                    ShowProgressBar(text, CommonUse.Forms.ProgressBar.ShowMode.DEFAULT, true, false);
+                                    ShowProgressBar(text, CommonUse.Forms.ProgressBar.ShowMode.AppendText, true, false);
                                     // The capture state is set to Run when the start is reported,
                                     // before any packets are gathered.
-                                    SetCapStateToAllForms(e.cid, e.bid, e.pid, BrineTia.NuDevice.Port.CapState.Run);
+                                    SetCapStateToAllForms(e.cid, e.bid, e.pid, BrineTia.NuDevice.Port.CapState.Start);
                                 }
                                 break;
                             case 0: // StopCapture
@@ -2732,15 +2732,15 @@ namespace Knight_Dashboard
                                     }
 
                                     string text = String.Format("{0} {1} ... ", CommonUse.Language.LanguageManage.L(port.PortName), CommonUse.Language.LanguageManage.L("Stop Capture"));
-                                    ShowProgressBar(text, CommonUse.Forms.ProgressBar.ShowMode.DEFAULT, false, false);
-                                    SetCapStateToAllForms(e.cid, e.bid, e.pid, BrineTia.NuDevice.Port.CapState.Off);
+                                    ShowProgressBar(text, CommonUse.Forms.ProgressBar.ShowMode.AppendText, false, false);
+                                    SetCapStateToAllForms(e.cid, e.bid, e.pid, BrineTia.NuDevice.Port.CapState.Stop);
                                 }
                                 break;
                             case 2: // StopCaptureFinish
                                 {
                                     // Stopping a capture is followed by data gathering, which the
                                     // progress text reports.
-                                    ShowProgressBar(CommonUse.Language.LanguageManage.L("Gathering Data") + " ...", CommonUse.Forms.ProgressBar.ShowMode.DEFAULT, false, false);
+                                    ShowProgressBar(CommonUse.Language.LanguageManage.L("Gathering Data") + " ...", CommonUse.Forms.ProgressBar.ShowMode.AppendText, false, false);
                                 }
                                 break;
                             case 4: // GatheringPacket
@@ -2755,7 +2755,7 @@ namespace Knight_Dashboard
                                     // reports progress with the real count.
                                     String content = String.Format("{0} {1} 0", CommonUse.Language.LanguageManage.L(port.PortName)
                                                                               , CommonUse.Language.LanguageManage.L("Gathering Data Progress"));
-                                    ShowProgressBar(content, CommonUse.Forms.ProgressBar.ShowMode.DEFAULT, false, false);
+                                    ShowProgressBar(content, CommonUse.Forms.ProgressBar.ShowMode.AppendText, false, false);
 
                                 }
                                 break;
@@ -2771,7 +2771,7 @@ namespace Knight_Dashboard
                                     String content = String.Format("{0} {1} {2}", CommonUse.Language.LanguageManage.L(port.PortName)
                                                                                  , CommonUse.Language.LanguageManage.L("Gathering Data Progress")
                                                                                  , packet_count);
-                                    ShowProgressBar(content, CommonUse.Forms.ProgressBar.ShowMode.WITH_PROGRESS, false, false);
+                                    ShowProgressBar(content, CommonUse.Forms.ProgressBar.ShowMode.AppendText, false, false);
                                 }
                                 break;
 
@@ -2972,7 +2972,7 @@ namespace Knight_Dashboard
                                 {
                                     break;
                                 }
-                                BrineTia.NuDevice.Port[] all_ports = nu_device_.GetLockstatusPorts(BrineTia.NuDevice.Port.PortLockStatus.LockedByMe);
+                                BrineTia.NuDevice.Port[] all_ports = nu_device_.GetLockstatusPorts(BrineTia.NuDevice.Port.PortLockStatus.MyLock);
                                 StopCounter(all_ports);
                             }
                             break;
@@ -3060,7 +3060,7 @@ namespace Knight_Dashboard
                                     e.ports.Length != 0 &&
                                     specific_counter_forms_.Count == 0)
                                 {
-                                    BrineTia.NuDevice.Port[] all_ports = nu_device_.GetLockstatusPorts(BrineTia.NuDevice.Port.PortLockStatus.LockedByMe);
+                                    BrineTia.NuDevice.Port[] all_ports = nu_device_.GetLockstatusPorts(BrineTia.NuDevice.Port.PortLockStatus.MyLock);
                                     StopCounter(all_ports);
                                 }
 
@@ -3284,7 +3284,7 @@ namespace Knight_Dashboard
                             break;
 
                         case 2: // 关闭 Counter Clear 计数
-                            CommonUse.PortBase[] all_ports = nu_device_.GetLockstatusPorts(BrineTia.NuDevice.Port.PortLockStatus.LockedByMe);
+                            CommonUse.PortBase[] all_ports = nu_device_.GetLockstatusPorts(BrineTia.NuDevice.Port.PortLockStatus.MyLock);
                             StopCounter(all_ports);
                             break;
                     }
@@ -3926,7 +3926,7 @@ namespace Knight_Dashboard
                     {
                         case 0:
                             {
-                                ShowProgressBar(CommonUse.Language.LanguageManage.L("Router NAT Testing") + " ...", CommonUse.Forms.ProgressBar.ShowMode.DEFAULT, false, true);
+                                ShowProgressBar(CommonUse.Language.LanguageManage.L("Router NAT Testing") + " ...", CommonUse.Forms.ProgressBar.ShowMode.AppendText, false, true);
                                 break;
                             }
                         case 1:
@@ -3939,7 +3939,7 @@ namespace Knight_Dashboard
                                 // The product name placeholder in the translated message is
                                 // replaced with the configured short chassis name.
                                 s = s.Replace("NuKnight", GetAPPConfigString(Properties.Resources.String_chassis_short_name));
-                                ShowProgressBar(s, CommonUse.Forms.ProgressBar.ShowMode.DEFAULT, false, true);
+                                ShowProgressBar(s, CommonUse.Forms.ProgressBar.ShowMode.AppendText, false, true);
                             }
                             break;
                         case 2:
@@ -3965,7 +3965,7 @@ namespace Knight_Dashboard
                         {
                             case 0:			// Start Learning
                                 {
-                                    ShowProgressBar(CommonUse.Language.LanguageManage.L("Start Learning") + "...", CommonUse.Forms.ProgressBar.ShowMode.DEFAULT, false, false);
+                                    ShowProgressBar(CommonUse.Language.LanguageManage.L("Start Learning") + "...", CommonUse.Forms.ProgressBar.ShowMode.AppendText, false, false);
                                 }
                                 break;
                             case 1:			// Learning Progress
@@ -3977,7 +3977,7 @@ namespace Knight_Dashboard
                                     }
 
                                     ShowProgressBar(CommonUse.Language.LanguageManage.L(port.PortName) + " " + CommonUse.Language.LanguageManage.L("Learning") + "...",
-                                        CommonUse.Forms.ProgressBar.ShowMode.DEFAULT, false, false);
+                                        CommonUse.Forms.ProgressBar.ShowMode.AppendText, false, false);
                                 }
                                 break;
                             case 2:			// Learning Finish

@@ -37,35 +37,35 @@ namespace Knight_Dashboard
             foreach (PortBase port in ports)
             {
                 if (dhcpv4_server_task != null
-                    && dhcpv4_server_task.GetState(port.cid, port.bid, port.pid) == Dhcpv4ServerTask.State.Startup)
+                    && dhcpv4_server_task.GetState(port.cid, port.bid, port.pid) == Dhcpv4ServerTask.State.Start)
                 {
                     dhcpv4_server_list.Add(port);
                 }
                 if (dhcpv4_client_task != null
-                    && dhcpv4_client_task.GetState(port.cid, port.bid, port.pid) == Dhcpv4ClientTask.State.Startup)
+                    && dhcpv4_client_task.GetState(port.cid, port.bid, port.pid) == Dhcpv4ClientTask.State.Start)
                 {
                     dhcpv4_client_list.Add(port);
                 }
 
                 if (dhcpv6_server_task != null
-                     && dhcpv6_server_task.GetState(port.cid, port.bid, port.pid) == Dhcpv6ServerTask.State.Startup)
+                     && dhcpv6_server_task.GetState(port.cid, port.bid, port.pid) == Dhcpv6ServerTask.State.Start)
                 {
                     dhcpv6_server_list.Add(port);
                 }
                 if (dhcpv6_client_task != null
-                     && dhcpv6_client_task.GetState(port.cid, port.bid, port.pid) == Dhcpv6ClientTask.State.Startup)
+                     && dhcpv6_client_task.GetState(port.cid, port.bid, port.pid) == Dhcpv6ClientTask.State.Start)
                 {
                     dhcpv6_client_list.Add(port);
                 }
 
                 if (ping_ipv4_task != null
-                    && ping_ipv4_task.GetState(port.cid, port.bid, port.pid) == PingIPv4Task.State.Startup)
+                    && ping_ipv4_task.GetState(port.cid, port.bid, port.pid) == PingIPv4Task.State.Start)
                 {
                     ping_v4_list.Add(port);
                 }
 
                 if (ping_ipv6_task != null
-                    && ping_ipv6_task.GetState(port.cid, port.bid, port.pid) == PingIPv6Task.State.Startup)
+                    && ping_ipv6_task.GetState(port.cid, port.bid, port.pid) == PingIPv6Task.State.Start)
                 {
                     ping_v6_list.Add(port);
                 }
@@ -149,12 +149,12 @@ namespace Knight_Dashboard
                 // The else-if adds a port running both v4 and v6 servers only once, so it appears
                 // once in the message.
                 if (dhcpv4_server_task != null
-                    && dhcpv4_server_task.GetState(port.cid, port.bid, port.pid) == Dhcpv4ServerTask.State.Startup)
+                    && dhcpv4_server_task.GetState(port.cid, port.bid, port.pid) == Dhcpv4ServerTask.State.Start)
                 {
                     same_ports_list.Add(port);
                 }
                 else if (dhcpv6_server_task != null
-                        && dhcpv6_server_task.GetState(port.cid, port.bid, port.pid) == Dhcpv6ServerTask.State.Startup)
+                        && dhcpv6_server_task.GetState(port.cid, port.bid, port.pid) == Dhcpv6ServerTask.State.Start)
                 {
                     same_ports_list.Add(port);
                 }
@@ -184,12 +184,12 @@ namespace Knight_Dashboard
             {
                 // The else-if keeps a port with both a v4 and a v6 client from being listed twice.
                 if (dhcpv4_client_task != null
-                    && dhcpv4_client_task.GetState(port.cid, port.bid, port.pid) == Dhcpv4ClientTask.State.Startup)
+                    && dhcpv4_client_task.GetState(port.cid, port.bid, port.pid) == Dhcpv4ClientTask.State.Start)
                 {
                     same_ports_list.Add(port);
                 }
                 else if (dhcpv6_client_task != null
-                        && dhcpv6_client_task.GetState(port.cid, port.bid, port.pid) == Dhcpv6ClientTask.State.Startup)
+                        && dhcpv6_client_task.GetState(port.cid, port.bid, port.pid) == Dhcpv6ClientTask.State.Start)
                 {
                     same_ports_list.Add(port);
                 }
@@ -226,32 +226,32 @@ namespace Knight_Dashboard
                 // is reported only under "stop DHCP". Reordering these branches changes which
                 // message the user sees for such a port.
                 if (dhcpv4_server_task != null
-                    && dhcpv4_server_task.GetState(port.cid, port.bid, port.pid) == Dhcpv4ServerTask.State.Startup)
+                    && dhcpv4_server_task.GetState(port.cid, port.bid, port.pid) == Dhcpv4ServerTask.State.Start)
                 {
                     dhcp_list.Add(port);
                 }
                 else if (dhcpv6_server_task != null
-                        && dhcpv6_server_task.GetState(port.cid, port.bid, port.pid) == Dhcpv6ServerTask.State.Startup)
+                        && dhcpv6_server_task.GetState(port.cid, port.bid, port.pid) == Dhcpv6ServerTask.State.Start)
                 {
                     dhcp_list.Add(port);
                 }
                 else if (dhcpv4_client_task != null
-                        && dhcpv4_client_task.GetState(port.cid, port.bid, port.pid) == Dhcpv4ClientTask.State.Startup)
+                        && dhcpv4_client_task.GetState(port.cid, port.bid, port.pid) == Dhcpv4ClientTask.State.Start)
                 {
                     dhcp_running_list.Add(port);
                 }
                 else if (dhcpv6_client_task != null
-                        && dhcpv6_client_task.GetState(port.cid, port.bid, port.pid) == Dhcpv6ClientTask.State.Startup)
+                        && dhcpv6_client_task.GetState(port.cid, port.bid, port.pid) == Dhcpv6ClientTask.State.Start)
                 {
                     dhcp_running_list.Add(port);
                 }
                 else if (ping_ipv4_task != null
-                        && ping_ipv4_task.GetState(port.cid, port.bid, port.pid) == PingIPv4Task.State.Startup)
+                        && ping_ipv4_task.GetState(port.cid, port.bid, port.pid) == PingIPv4Task.State.Start)
                 {
                     ping_running_list.Add(port);
                 }
                 else if (ping_ipv6_task != null
-                        && ping_ipv6_task.GetState(port.cid, port.bid, port.pid) == PingIPv6Task.State.Startup)
+                        && ping_ipv6_task.GetState(port.cid, port.bid, port.pid) == PingIPv6Task.State.Start)
                 {
                     ping_running_list.Add(port);
                 }
@@ -292,7 +292,7 @@ namespace Knight_Dashboard
         }
         private void SetLockStatusToAllForms(UInt16 cid, byte bid, byte pid)
         {
-            NuDevice.Port.LockStatus status = nu_device_.GetLockStatus(cid, bid, pid);
+            NuDevice.Port.PortLockStatus status = nu_device_.GetLockStatus(cid, bid, pid);
             foreach (Chassis chassis in chassis_.Values)
             {
                 if (chassis.cid != cid) continue;
@@ -314,7 +314,7 @@ namespace Knight_Dashboard
             // port.
             UInt32 speed = nu_device_.GetSpeed(cid, bid, pid);
             UInt32 max_line_rate = nu_device_.GetMaxLineRate(cid, bid, pid);
-            NuDevice.Port.LinkStatus_ReportValue link_status = nu_device_.GetLinkStatus_ReportValue(cid, bid, pid);
+            byte link_status = nu_device_.GetLinkStatus_ReportValue(cid, bid, pid);
 
             Port port = GetPort(cid, bid, pid);
             if (port == null) return;

@@ -646,12 +646,12 @@ namespace Knight_Dashboard
         {
             if (ExistPort(cid, bid, pid) == false)
             {
-                return NuDevice.Port.CapState.Idle;
+                return NuDevice.Port.CapState.Stop;
             }
 
             if (capture_task == null)
             {
-                return NuDevice.Port.CapState.Idle;
+                return NuDevice.Port.CapState.Stop;
             }
 
             return capture_task.GetCapState(cid, bid, pid);
@@ -670,7 +670,7 @@ namespace Knight_Dashboard
             {
                 NuDevice.Port.TxState tx_state       = nu_device_.GetTxState(port.cid, port.bid, port.pid);
                 
-                if (tx_state == NuDevice.Port.TxState.Transmit)
+                if (tx_state == NuDevice.Port.TxState.Start)
                 {
                     tx_ports.Add(port);
                 }
@@ -703,7 +703,7 @@ namespace Knight_Dashboard
             {
                 NuDevice.Port.RxState rx_state = nu_device_.GetRxState(port.cid, port.bid, port.pid);
 
-                if (rx_state == NuDevice.Port.RxState.Receive)
+                if (rx_state == NuDevice.Port.RxState.Start)
                 {
                     tx_ports.Add(port);
                 }
@@ -735,7 +735,7 @@ namespace Knight_Dashboard
             {
                 NuDevice.Port.CapState state = GetCapState(port.cid, port.bid, port.pid);
 
-                if (state == NuDevice.Port.CapState.Run)
+                if (state == NuDevice.Port.CapState.Start)
                 {
                     tx_ports.Add(port);
                 }

@@ -47,13 +47,13 @@ namespace Knight_Dashboard
                 return;
             }
 
-            if (ping_ipv4_task != null && ping_ipv4_task.GetState() == PingIPv4Task.State.Start_Polling)//執行 Ping IPv4時，不可 Load configuration
+            if (ping_ipv4_task != null && ping_ipv4_task.GetState() == PingIPv4Task.State.Start)//執行 Ping IPv4時，不可 Load configuration
             {
                 string title = Language.LanguageManage.L("Message");
                 MessageBoxForm.Show(Language.LanguageManage.L("Can't load configuration while performing Ping IPv4."), title, MessageBoxButtons.OK);
                 return;
             }
-            if (ping_ipv6_task != null && ping_ipv6_task.GetState() == PingIPv6Task.State.Start_Polling)//執行 Ping IPv6時，不可 Load configuration
+            if (ping_ipv6_task != null && ping_ipv6_task.GetState() == PingIPv6Task.State.Start)//執行 Ping IPv6時，不可 Load configuration
             {
                 string title = Language.LanguageManage.L("Message");
                 MessageBoxForm.Show(Language.LanguageManage.L("Can't load configuration while performing Ping IPv6."), title, MessageBoxButtons.OK);
@@ -294,7 +294,7 @@ namespace Knight_Dashboard
                 PortProperty property = nu_device_.GetProperty(ppc.cid, ppc.bid, ppc.pid);
                 if (nu_device_.ExistSubPort(ppc.cid, ppc.bid, ppc.pid) && myport != null && ppc.CardType == myport.CardType)
                 {
-                    ShowProgressBar(Language.LanguageManage.L("Load Configurations") + ": " + Language.LanguageManage.L(myport.PortName), CommonUse.Forms.ProgressBar.ShowMode.Mode2);
+                    ShowProgressBar(Language.LanguageManage.L("Load Configurations") + ": " + Language.LanguageManage.L(myport.PortName), CommonUse.Forms.ProgressBar.ShowMode.AppendText);
                     SysFunction.Delay(10);
                     {
                         uint max_line_rate = nu_device_.GetMaxLineRate(ppc.cid, ppc.bid, ppc.pid);//Get Max Speed

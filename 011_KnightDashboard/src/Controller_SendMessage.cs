@@ -59,7 +59,7 @@ namespace Knight_Dashboard
 			}
 			// A start request while a send is already running is ignored, and the stored config is
 			// left unchanged.
-			if (this.send_message_task.GetState() == Task.SendMessageTask.State.Running)
+			if (this.send_message_task.GetState() == Task.SendMessageTask.State.Start)
 			{
 				return;
 			}
@@ -105,8 +105,8 @@ namespace Knight_Dashboard
 			{
 				return;
 			}
-			// Once the task is Complete, its counters are assumed to be already stopped.
-			if (this.send_message_task.GetState() == Task.SendMessageTask.State.Complete)
+			// Once the task has stopped, its counters are assumed to be already stopped.
+			if (this.send_message_task.GetState() == Task.SendMessageTask.State.Stop)
 			{
 				return;
 			}

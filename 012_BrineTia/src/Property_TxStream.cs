@@ -4,6 +4,18 @@ namespace BrineTia
 {
     public class Property_TxStream
     {
+        /// <summary>Columns of the Tx stream table, in the order the column chooser lists them</summary>
+        public enum ColItem
+        {
+            Index, Select, Name, NullStream, Length_Control, Length, FramePayload,
+            Rate_LineRate, Rate_Utilization, Rate_PacketRate, IFG, IBG, Count,
+            XTAG_Enable, XTAG_ID, CRC, Error, TaggedFrameData, ProtocolType, MAC_DA, MAC_SA,
+            Tag1_Enable, Tag1_VID, Tag2_Enable, Tag2_VID, Tag3_Enable, Tag3_VID,
+            IPV4_Enable, IPV4_DIPV4, IPV4_SIPV4, IPV6_Enable, IPV6_DIP, IPV6_SIP,
+            TCP_Enable, TCP_DPORT, TCP_SPORT, UDP_Enable, UDP_DPORT, UDP_SPORT,
+            HV_DA_Mode, HV_DA_Range, HV_SA_Mode, HV_SA_Range, HV_VID_Mode, HV_VID_Range,
+            HV_DIP_Mode, HV_DIP_Range, HV_SIP_Mode, HV_SIP_Range,
+        }
 
         /// <summary>
         /// Reflection over public fields sets every bool field to true; numeric limits are left as

@@ -9,6 +9,7 @@ using Xunit;
 /// The frame editor: a protocol page writes its field back into the frame, the layer choice
 /// inserts and removes heads, and the frame dialog hands back its edited copy.
 /// </summary>
+[Collection("WinForms")]
 public class FrameEditFormTests
 {
     static ProtocolHeads Heads()

@@ -8,7 +8,11 @@ using BrineTia;
 using CommonUse;
 using Xunit;
 
-// The demo device keeps its board list in a static field, so these tests run one after another.
+// The demo device keeps its board list in a static field and pumps window messages: these tests
+// run alone.
+[CollectionDefinition("BrineTia demo device", DisableParallelization = true)]
+public class DemoDeviceCollection { }
+
 [Collection("BrineTia demo device")]
 public class DemoDeviceTests
 {

@@ -12,51 +12,14 @@ namespace WelroRio
 {
     internal partial class Controller
     {
-        // 对象
-        private MainTreeForm main_tree_;
-        // Counter
-        private MainCounterForm main_counter_form_;
-
-        private ChartForm chart_form_;
-        private TxSCntForm tx_scnt_form_;
-        private RxSCntForm rx_scnt_form_;
-        private SCSummaryForm scnt_summary_form_;
-        private CustomCounterForm custom_counter_form;
-
-        // Task
-        private TaskForm.SendMessageForm send_message_form_;
-        private TaskForm.CaptureBufferForm capture_buffer_form_;
-        private TaskForm.PingIPv4Form ping_ipv4_form_;
-        private TaskForm.PingIPv6Form ping_ipv6_form_;
-        private TaskForm.Dhcpv4ServerForm dhcpv4_server_form_;
-        private TaskForm.Dhcpv6ServerForm dhcpv6_server_form_;
-        private TaskForm.Dhcpv4ClientForm dhcpv4_client_form_;
-        private TaskForm.Dhcpv6ClientForm dhcpv6_client_form_;
-        private TaskForm.ClockTestForm clock_test_dlg;
-        private TaskForm.BSGetDutMacForm get_dut_mac_form_;
-        private TaskForm.RouterNatForm router_nat_form_;
-        private TaskForm.LowRatePacketGenForm low_rate_tx_form_;
-        // Configuration
-        private BSTxStreamConfigForm bs_tx_stream_config_form_;
-        private BSMediaTypeConfigForm bs_media_config_form_;
-        private BSPortConfigForm bs_port_config_form_;
-        private BSArpConfigForm bs_arp_config_form_;
-        private BSStreamCounterConfigForm bs_scnt_config_form_;
-        private BSCaptureConfigForm bs_cap_config_form_;
-        private BSLoopbackConfigForm bs_loopback_config_form_;
         private OSCClockConfigForm bs_osc_clock_form_;
 
         
-        private TaskForm.TrafficFlowConfigForm2 traffic_config_dlg;
-        private GroupIDSetupForm groupid_setup_form_;
         
-        // 线程
-        private LearningTaskPool learning_task;
         private CaptureTaskPool capture_task;
         // 类
         private NuDevice nu_device_;
         private AllConfig config;
-        private List<MainCounterForm> specific_counter_forms_;
 
         /// <summary>
         /// Pushes one port that has just appeared into every open window, each with the per-port
