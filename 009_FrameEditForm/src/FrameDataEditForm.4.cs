@@ -34,6 +34,8 @@ namespace FrameEditForm
             InitializeComponent();
             // The designer shows the RARP choice but does not wire it like the other layer 3 choices.
             radioButton_l3_rarp.CheckedChanged += new EventHandler(RadioButton_Click_L3);
+            // Until SetConfig hands over a frame, the editor holds the default one.
+            heads_.SetToDefault(null, null, null, null, null, null, 0, 0, 0, 0);
             all_pages_ = new List<TabPage>();
             foreach (TabPage page in tabControl_protocol.TabPages)
                 all_pages_.Add(page);
