@@ -361,7 +361,7 @@ namespace FrameEditForm
             pro.Value = h.pro_;
             SetNumber(hw_len, h.hw_len_);
             SetNumber(pro_len, h.pro_len_);
-            SelectNumber(opr, h.opr_);
+            SelectNumber(opr, h.opr_ + h.OprCodeOffset);
             shw.MAC = h.shw_addr_;
             spro.IP = h.spro_addr_;
             thw.MAC = h.thw_addr_;
@@ -375,7 +375,7 @@ namespace FrameEditForm
             h.pro_ = pro.Value;
             h.hw_len_ = (int)hw_len.Value;
             h.pro_len_ = (int)pro_len.Value;
-            h.opr_ = ComboNumber(opr, h.opr_);
+            h.opr_ = ComboNumber(opr, h.opr_ + h.OprCodeOffset) - h.OprCodeOffset;
             h.shw_addr_ = shw.MAC;
             h.spro_addr_ = spro.IP;
             h.thw_addr_ = thw.MAC;

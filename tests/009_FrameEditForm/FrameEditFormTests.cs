@@ -59,6 +59,22 @@ public class FrameEditFormTests
     static int U16(byte[] f, int offset) { return (f[offset] << 8) | f[offset + 1]; }
 
     [Fact]
+    public void RarpPage_ReplyChosen_GivesOperationCode4()
+    {
+        ProtocolHeads h = Heads();
+        h.SetLayer3(proto.l3.RARP);
+        protocol_head_base rarp = h.GetLayer3Header();
+        using (RarpForm page = new RarpForm())
+        {
+            page.SetConfig(h, rarp);
+            Assert.Equal(0, Ctl<ComboBox>(page, "comboBox_rarp_operation").SelectedIndex);
+            Ctl<ComboBox>(page, "comboBox_rarp_operation").SelectedIndex = 1;
+            page.GetConfig(ref h, ref rarp);
+        }
+        Assert.Equal(4, U16(Frame(h), 14 + 6));
+    }
+
+    [Fact]
     public void ProtocolsPage_ChoosingALayer_InsertsAndRemovesTheHead_AndPostsAnEvent()
     {
         ProtocolHeads h = Heads();

@@ -20,6 +20,14 @@ namespace config.headers
         public byte[] thw_addr_ = new byte[6];
         public byte[] tpro_addr_ = new byte[4];
 
+        /// <summary>
+        /// What is added to opr_ to give the operation code on the wire.
+        /// </summary>
+        public virtual int OprCodeOffset
+        {
+            get { return 0; }
+        }
+
         public override string ProtocolName()
         {
             return "ARP";
@@ -45,7 +53,8 @@ namespace config.headers
             v.AddRange(pro_);
             v.Add((byte)hw_len_);
             v.Add((byte)pro_len_);
-            v.Add((byte)(opr_ >> 8)); v.Add((byte)opr_);
+            int opr = opr_ + OprCodeOffset;
+            v.Add((byte)(opr >> 8)); v.Add((byte)opr);
             v.AddRange(shw_addr_);
             v.AddRange(spro_addr_);
             v.AddRange(thw_addr_);
@@ -59,7 +68,7 @@ namespace config.headers
             pro_ = new byte[] { data[offset + 2], data[offset + 3] };
             hw_len_ = data[offset + 4];
             pro_len_ = data[offset + 5];
-            opr_ = (data[offset + 6] << 8) | data[offset + 7];
+            opr_ = ((data[offset + 6] << 8) | data[offset + 7]) - OprCodeOffset;
             int i = offset + 8;
             shw_addr_ = Take(data, ref i, hw_len_);
             spro_addr_ = Take(data, ref i, pro_len_);
@@ -77,14 +86,20 @@ namespace config.headers
     }
 
     /// <summary>
-    /// Reverse ARP (RFC 903): the ARP layout under EtherType 0x8035.
+    /// Reverse ARP (RFC 903): the ARP layout under EtherType 0x8035. As RarpForm reads it, opr_ is
+    /// the position in the operation list: 0 is code 3 (request), 1 is code 4 (reply).
     /// </summary>
     [Serializable]
     public class Rarp : Arp
     {
         public Rarp()
         {
-            opr_ = 3;
+            opr_ = 0;
+        }
+
+        public override int OprCodeOffset
+        {
+            get { return 3; }
         }
 
         public override string ProtocolName()
