@@ -14,7 +14,7 @@ done
 export MONO_IOMAP=all
 rm -f "$out/results.xml"
 set +e
-xvfb-run -a mono "$runner/xunit.console.exe" "$out/KnightDashboard.Tests.dll" -noshadow -parallel none -xml "$out/results.xml"
+timeout 1200 xvfb-run -a mono "$runner/xunit.console.exe" "$out/KnightDashboard.Tests.dll" -noshadow -parallel none -xml "$out/results.xml"
 rc=$?
 set -e
 python3 - "$out/results.xml" <<'PY'

@@ -173,7 +173,7 @@ namespace Configuration
         /// <summary>VLAN IDs are 12 bits; larger values are cut to 4095.</summary>
         public void SetVid1(int value, PortProperty property) { vid[0] = (ushort)Math.Min(Math.Max(value, 0), 4095); }
         public void SetVid2(ushort value) { vid[1] = Math.Min(value, (ushort)4095); }
-        public void SetVid3(ushort value) { vid[2] = Math.Min(value, (ushort)4095); }
+        public void SetVid3(int value) { vid[2] = (ushort)Math.Min(Math.Max(value, 0), 4095); }
         public ushort GetVID1() { return vid[0]; }
 
         /// <summary>IPv4 and IPv6 exclude each other, and so do TCP and UDP.</summary>

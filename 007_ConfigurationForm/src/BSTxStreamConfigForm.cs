@@ -863,6 +863,8 @@ namespace ConfigurationForm
         {
             bool have_ports = sel_ports_.Count > 0;
             toolStripButton_default.Enabled = have_ports;
+            toolStripButton_port_map.Enabled = all_ports_.Count > 0;
+            toolStripButton_port_reset.Enabled = have_ports;
             toolStripButton_add_stream.Enabled = have_ports;
             toolStripButton_del_stream.Enabled = have_ports;
             toolStripButton_transit_to_arp.Enabled = have_ports;
@@ -903,24 +905,33 @@ namespace ConfigurationForm
             }
         }
 
+        /// <summary>
+        /// Rebuilds the stream grid as a tree: each selected port is a parent row with its
+        /// streams as child rows. Out of the group view the port rows are hidden.
+        /// </summary>
         private void ShowStreamGrid()
         {
+            GroupTreeViewFpSpread spread = cFpSpread_tx_stream;
+            SheetView sheet = cFpSpread_tx_stream_Sheet1;
+            spread.RemoveRowRange(0, sheet.RowCount);
+            sheet.RowCount = 0;
             stream_rows_.Clear();
             foreach (Port pt in sel_ports_.Values)
             {
+                int port_row = stream_rows_.Count;
+                spread.AddRow(port_row, true, LanguageManage.L(pt.PortName));
                 stream_rows_.Add(new KeyValuePair<Port, int>(pt, -1));
-                if (pt.config == null)
+                int count = pt.config == null ? 0 : pt.config.Count;
+                if (count != 0)
                 {
-                    continue;
+                    spread.AddChildRowRange(port_row + 1, count, string.Empty);
                 }
-                for (int i = 0; i < pt.config.Count; i++)
+                for (int i = 0; i < count; i++)
                 {
                     stream_rows_.Add(new KeyValuePair<Port, int>(pt, i));
                 }
             }
 
-            SheetView sheet = cFpSpread_tx_stream_Sheet1;
-            sheet.RowCount = stream_rows_.Count;
             for (int row = 0; row < stream_rows_.Count; row++)
             {
                 Port pt = stream_rows_[row].Key;
@@ -928,10 +939,8 @@ namespace ConfigurationForm
                 if (stream_rows_[row].Value < 0)
                 {
                     sheet.Rows[row].Locked = true;
-                    sheet.Cells[row, 0].Value = LanguageManage.L(pt.PortName);
                     continue;
                 }
-                sheet.Rows[row].Locked = false;
                 TxEntry entry = pt.config[stream_rows_[row].Value];
                 TxStreamGrid.ShowEntry(sheet, row, entry, pt.speed, tx_stream_cols_index_);
                 foreach (KeyValuePair<TxStreamConfig.ColType, int> kv in tx_stream_cols_index_)
@@ -942,6 +951,10 @@ namespace ConfigurationForm
                     }
                 }
                 pt.update_stream_config_to_ui = false;
+            }
+            if (!group_view)
+            {
+                spread.DisableGroupView();
             }
         }
 
@@ -999,6 +1012,73 @@ namespace ConfigurationForm
         }
         #endregion
 
+        /// <summary>Lets the user choose which of the reserved ports the page shows and edits.</summary>
+        private void SelectPorts()
+        {
+            SelectPortForm form = new SelectPortForm();
+            form.SetUnselectedPorts(Helper_Port.GetUnselectPorts(all_ports_.Values.ToArray(), sel_ports_.Values.ToArray()));
+            form.SetSelectedPorts(sel_ports_.Values.ToArray());
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            foreach (PortBase pt in form.UnselOldPorts)
+            {
+                sel_ports_.Remove(pt.uid);
+            }
+            foreach (PortBase pt in form.SelNewPorts)
+            {
+                if (all_ports_.ContainsKey(pt.uid) && !sel_ports_.ContainsKey(pt.uid))
+                {
+                    sel_ports_.Add(pt.uid, all_ports_[pt.uid]);
+                }
+            }
+            RefreshAll();
+        }
+
+        /// <summary>
+        /// Lets the user choose the stream columns shown; the choice is kept in the batch stream
+        /// config, which goes to the controller.
+        /// </summary>
+        private void ShowColumnViewSetting()
+        {
+            if (bs_tx_stream_config_ == null)
+            {
+                return;
+            }
+            using (Form dlg = new Form())
+            {
+                CheckedListBox list = new CheckedListBox();
+                list.Dock = DockStyle.Fill;
+                list.CheckOnClick = true;
+                foreach (TxStreamConfig.ColType type in tx_stream_cols_index_.Keys)
+                {
+                    bool show;
+                    list.Items.Add(type, !bs_tx_stream_config_.TxStream_ColShow.TryGetValue(type, out show) || show);
+                }
+                Button ok = new Button();
+                ok.Text = LanguageManage.L("OK");
+                ok.Dock = DockStyle.Bottom;
+                ok.DialogResult = DialogResult.OK;
+                dlg.Text = LanguageManage.L("Column View Setting");
+                dlg.Controls.Add(list);
+                dlg.Controls.Add(ok);
+                dlg.AcceptButton = ok;
+                dlg.StartPosition = FormStartPosition.CenterParent;
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                for (int i = 0; i < list.Items.Count; i++)
+                {
+                    bs_tx_stream_config_.TxStream_ColShow[(TxStreamConfig.ColType)list.Items[i]] = list.GetItemChecked(i);
+                }
+            }
+            update_grid_col_visible = true;
+            TransferDataToWindow();
+            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.SetBSTxStreamConfig, bs_tx_stream_config_.Clone());
+        }
+
         #region designer handlers
         private void toolStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
@@ -1020,6 +1100,27 @@ namespace ConfigurationForm
             {
                 group_view = !group_view;
                 RefreshAll();
+            }
+            else if (e.ClickedItem == toolStripButton_port_map)
+            {
+                SelectPorts();
+            }
+            else if (e.ClickedItem == toolStripButton_port_reset)
+            {
+                sel_ports_.Clear();
+                RefreshAll();
+            }
+            else if (e.ClickedItem == toolStripButton_view)
+            {
+                ShowColumnViewSetting();
+            }
+            else if (e.ClickedItem == toolStripButton_collapse_all)
+            {
+                cFpSpread_tx_stream.CollapseAllNodes();
+            }
+            else if (e.ClickedItem == toolStripButton_expand_all)
+            {
+                cFpSpread_tx_stream.ExpandAllNodes();
             }
             else if (e.ClickedItem == toolStripButton_traffic_flow)
             {

@@ -94,12 +94,12 @@ namespace ConfigurationForm
         {
             var all_sub_cards = AllPortsProperties.GetAllUseableCtrlCards();
             // Drops the first control card whose bid and pid are both 1, so it never appears as a
-            // choice; the source must hold such a card, since FindIndex returns -1 and
-            // RemoveAt(-1) throws.
+            // choice.
             var cid_0_card_index = Array.FindIndex(all_sub_cards, n => n.bid == 1 && n.pid == 1);
             var sub_card_list = new List<PortProperty>();
             sub_card_list.AddRange(all_sub_cards);
-            sub_card_list.RemoveAt(cid_0_card_index);
+            if (cid_0_card_index >= 0)
+                sub_card_list.RemoveAt(cid_0_card_index);
             return sub_card_list.ToArray();
         }
 

@@ -8,7 +8,6 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
 
-using Configuration = Configuration;
 using PortBase = CommonUse.PortBase;
 using CommonUse;
 using CommonUse.Spread9;

@@ -1543,8 +1543,8 @@ namespace CounterForm
                 button_clear_counter_cell.Enabled = have_counter_cell;
                 button_set_counter_cell.Enabled = all_ports_.Count > 0;
 
-                bool tx_all_start = AllAreTheTxState(NuDevice.Port.TxState.START);
-                bool tx_all_stop = AllAreTheTxState(NuDevice.Port.TxState.STOP);
+                bool tx_all_start = AllAreTheTxState(NuDevice.Port.TxState.Start);
+                bool tx_all_stop = AllAreTheTxState(NuDevice.Port.TxState.Stop);
 
                 bool has_not_start = !tx_all_start;
                 bool has_not_stop = !tx_all_stop;
@@ -1588,9 +1588,9 @@ namespace CounterForm
             toolStripSplitButton_paste.Enabled = back_handler.DataForPaste;
             ToolStripMenuItem_paste.Enabled = back_handler.DataForPaste;
 
-            ToolStripMenuItem_formatting.Enabled = Clipboard.GetDataObject().GetDataPresent(typeof(FarPoint.Win.Spread.CellInfoRange));
-            ToolStripMenuItem_formulas.Enabled = Clipboard.GetDataObject().GetDataPresent(typeof(FarPoint.Win.Spread.CellInfoRange));
-            ToolStripMenuItem_as_string.Enabled = Clipboard.GetDataObject().GetDataPresent(typeof(FarPoint.Win.Spread.CellInfoRange));
+            ToolStripMenuItem_formatting.Enabled = System.Windows.Forms.Clipboard.ContainsData(typeof(FarPoint.Win.Spread.CellInfoRange).FullName);
+            ToolStripMenuItem_formulas.Enabled = System.Windows.Forms.Clipboard.ContainsData(typeof(FarPoint.Win.Spread.CellInfoRange).FullName);
+            ToolStripMenuItem_as_string.Enabled = System.Windows.Forms.Clipboard.ContainsData(typeof(FarPoint.Win.Spread.CellInfoRange).FullName);
 
             toolStripButton_paste.Enabled = back_handler.DataForPaste;
             toolStripComboBox_font.SelectedItem = back_handler.ActiveCellFontName;

@@ -86,10 +86,10 @@ namespace CounterForm
                 case "toolStripButton_dec":
                     // The dec and hex buttons share this same toggle: either button flips between
                     // Decimal and Hexadecimal. Any other mode is left unchanged.
-                    if (gc_number_cell_show_mode == HexGcNumberCellType.ShowNumberMode.Decimal)
-                        gc_number_cell_show_mode = HexGcNumberCellType.ShowNumberMode.Hexadecimal;
-                    else if (gc_number_cell_show_mode == HexGcNumberCellType.ShowNumberMode.Hexadecimal)
-                        gc_number_cell_show_mode = HexGcNumberCellType.ShowNumberMode.Decimal;
+                    if (gc_number_cell_show_mode == HexGcNumberCellType.ShowNumberMode.Dec)
+                        gc_number_cell_show_mode = HexGcNumberCellType.ShowNumberMode.Hex;
+                    else if (gc_number_cell_show_mode == HexGcNumberCellType.ShowNumberMode.Hex)
+                        gc_number_cell_show_mode = HexGcNumberCellType.ShowNumberMode.Dec;
                     // Changing the display mode needs three refresh flags: the toolbar state, the
                     // number cell type and the counter values. Without all three, the grid would
                     // show the old format.
@@ -99,10 +99,10 @@ namespace CounterForm
                     TransferDataToWindow();
                     break;
                 case "toolStripButton_hex":
-                    if (gc_number_cell_show_mode == HexGcNumberCellType.ShowNumberMode.Decimal)
-                        gc_number_cell_show_mode = HexGcNumberCellType.ShowNumberMode.Hexadecimal;
-                    else if (gc_number_cell_show_mode == HexGcNumberCellType.ShowNumberMode.Hexadecimal)
-                        gc_number_cell_show_mode = HexGcNumberCellType.ShowNumberMode.Decimal;
+                    if (gc_number_cell_show_mode == HexGcNumberCellType.ShowNumberMode.Dec)
+                        gc_number_cell_show_mode = HexGcNumberCellType.ShowNumberMode.Hex;
+                    else if (gc_number_cell_show_mode == HexGcNumberCellType.ShowNumberMode.Hex)
+                        gc_number_cell_show_mode = HexGcNumberCellType.ShowNumberMode.Dec;
                     update_toolbar = true;
                     update_gcnumber_celltype = true;
                     update_counter = true;
@@ -190,12 +190,12 @@ namespace CounterForm
 
         void LearningAll()
         {
-            // Only ports whose tx_state is Idle are sent for learning, so sending ports are
+            // Only ports whose tx_state is Stop are sent for learning, so started and paused ports are
             // skipped. If none qualify, no event is posted.
             List<Port> learning_ports_list = new List<Port>();
             foreach (var port in sel_ports_)
             {
-                if (port.tx_state == BrineTia.NuDevice.Port.TxState.Idle)
+                if (port.tx_state == BrineTia.NuDevice.Port.TxState.Stop)
                 {
                     learning_ports_list.Add(port);
                 }
@@ -459,9 +459,9 @@ namespace CounterForm
                     break;
 
                 case 2: // tx button 
-                    // The tx button acts as a toggle: a port that is Sending gets a stop request,
+                    // The tx button acts as a toggle: a port that is Start gets a stop request,
                     // and any other state gets a start request.
-                    if (port.tx_state == BrineTia.NuDevice.Port.TxState.Sending)
+                    if (port.tx_state == BrineTia.NuDevice.Port.TxState.Start)
                     {
                         CommonUseEventArgs.PostEvent(this, this.EventHandler,
                             CounterFormEvent.StopTx_2, port.cid, port.bid, port.pid, null, null, false);

@@ -28,32 +28,34 @@ namespace CounterForm
             switch (button_name)
             {
                 case "button_tx_stop_g":
-                    CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.STOP_TX, sel_ports_.ToArray());
+                    CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalStopTx, sel_ports_.ToArray());
                     break;
                 case "button_tx_start_g":
-                    CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.START_TX, sel_ports_.ToArray());
+                    CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalStartTx, sel_ports_.ToArray());
                     break;
                 case "button_tx_pause_g":
+                    {
                     // Pause and resume share one button: if any selected port is paused, only the
                     // paused ports are resumed; otherwise the started ones are paused. Stopped
                     // ports are never sent, and if no port is started or paused, nothing is
                     // posted.
-                    Port[] start_ports = GetPortsByTheTxState(sel_ports_.ToArray(), Port.TxState.START);
-                    Port[] resume_ports = GetPortsByTheTxState(sel_ports_.ToArray(), Port.TxState.PAUSE);
+                    Port[] start_ports = GetPortsByTheTxState(sel_ports_.ToArray(), BrineTia.NuDevice.Port.TxState.Start);
+                    Port[] resume_ports = GetPortsByTheTxState(sel_ports_.ToArray(), BrineTia.NuDevice.Port.TxState.Pause);
                             
                     // Resume is checked first, so a mix of paused and started ports resumes the
                     // paused ones and leaves the started ones running.
                     if (resume_ports.Length > 0)
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.RESUME_TX, resume_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalResumeTx, resume_ports);
                     else if(start_ports.Length > 0)
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.PAUSE_TX, start_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalPauseTx, start_ports);
+                    }
                     break;
 
                 case "button_cap_stop_g":
-                    CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.STOP_CAP, sel_ports_.ToArray());
+                    CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.CaptureStop, sel_ports_.ToArray());
                     break;
                 case "button_cap_start_g":
-                    CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.START_CAP, sel_ports_.ToArray());
+                    CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.CaptureStart, sel_ports_.ToArray());
                     break;
 
                 case "button_tx_stop_1":
@@ -61,13 +63,13 @@ namespace CounterForm
                         // Only ports that are both selected and in group 1 are sent. An empty
                         // result is still posted.
                         Port[] tx_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 1);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.STOP_TX, tx_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalStopTx, tx_ports);
                     }                    
                     break;
                 case "button_tx_start_1":
                     {
                         Port[] tx_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 1);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.START_TX, tx_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalStartTx, tx_ports);
                     }
                     break;
                 case "button_tx_pause_1":
@@ -76,182 +78,182 @@ namespace CounterForm
 
                         // This is the same resume-before-pause rule as the "_g" button, applied
                         // only to this group's ports.
-                        Port[] start_ports =  GetPortsByTheTxState(tx_ports, Port.TxState.START);
-                        Port[] resume_ports =  GetPortsByTheTxState(tx_ports, Port.TxState.PAUSE);
+                        Port[] start_ports =  GetPortsByTheTxState(tx_ports, BrineTia.NuDevice.Port.TxState.Start);
+                        Port[] resume_ports =  GetPortsByTheTxState(tx_ports, BrineTia.NuDevice.Port.TxState.Pause);
                         
 
                         if (resume_ports.Length > 0)
-                            CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.RESUME_TX, resume_ports);
+                            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalResumeTx, resume_ports);
                         else if(start_ports.Length > 0)
-                            CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.PAUSE_TX, start_ports);
+                            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalPauseTx, start_ports);
                      }
                     break;
                 case "button_cap_stop_1":
                     {
                         Port[] cap_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 1);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.STOP_CAP, cap_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.CaptureStop, cap_ports);
                     }
                     break;
                 case "button_cap_start_1":
                     {
                         Port[] cap_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 1);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.START_CAP, cap_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.CaptureStart, cap_ports);
                     }
                     break;
 
                 case "button_tx_stop_2":
                     {
                         Port[] tx_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 2);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.STOP_TX, tx_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalStopTx, tx_ports);
                     }
                     break;
                 case "button_tx_start_2":
                     {
                         Port[] tx_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 2);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.START_TX, tx_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalStartTx, tx_ports);
                     }
                     break;
                 case "button_tx_pause_2":
                     {
                         Port[] tx_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 2);
 
-                        Port[] start_ports = GetPortsByTheTxState(tx_ports, Port.TxState.START);
-                        Port[] resume_ports = GetPortsByTheTxState(tx_ports, Port.TxState.PAUSE);
+                        Port[] start_ports = GetPortsByTheTxState(tx_ports, BrineTia.NuDevice.Port.TxState.Start);
+                        Port[] resume_ports = GetPortsByTheTxState(tx_ports, BrineTia.NuDevice.Port.TxState.Pause);
 
 
                         if (resume_ports.Length > 0)
-                            CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.RESUME_TX, resume_ports);
+                            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalResumeTx, resume_ports);
                         else if (start_ports.Length > 0)
-                            CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.PAUSE_TX, start_ports);
+                            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalPauseTx, start_ports);
                     }
                     break;
                 case "button_cap_stop_2":
                     {
                         Port[] cap_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 2);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.STOP_CAP, cap_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.CaptureStop, cap_ports);
                     }
                     break;
                 case "button_cap_start_2":
                     {
                         Port[] cap_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 2);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.START_CAP, cap_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.CaptureStart, cap_ports);
                     }
                     break;
 
                 case "button_tx_stop_3":
                     {
                         Port[] tx_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 3);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.STOP_TX, tx_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalStopTx, tx_ports);
                     }
                     break;
                 case "button_tx_start_3":
                     {
                         Port[] tx_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 3);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.START_TX, tx_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalStartTx, tx_ports);
                     }
                     break;
                 case "button_tx_pause_3":
                     {
                         Port[] tx_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 3);
 
-                        Port[] start_ports = GetPortsByTheTxState(tx_ports, Port.TxState.START);
-                        Port[] resume_ports = GetPortsByTheTxState(tx_ports, Port.TxState.PAUSE);
+                        Port[] start_ports = GetPortsByTheTxState(tx_ports, BrineTia.NuDevice.Port.TxState.Start);
+                        Port[] resume_ports = GetPortsByTheTxState(tx_ports, BrineTia.NuDevice.Port.TxState.Pause);
 
 
                         if (resume_ports.Length > 0)
-                            CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.RESUME_TX, resume_ports);
+                            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalResumeTx, resume_ports);
                         else if (start_ports.Length > 0)
-                            CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.PAUSE_TX, start_ports);
+                            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalPauseTx, start_ports);
                     }
                     break;
                 case "button_cap_stop_3":
                     {
                         Port[] cap_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 3);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.STOP_CAP, cap_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.CaptureStop, cap_ports);
                     }
                     break;
                 case "button_cap_start_3":
                     {
                         Port[] cap_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 3);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.START_CAP, cap_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.CaptureStart, cap_ports);
                     }
                     break;
 
                 case "button_tx_stop_4":
                     {
                         Port[] tx_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 4);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.STOP_TX, tx_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalStopTx, tx_ports);
                     }
                     break;
                 case "button_tx_start_4":
                     {
                         Port[] tx_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 4);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.START_TX, tx_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalStartTx, tx_ports);
                     }
                     break;
                 case "button_tx_pause_4":
                     {
                         Port[] tx_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 4);
 
-                        Port[] start_ports = GetPortsByTheTxState(tx_ports, Port.TxState.START);
-                        Port[] resume_ports = GetPortsByTheTxState(tx_ports, Port.TxState.PAUSE);
+                        Port[] start_ports = GetPortsByTheTxState(tx_ports, BrineTia.NuDevice.Port.TxState.Start);
+                        Port[] resume_ports = GetPortsByTheTxState(tx_ports, BrineTia.NuDevice.Port.TxState.Pause);
 
 
                         if (resume_ports.Length > 0)
-                            CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.RESUME_TX, resume_ports);
+                            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalResumeTx, resume_ports);
                         else if (start_ports.Length > 0)
-                            CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.PAUSE_TX, start_ports);
+                            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalPauseTx, start_ports);
                     }
                     break;
                 case "button_cap_stop_4":
                     {
                         Port[] cap_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 4);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.STOP_CAP, cap_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.CaptureStop, cap_ports);
                     }
                     break;
                 case "button_cap_start_4":
                     {
                         Port[] cap_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 4);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.START_CAP, cap_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.CaptureStart, cap_ports);
                     }
                     break;
 
                 case "button_tx_stop_5":
                     {
                         Port[] tx_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 5);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.STOP_TX, tx_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalStopTx, tx_ports);
                     }
                     break;
                 case "button_tx_start_5":
                     {
                         Port[] tx_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 5);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.START_TX, tx_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalStartTx, tx_ports);
                     }
                     break;
                 case "button_tx_pause_5":
                     {
                         Port[] tx_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 5);
 
-                        Port[] start_ports = GetPortsByTheTxState(tx_ports, Port.TxState.START);
-                        Port[] resume_ports = GetPortsByTheTxState(tx_ports, Port.TxState.PAUSE);
+                        Port[] start_ports = GetPortsByTheTxState(tx_ports, BrineTia.NuDevice.Port.TxState.Start);
+                        Port[] resume_ports = GetPortsByTheTxState(tx_ports, BrineTia.NuDevice.Port.TxState.Pause);
 
 
                         if (resume_ports.Length > 0)
-                            CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.RESUME_TX, resume_ports);
+                            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalResumeTx, resume_ports);
                         else if (start_ports.Length > 0)
-                            CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.PAUSE_TX, start_ports);
+                            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalPauseTx, start_ports);
                     }
                     break;
                 case "button_cap_stop_5":
                     {
                         Port[] cap_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 5);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.STOP_CAP, cap_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.CaptureStop, cap_ports);
                     }
                     break;
                 case "button_cap_start_5":
                     {
                         Port[] cap_ports = FetchPortsByGroupID(sel_ports_.ToArray(), 5);
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.START_CAP, cap_ports);
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.CaptureStart, cap_ports);
                     }
                     break;
             }
@@ -268,11 +270,11 @@ namespace CounterForm
             Port port = sel_ports_[index] as Port;
 
             toolStripMenuItem_module_name.Text = LanguageManage.L(port.PortName);
-            bool tx_start = (port.tx_state == Port.TxState.START);
-            bool tx_stop = (port.tx_state == Port.TxState.STOP);
-            bool tx_pause = (port.tx_state == Port.TxState.PAUSE);
-            bool cap_start = (port.cap_state == Port.CapState.START);
-            bool cap_stop = (port.cap_state == Port.CapState.STOP);
+            bool tx_start = (port.tx_state == BrineTia.NuDevice.Port.TxState.Start);
+            bool tx_stop = (port.tx_state == BrineTia.NuDevice.Port.TxState.Stop);
+            bool tx_pause = (port.tx_state == BrineTia.NuDevice.Port.TxState.Pause);
+            bool cap_start = (port.cap_state == BrineTia.NuDevice.Port.CapState.Start);
+            bool cap_stop = (port.cap_state == BrineTia.NuDevice.Port.CapState.Stop);
 
             if (tx_pause)
                 toolStripMenuItem_pause_or_resume_tx.Text = LanguageManage.L("Resume Transmit");
@@ -337,36 +339,36 @@ namespace CounterForm
                 case "toolStripMenuItem_start_tx":
                     // Port start and stop identify the port by cid, bid and pid, while the other
                     // items send the Port object itself.
-                    CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.START_PORT_TX, port.cid, port.bid, port.pid);
+                    CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.LocalStartTx, port.cid, port.bid, port.pid);
                     break;
                 case "toolStripMenuItem_stop_tx":
-                    CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.STOP_PORT_TX, port.cid, port.bid, port.pid);
+                    CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.LocalStopTx, port.cid, port.bid, port.pid);
                     break;
                 case "toolStripMenuItem_pause_or_resume_tx":
                     // The choice between pause and resume uses the port state when the item is
                     // clicked, which may differ from the state when the menu was opened.
-                    if (port.tx_state == Port.TxState.PAUSE)
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.RESUME_TX, new Port[]{ port });
+                    if (port.tx_state == BrineTia.NuDevice.Port.TxState.Pause)
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalResumeTx, new Port[]{ port });
                     else
-                        CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.PAUSE_TX, new Port[]{ port });                    
+                        CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalPauseTx, new Port[]{ port });                    
                     break;
                 case "toolStripMenuItem_learning":
-                    CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.LEARNING, new Port[] { port });
+                    CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.Learning, new Port[] { port });
                     break;
                 case "toolStripMenuItem_start_cap":
-                    CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.START_CAP, new Port[] { port });
+                    CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.CaptureStart, new Port[] { port });
                     break;
                 case "toolStripMenuItem_stop_cap":
-                    CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.STOP_CAP, new Port[] { port });
+                    CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.CaptureStop, new Port[] { port });
                     break;
                 case "toolStripMenuItem_clear":
-                    CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.CLR_COUNTER, new Port[] { port });
+                    CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.ClearCounter, new Port[] { port });
                     break;
                 case "toolStripMenuItem_reset_phy":
-                    CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.RESET_PHY, new Port[] { port });
+                    CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.ResetPHY, new Port[] { port });
                     break;
                 case "toolStripMenuItem_new_specific_counter":
-                    CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.ADD_SPCOUNTER, port.cid, port.bid, port.pid);
+                    CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.NewCounter, port.cid, port.bid, port.pid);
                     break;
                 case "toolStripMenuItem_remove_from_counter":
                     // After the last port is removed, the user is asked whether to close the tab.
@@ -378,7 +380,7 @@ namespace CounterForm
                     {
                         String title = LanguageManage.L("Message");
                         if (MessageBoxForm.Show(LanguageManage.L("No port exists, close this page?"), title, MessageBoxButtons.YesNo) == DialogResult.Yes)
-                            CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.CLOSE_TAB);
+                            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.CloseSpecificCounter);
                     }                                      
                     break;
             }
@@ -391,7 +393,7 @@ namespace CounterForm
             timer.Stop();
             // END is posted while EventHandler is still set. Clearing both delegates afterwards
             // drops this form's links to its listeners.
-            CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.END);
+            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.Close);
             EventHandler = null;
             GetCounterFun = null;
         }
@@ -492,7 +494,7 @@ namespace CounterForm
             // matches the name list only while the two stay in step. IndexOf gives -1 for an item
             // that is not in the dropdown.
             int sp_index = toolStripMenuItem_join_in_counter.DropDownItems.IndexOf(clickItem);
-            CommonUseEventArgs.PostEvent(this, EventHandler, (uint)EventCode.JOIN_SPCOUNTER, port.cid, port.bid, port.pid, sp_index);
+            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.JoinInCounter, port.cid, port.bid, port.pid, sp_index);
         }
         #endregion
 

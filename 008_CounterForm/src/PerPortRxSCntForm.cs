@@ -638,7 +638,7 @@ namespace CounterForm
 
         public bool IsStart()
         {
-            return port_.tx_state == NuDevice.Port.TxState.Tx ? true : false;
+            return port_.tx_state == NuDevice.Port.TxState.Start ? true : false;
         }
 
         /// <summary>
@@ -649,8 +649,8 @@ namespace CounterForm
         private void ChangeUI_Toolbar()
         {
             //根据传入对象的Tx状态来确定是否禁用按钮
-            bool start_enable = port_.tx_state == NuDevice.Port.TxState.Tx ? false : true;
-            bool stop_enable = port_.tx_state == NuDevice.Port.TxState.NoTx ? false : true;
+            bool start_enable = port_.tx_state == NuDevice.Port.TxState.Start ? false : true;
+            bool stop_enable = port_.tx_state == NuDevice.Port.TxState.Stop ? false : true;
 
             this.toolStripButton_start.Enabled = start_enable;
             this.toolStripButton_stop.Enabled = stop_enable;

@@ -246,7 +246,7 @@ namespace CounterForm
 
         private void SetCellType(int txnumber)
         {
-            SpGridHelper.SetCellType_UInt64(fpSpread1_Sheet1, 1, GetColIndex((int)TxSCntForm.Col.Packets), txnumber, 3, "-", HexGcNumberCellType.ShowNumberMode.DEC);
+            SpGridHelper.SetCellType_UInt64(fpSpread1_Sheet1, 1, GetColIndex((int)TxSCntForm.Col.Packets), txnumber, 3, "-", HexGcNumberCellType.ShowNumberMode.Dec);
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace CounterForm
 
         public bool IsStart()
         {
-            return port_.tx_state == NuDevice.Port.TxState.TX_START;
+            return port_.tx_state == NuDevice.Port.TxState.Start;
         }
 
         /// <summary>
@@ -288,8 +288,8 @@ namespace CounterForm
         /// </summary>
         private void ChangeUI_Toolbar()
         {
-            bool start_status = !(port_.tx_state == NuDevice.Port.TxState.TX_START);
-            bool stop_status = !(port_.tx_state == NuDevice.Port.TxState.TX_STOP);
+            bool start_status = !(port_.tx_state == NuDevice.Port.TxState.Start);
+            bool stop_status = !(port_.tx_state == NuDevice.Port.TxState.Stop);
 
             toolStripButton_start.Enabled = start_status;
             toolStripButton_stop.Enabled = stop_status;

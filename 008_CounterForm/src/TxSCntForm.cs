@@ -13,6 +13,9 @@ namespace CounterForm
 
     public partial class TxSCntForm : Form
     {
+        /// <summary>Column kinds of a tx stream counter sheet, in column order.</summary>
+        public enum Col { Condition, StreamAlias, Packets, Bytes }
+
         /// <summary>
         /// The designer text is in English, so after the controls are built the form is translated
         /// from English into the current language.

@@ -435,7 +435,7 @@ namespace Knight_Dashboard
                 c.cid = id;
                 chassis_.Add(id, c);
 
-                CommonUse.CommonUseEventArgs.PostEvent(this, EventHandler, EventID.AddChassis, id, null);
+                CommonUse.CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.AddChassisPanelToViewMenu, id, null);
             }
         }
 

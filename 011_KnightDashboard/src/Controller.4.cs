@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 
 using CommonUse;
-using CommonUse.NPOI2.HSSF.UserModel;
 using CommonUse.Language;
 using BrineTia;
 using Task;
 using Configuration;
 using System.Windows.Forms;
 using ConfigurationForm;
-using CommonUse.Spread9.SpreadAPI;
 using ProgressBar = CommonUse.Forms.ProgressBar;
 
 namespace Knight_Dashboard
@@ -243,9 +241,9 @@ namespace Knight_Dashboard
 				SysFunction.Delay(1000);
 			}
 
-			// Ports are picked by the device's Unlock status, not by the ones this loop saw
-			// locked, so the configuration step works from what the device reports after the wait.
-			unlocked = nu_device_.FetchPortsbyLockState(ports, NuDevice.Port.PortLockStatus.UnLock);
+			// Ports are picked by the lock status the device reports after the wait, not by the
+			// ones this loop saw locked: the ports this client now holds get their configuration.
+			unlocked = nu_device_.FetchPortsbyLockState(ports, NuDevice.Port.PortLockStatus.MyLock);
 			foreach (PortBase port in unlocked)
 			{
 				ShowProgressBar(LanguageManage.L("Load Configurations") + ": " + LanguageManage.L(port.PortName), ProgressBar.ShowMode.AppendText, false, false);
@@ -787,7 +785,7 @@ namespace Knight_Dashboard
 
 				RMModule_MEDIATYPE_T media_config = ppc.MediaType.ToNSConfig(nu_dev_prop.Media);
 				ppc.MediaType.dirty = false;
-				nu_device_.SetMediaType(port.cid, port.bid, port.pid, media_config, ppc.MediaType.CopperFiberType);
+				nu_device_.SetMediaType(port.cid, port.bid, port.pid, media_config, (int)ppc.MediaType.CopperFiberType);
 
 				RMModule_FILLTXPKT_TXCONFIG_T port_tx_config = TxConfig.GenNSConfig_TxConfig(port.cid, port.bid, port.pid, ppc.PortConfig, ppc.TxStream, nu_dev_prop.PortConfig);
 				nu_device_.SetTxConfig(port.cid, port.bid, port.pid, port_tx_config);

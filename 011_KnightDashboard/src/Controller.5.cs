@@ -78,7 +78,7 @@ namespace Knight_Dashboard
                 nu_device_.SetPortConfig(port.cid, port.bid, port.pid, portconfig);
                 nu_device_.SetRxXTrailer(port.cid, port.bid, port.pid, rxxtrailerconfig);
 
-                nu_device_.SetMediaType(port.cid, port.bid, port.pid, mediaconfig, ppc.MediaType.CopperFiberType);
+                nu_device_.SetMediaType(port.cid, port.bid, port.pid, mediaconfig, (int)ppc.MediaType.CopperFiberType);
 
                 // Need to reapply Tx Stream config ?
                 if (port.NeedToReApplyTxStream)
@@ -188,7 +188,7 @@ namespace Knight_Dashboard
                 ShowProgressBar(LanguageManage.L("Apply port setting") + ": " + LanguageManage.L(port.PortName),
                                 CommonUse.Forms.ProgressBar.ShowMode.AppendText);
 
-                MediaType mt = ppc.MediaType;
+                MediaTypeConfig mt = ppc.MediaType;
 
                 PortProperty prop = nu_device_.GetProperty(port.cid, port.bid, port.pid);
 
@@ -201,7 +201,7 @@ namespace Knight_Dashboard
 
                 RMModule_MEDIATYPE_T mediaconfig = ppc.MediaType.ToNSConfig(prop.Media);
                 ppc.MediaType.dirty = false;
-                nu_device_.SetMediaType(port.cid, port.bid, port.pid, mediaconfig, ppc.MediaType.CopperFiberType);
+                nu_device_.SetMediaType(port.cid, port.bid, port.pid, mediaconfig, (int)ppc.MediaType.CopperFiberType);
 
                 // Get link status after 0.2 sec
                 nu_device_.GetLinkStatus(p.cid, p.bid, p.pid);
@@ -511,11 +511,11 @@ namespace Knight_Dashboard
             // event, the window is shown later, not inside this call.
             if (main_counter_form_.FloatMode)
             {
-                CommonUseEventArgs.PostEvent(this, EventHandler, (int)APP_FUNCTION_ENUM.LAUNCH_MAIN_COUNTER_FLOAT_FORM, main_counter_form_);
+                CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.FloatForm, main_counter_form_);
             }
             else
             {
-                CommonUseEventArgs.PostEvent(this, EventHandler, (int)APP_FUNCTION_ENUM.LAUNCH_MAIN_COUNTER_FORM, main_counter_form_);
+                CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.ShowRigthDockForm, main_counter_form_);
             }
 
             return main_counter_form_;
@@ -572,11 +572,11 @@ namespace Knight_Dashboard
 
                 if (intance.FloatMode)
                 {
-                    CommonUseEventArgs.PostEvent(this, EventHandler, (int)APP_FUNCTION_ENUM.LAUNCH_MAIN_COUNTER_FLOAT_FORM, intance);
+                    CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.FloatForm, intance);
                 }
                 else
                 {
-                    CommonUseEventArgs.PostEvent(this, EventHandler, (int)APP_FUNCTION_ENUM.LAUNCH_MAIN_COUNTER_FORM, intance);
+                    CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.ShowRigthDockForm, intance);
                 }
             }
 
@@ -595,11 +595,11 @@ namespace Knight_Dashboard
 
             if (mcf.FloatMode)
             {
-                CommonUseEventArgs.PostEvent(this, EventHandler, (int)APP_FUNCTION_ENUM.LAUNCH_MAIN_COUNTER_FLOAT_FORM, mcf);
+                CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.FloatForm, mcf);
             }
             else
             {
-                CommonUseEventArgs.PostEvent(this, EventHandler, (int)APP_FUNCTION_ENUM.LAUNCH_MAIN_COUNTER_FORM, mcf);
+                CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.ShowRigthDockForm, mcf);
             }
         }
 
@@ -783,7 +783,7 @@ namespace Knight_Dashboard
                 StartCounter(ports);
             }
 
-            CommonUseEventArgs.PostEvent(this, EventHandler, (int)APP_FUNCTION_ENUM.LAUNCH_MAIN_COUNTER_FORM, chart_form_);
+            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.ShowRigthDockForm, chart_form_);
 
             return chart_form_;
         }
@@ -855,11 +855,11 @@ namespace Knight_Dashboard
 
             if (tx_scnt_form_.FloatMode)
             {
-                CommonUseEventArgs.PostEvent(this, EventHandler, (int)APP_FUNCTION_ENUM.LAUNCH_MAIN_COUNTER_FLOAT_FORM, tx_scnt_form_);
+                CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.FloatForm, tx_scnt_form_);
             }
             else
             {
-                CommonUseEventArgs.PostEvent(this, EventHandler, (int)APP_FUNCTION_ENUM.LAUNCH_MAIN_COUNTER_FORM, tx_scnt_form_);
+                CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.ShowRigthDockForm, tx_scnt_form_);
             }
 
             return tx_scnt_form_;
@@ -900,11 +900,11 @@ namespace Knight_Dashboard
 
             if (rx_scnt_form_.FloatMode)
             {
-                CommonUseEventArgs.PostEvent(this, EventHandler, (int)APP_FUNCTION_ENUM.LAUNCH_MAIN_COUNTER_FLOAT_FORM, rx_scnt_form_);
+                CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.FloatForm, rx_scnt_form_);
             }
             else
             {
-                CommonUseEventArgs.PostEvent(this, EventHandler, (int)APP_FUNCTION_ENUM.LAUNCH_MAIN_COUNTER_FORM, rx_scnt_form_);
+                CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.ShowRigthDockForm, rx_scnt_form_);
             }
 
             return rx_scnt_form_;
@@ -950,11 +950,11 @@ namespace Knight_Dashboard
 
             if (scnt_summary_form_.FloatMode)
             {
-                CommonUseEventArgs.PostEvent(this, EventHandler, (int)APP_FUNCTION_ENUM.LAUNCH_MAIN_COUNTER_FLOAT_FORM, scnt_summary_form_);
+                CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.FloatForm, scnt_summary_form_);
             }
             else
             {
-                CommonUseEventArgs.PostEvent(this, EventHandler, (int)APP_FUNCTION_ENUM.LAUNCH_MAIN_COUNTER_FORM, scnt_summary_form_);
+                CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.ShowRigthDockForm, scnt_summary_form_);
             }
 
             return scnt_summary_form_;

@@ -925,7 +925,7 @@ namespace Knight_Dashboard
                 {
                     // The packet count is filled in only while a capture task exists; otherwise
                     // the form opens without it.
-                    UInt64 count = capture_task.GetCapPacketCount(port.cid, port.bid, port.pid);
+                    int count = capture_task.GetCapPacketCount(port.cid, port.bid, port.pid);
                     TransferCapPacketCountToForm(port.cid, port.bid, port.pid, count);
                 }
             }

@@ -615,7 +615,7 @@ namespace Knight_Dashboard
 		#region ShowDialog
         public void ShowDialog_About()
         {
-            AboutForm fAbout = new AboutForm();//initial AboutForm
+            SimpleAboutForm fAbout = new SimpleAboutForm();//initial AboutForm
             NuDevice.Port first_port = nu_device_.GetFirstControlPort();
 
         	fAbout.APIcon = new Icon(SysFunction.GetAPPath() + "\\Icon\\app_icon.ico");
@@ -658,6 +658,11 @@ namespace Knight_Dashboard
                 foreach (MainCounterForm f in specific_counter_forms_)//add Counter items
                 {
                     main_tree_.AddSpecificCounter(f.Title);
+                }
+
+                foreach (ushort cid in chassis_.Keys)
+                {
+                    main_tree_.AddChassis(cid);
                 }
 
                 foreach (PortBase pb in nu_device_.GetMyLockPorts())//add the port with my lock

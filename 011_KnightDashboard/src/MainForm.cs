@@ -14,6 +14,7 @@ using CommonUse.Language;
 using ConfigurationForm;
 using C1.Win.C1Command;
 using ProgressBar = CommonUse.Forms.ProgressBar;
+using LogoForm = WelroRio.LogoForm;
 
 namespace Knight_Dashboard
 {
@@ -404,8 +405,9 @@ namespace Knight_Dashboard
 		private static Image LoadImageFile(string path)
 		{
 			// Returns null when the file is absent, which lets the caller fall back to the
-			// embedded image.
-			return File.Exists(path) ? Image.FromFile(path) : null;
+			// embedded image. Read through a stream, so the file system maps the path's backslashes
+			// where it needs to (MONO_IOMAP), which Image.FromFile bypasses.
+			return File.Exists(path) ? Image.FromStream(File.OpenRead(path)) : null;
 		}
 
 		private void menuStrip1_Item_Click(object sender, EventArgs e)

@@ -245,7 +245,7 @@ namespace Task
 
             // If the port is already capturing, for example because the test plan turned it on,
             // nothing is sent and turn_on_cap stays false.
-            if (nu_device_.GetCapState(cid_, bid_, pid_) == NuDevice.Port.CapState.Cap_On)      // TP 有帶值給 Capture
+            if (nu_device_.GetCapState(cid_, bid_, pid_) == NuDevice.Port.CapState.Start)      // TP 有帶值給 Capture
                 return;
 
             turn_on_cap = true;
@@ -441,7 +441,7 @@ namespace Task
         public NuDevice.Port.CapState GetCapState()
         {
             if (!turn_on_cap)
-                return NuDevice.Port.CapState.Cap_Off;
+                return NuDevice.Port.CapState.Stop;
 
             return nu_device_.GetCapState(cid_, bid_, pid_);
         }

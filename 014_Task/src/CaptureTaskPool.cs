@@ -532,19 +532,19 @@ namespace Task
             uint uid = PortBase.encodeUid(cid, bid, pid);
             if (!all_ports_.ContainsKey(uid))
             {
-                return NuDevice.Port.CapState.CapOff;
+                return NuDevice.Port.CapState.Stop;
             }
 
             Port port = all_ports_[uid];
 
             if (port.task == null)
             {
-                return NuDevice.Port.CapState.CapOff;
+                return NuDevice.Port.CapState.Stop;
             }
 
             if (port.task.report == null)
             {
-                return NuDevice.Port.CapState.CapOff;
+                return NuDevice.Port.CapState.Stop;
             }
 
             return port.task.GetCapState();
@@ -585,13 +585,13 @@ namespace Task
                 case (int)CaptureTask.EventType.PortCapStop:
                     CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.PortCapStop, e.cid, e.bid, e.pid, null, null, false);
                     break;
-                case (int)CaptureTask.EventType.CapBufferStart:
+                case (int)CaptureTask.EventType.PortReportCapBuffStart:
                     CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.PortReportCapBuffStart, e.cid, e.bid, e.pid, null, null, false);
                     break;
-                case (int)CaptureTask.EventType.CapBufferProgress:
+                case (int)CaptureTask.EventType.PortReportCapBuffProgress:
                     CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.PortReportCapBuffProgress, e.cid, e.bid, e.pid, e.data, null, false);
                     break;
-                case (int)CaptureTask.EventType.CapBufferStop:
+                case (int)CaptureTask.EventType.PortReportCapBuffFinished:
                     {
                         CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.PortReportCapBuffStop, e.cid, e.bid, e.pid, null, null, false);
 
@@ -608,7 +608,7 @@ namespace Task
                         }
                     }
                     break;
-                case (int)CaptureTask.EventType.CapCount:
+                case (int)CaptureTask.EventType.PortReportCapCount:
                     {
                         // The count arrives boxed in e.data and is forwarded as uint.
                         uint count = Convert.ToUInt32(e.data);

@@ -427,7 +427,7 @@ namespace Task
 
             switch ((NuDevice.EventType)e.type)
             {
-                case NuDevice.EventType.DBG_REPORT:
+                case NuDevice.EventType.DBGReport:
                     {
                         DBG_REPORT_T report = (DBG_REPORT_T)e.data;
 
@@ -449,7 +449,7 @@ namespace Task
                     }
                     break;
 
-                case NuDevice.EventType.LINK_STATUS:
+                case NuDevice.EventType.LinkReport:
                     {
                         byte link_dowm = nu_device_.GetLinkStatus_ReportValue(cid_, bid_, pid_);
                         // Link loss is only acted on once more than one sample exists, so a link

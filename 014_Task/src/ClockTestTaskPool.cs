@@ -241,18 +241,18 @@ namespace Task
         /// <param name="e"></param>
         public void OnAPIReportEvent(object sender, CommonUseEventArgs e)
         {
-            // Media failure or link loss from the driver stops the port's test and then removes
-            // the port from the pool entirely. It must be added again before testing that port.
+            // A port unlocked or removed by the driver stops its test and is then removed from the
+            // pool entirely. It must be added again before testing that port.
             switch ((NuDevice.EventType)e.type)
             {
-                case NuDevice.EventType.MEDIA_TYPE_FAIL:
+                case NuDevice.EventType.Unlock:
                     {
                          Stop(e.cid, e.bid, e.pid);
                          DelPort(e.cid, e.bid, e.pid);
                     }
                     break;
 
-                case NuDevice.EventType.LINK_DOWN:
+                case NuDevice.EventType.RemovePort:
                      {
                          Stop(e.cid, e.bid, e.pid);
                          DelPort(e.cid, e.bid, e.pid);

@@ -368,7 +368,7 @@ namespace Task
         {
             switch (e.type)
             {
-                case (int)Database.EventType.Pkt:
+                case (int)NuDevice.EventType.CaptureBuffer:
                     // Packet events come for every port and keep arriving after Stop. They are
                     // ignored unless a request is running and the frame is for this port.
                     if (report_.state == State.Stop)

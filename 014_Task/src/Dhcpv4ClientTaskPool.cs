@@ -215,8 +215,8 @@ namespace Task
         {
             switch (e.type)
             {
-                case (int)CommonUse.EventType.Disconnect:
-                case (int)CommonUse.EventType.Release:
+                case (int)CommonUse.CommonUseEventArgs.event_type.stop_report:
+                case (int)CommonUse.CommonUseEventArgs.event_type.stop_task:
                     {
                         // Stop runs before DelPort because Stop looks the port up in sel_ports_,
                         // and DelPort removes it from there; in the other order the task would
@@ -238,7 +238,7 @@ namespace Task
 
             switch (e.type)
             {
-                case (int)Dhcpv4ClientTask.EventType.State:
+                case (int)Dhcpv4ClientTask.EventType.Report:
                     {
                         // Only a task State event is passed on, re-raised to this pool's listeners
                         // as a Report event with the task's data; other task event types are

@@ -467,7 +467,7 @@ namespace Task
                         LogFile.WriteLog(string.Format("({0},{1},{2}) - {3} Got Capture Buffer Report, cap_len={4} cap_data={5}",
                                          cid_, bid_, pid_, current_dut_index, cap_len, Helper_Hex.ByteArrayToHexString(captureBuff)));
                     }
-                    NPI_Network.NPI_Receiver(port_uid, buff_intptr_, (UInt16)cap_len, (byte)NPI_PROTOCOL_NUMBER.ETHERNET_PROTOCOLTYPE);
+                    NPI_Network.NPI_Receiver(port_uid, buff_intptr_, (UInt16)cap_len, (byte)FUNCTION_ID.ARP_REQUEST);
                 }
             }
         }

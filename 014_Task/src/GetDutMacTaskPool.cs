@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using CommonUse;
 using BrineTia;
+using Configuration;
 
 namespace Task
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using BrineTia;
+using Configuration;
 using CommonUse;
 
 namespace Task
@@ -188,7 +189,7 @@ namespace Task
                 // Only known ports that are idle and have link up are learned. The rest are
                 // skipped without an event.
                 if (all_ports_.ContainsKey(pt.uid) &&
-                    NuDevice.Port.TxState.Idle == raltenor_.GetTxState(pt.cid, pt.bid, pt.pid) &&
+                    NuDevice.Port.TxState.Stop == raltenor_.GetTxState(pt.cid, pt.bid, pt.pid) &&
                     raltenor_.IsLinkDown(pt.cid, pt.bid, pt.pid) == false)
                 {
                     all_ports_[pt.uid].tx_end = false;

@@ -409,8 +409,8 @@ namespace Task
         {
             switch (e.type)
             {
-                case (int)NuDevice.EventType.LostConnection:
-                case (int)NuDevice.EventType.Release:
+                case (int)NuDevice.EventType.RemovePort:
+                case (int)NuDevice.EventType.Unlock:
                     UInt32 uid = PortBase.encodeUid(e.cid, e.bid, e.pid);
                     if (PortBase.encodeUid(this.cid_, this.bid_, this.pid_) == uid)
                     {
@@ -418,7 +418,7 @@ namespace Task
                         this.Stop();
                     }
                     break;
-                case (int)NuDevice.EventType.PING_REPORT:
+                case (int)NuDevice.EventType.PingReport:
                     if (report_.state == State.Start)
                     {
                         RMModule_PINGREPOR_T ping_rpt = (RMModule_PINGREPOR_T)e.data;
@@ -438,7 +438,7 @@ namespace Task
 
                 // Captured frames go to the network stack, cut to the buffer size. For example, a
                 // 1600-byte frame is passed as 1514 bytes.
-                case (int)NuDevice.EventType.PKT_CAPTURED_REPORT:
+                case (int)NuDevice.EventType.CaptureBuffer:
                     if (report_.state != State.Stop)
                     {
                         RMModule_PKTCAPTURED_T rpt = (RMModule_PKTCAPTURED_T)e.data;
@@ -661,8 +661,8 @@ namespace Task
         {
             switch (e.type)
             {
-                case (int)NuDevice.EventType.LostConnection:
-                case (int)NuDevice.EventType.Release:
+                case (int)NuDevice.EventType.RemovePort:
+                case (int)NuDevice.EventType.Unlock:
                     this.Stop(e.cid, e.bid, e.pid);
                     this.DelPort(e.cid, e.bid, e.pid);
                     break;

@@ -240,7 +240,7 @@ namespace Task
             public PerPortRouterNatStreamConfig.TxEntry[] GenTxEntry_Lan(ushort cid, byte bid, byte pid)
             {
                 uint uid = PortBase.encodeUid(cid, bid, pid);
-                if (ns_lan.Exists(n => n.port_id == uid) == false) return null;
+                if (this.ns_lan.Exists(n => n.port_id == uid) == false) return null;
                 NS_LAN_Result ns_lan = GetNSResult(cid, bid, pid);
                 List<PerPortRouterNatStreamConfig.TxEntry> txentry = new List<PerPortRouterNatStreamConfig.TxEntry>();
                 PerPortRouterNatStreamConfig.TxEntry entry = new PerPortRouterNatStreamConfig.TxEntry();
@@ -1006,6 +1006,75 @@ namespace Task
                 header.vlan = new Vlan();
                 header.SetVlan1(true);
                 header.SetVid1(port_config.vid);
+            }
+            byte[] data = header.GenPacketPayload(60, false, true);
+            nicmodesend_config.packet_len = 60;
+            Utility.CopyBytesTo(data, 0, ref nicmodesend_config.user_pad_patn, 0, data.Length);
+
+            return nu_device_.NICModeSend(cid, bid, pid, nicmodesend_config, false);
+        }
+        /// <summary>
+        /// Sends one UDP frame from each LAN port toward the WAN side, on the addresses and ports
+        /// the test learned, so the router keeps that port's NAT mapping.
+        /// </summary>
+        private bool LanSendKeepAliveNATPacket()
+        {
+            if (report_ == null || report_.result != Result.Pass) return false;
+            bool check_Pass = true;
+            foreach (NS_LAN_Result n in report_.ns_lan)
+            {
+                ushort cid;
+                byte bid, pid;
+                PortBase.decodeUid(n.port_id, out cid, out bid, out pid);
+                foreach (PerPortRouterNatStreamConfig.TxEntry entry in report_.GenTxEntry_Lan(cid, bid, pid))
+                {
+                    check_Pass &= SendNATPacket(cid, bid, pid, entry);
+                }
+            }
+            return check_Pass;
+        }
+        /// <summary>
+        /// Sends from the WAN port one UDP frame to each LAN port's mapped router port.
+        /// </summary>
+        private bool WanSendKeepAliveNATPacket()
+        {
+            if (report_ == null || report_.result != Result.Pass) return false;
+            ushort cid;
+            byte bid, pid;
+            PortBase.decodeUid(report_.ns_wan.port_id, out cid, out bid, out pid);
+            bool check_Pass = true;
+            foreach (PerPortRouterNatStreamConfig.TxEntry entry in report_.GenTxEntry_Wan())
+            {
+                check_Pass &= SendNATPacket(cid, bid, pid, entry);
+            }
+            return check_Pass;
+        }
+        /// <summary>
+        /// One 60-byte IPv4/UDP frame of the entry, sent from the port.
+        /// </summary>
+        private bool SendNATPacket(ushort cid, byte bid, byte pid, PerPortRouterNatStreamConfig.TxEntry entry)
+        {
+            RMModule_NICMODESEND_T nicmodesend_config = new RMModule_NICMODESEND_T();
+            nicmodesend_config.reserve1 = new byte[2];
+            nicmodesend_config.user_pad_patn = new byte[BUFFER_SIZE];
+            nicmodesend_config.chasid = cid;
+            nicmodesend_config.boardid = bid;
+            nicmodesend_config.portid = pid;
+            ProtocolHead header = new ProtocolHead();
+            header.ui_l2_ = 1;
+            header.ui_l3_ = 1;
+            header.ui_l4_ = 2;
+            header.da_ = (byte[])entry.da.Clone();
+            header.sa_ = (byte[])entry.sa.Clone();
+            header.ip.sip_ = (byte[])entry.sip.Clone();
+            header.ip.dip_ = (byte[])entry.dip.Clone();
+            header.udp.sp_ = entry.udp_sport;
+            header.udp.dp_ = entry.udp_dport;
+            if (entry.enable_vlan == true)
+            {
+                header.vlan = new Vlan();
+                header.SetVlan1(true);
+                header.SetVid1(entry.vid);
             }
             byte[] data = header.GenPacketPayload(60, false, true);
             nicmodesend_config.packet_len = 60;

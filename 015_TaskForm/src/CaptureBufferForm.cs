@@ -317,7 +317,7 @@ namespace TaskForm
                 // An Idle port asks the host for its summary. Otherwise the summary is reset, and
                 // the stored packet count is pushed by the count step that TransferDataToWindow
                 // runs after AddPage.
-                if (pt.cap_state == BrineTia.NuDevice.Port.CapState.Idle) //Request Capture state
+                if (pt.cap_state == BrineTia.NuDevice.Port.CapState.Stop) //Request Capture state
                 {
                     CommonUse.CommonUseEventArgs.PostEvent(this, EventHandler, (byte)EventType.FetchCapSummary,
                         pt.cid, pt.bid, pt.pid, null, null, false);

@@ -254,7 +254,7 @@ namespace TaskForm
                     return false;
                 }
 
-                if (port.report.state != Dhcpv4ClientTask.State.START) {
+                if (port.report.state != Dhcpv4ClientTask.State.Start) {
                     return false;
                 }
             }
@@ -269,7 +269,7 @@ namespace TaskForm
                     return false;
                 }
 
-                if (port.report.state == Dhcpv4ClientTask.State.START) {
+                if (port.report.state == Dhcpv4ClientTask.State.Start) {
                     return true;
                 }
             }
@@ -342,7 +342,7 @@ namespace TaskForm
                     continue;
                 }
 
-                bool start = (port.report.state == Dhcpv4ClientTask.State.START);
+                bool start = (port.report.state == Dhcpv4ClientTask.State.Start);
                 bool hasResult = port.report.HasResult();
 
                 cell.EnableButton((int)ButtonType.Release, hasResult);
@@ -455,7 +455,7 @@ namespace TaskForm
                 if (port.update_report) {
                     // The client MAC cell is locked while the client is started, and it becomes
                     // editable again in any other state.
-                    if (port.report.state == Dhcpv4ClientTask.State.START) {
+                    if (port.report.state == Dhcpv4ClientTask.State.Start) {
                         SpGridHelper.LockCell(this.cFpSpread1_Sheet1, (int)RowIndex.ClientMAC, ci, (int)RowIndex.ClientMAC, ci);
                     }
                     else {
@@ -734,7 +734,7 @@ namespace TaskForm
             // configs and stPorts are built in step, so configs[i] belongs to stPorts[i]. Ports
             // already started are skipped, and a port without a report counts as not started.
             foreach (Port port in ports) {
-                if (port.report == null || port.report.state != Dhcpv4ClientTask.State.START) {
+                if (port.report == null || port.report.state != Dhcpv4ClientTask.State.Start) {
                     configs.Add(port.config);
                     stPorts.Add(port);
                 }
@@ -771,7 +771,7 @@ namespace TaskForm
 
             // Ports already in STOP are skipped, and ports without a report are still sent.
             foreach (Port port in ports) {
-                if (port.report == null || port.report.state != Dhcpv4ClientTask.State.STOP) {
+                if (port.report == null || port.report.state != Dhcpv4ClientTask.State.Stop) {
                     spPorts.Add(port);
                 }
             }

@@ -304,7 +304,7 @@ namespace TaskForm
             foreach( Port pp in sel_ports_.Values )
             {
                 if (pp.report == null ||
-                    pp.report.state != Task.Dhcpv6ServerTask.State.Started)
+                    pp.report.state != Task.Dhcpv6ServerTask.State.Start)
                 {
                     return false;
                 }
@@ -319,7 +319,7 @@ namespace TaskForm
             foreach (Port pp in sel_ports_.Values)
             {
                 if( pp.report != null && 
-                    pp.report.state == Task.Dhcpv6ServerTask.State.Started )
+                    pp.report.state == Task.Dhcpv6ServerTask.State.Start )
                 {
                     return true;
                 }
@@ -389,7 +389,7 @@ namespace TaskForm
                 // Start enabled.
                 if (pp.report != null)
                 {
-                    Boolean ena = pp.report.state == Task.Dhcpv6ServerTask.State.Started;
+                    Boolean ena = pp.report.state == Task.Dhcpv6ServerTask.State.Start;
                     Boolean has_result = pp.report.HasResult();
 
                     // Columns follow sel_ports_ in key order, because SortedList keeps uids
@@ -612,7 +612,7 @@ namespace TaskForm
                 else if (pp.update_report)
                 {
                     // 启动的端口一律全部锁定Config只读
-                    if (pp.report.state == Task.Dhcpv6ServerTask.State.Started)
+                    if (pp.report.state == Task.Dhcpv6ServerTask.State.Start)
                     {
                         // A started port's configuration rows, ServerMAC through ValidLifetime,
                         // become read-only. This range relies on those RowIndex members staying
@@ -1093,7 +1093,7 @@ namespace TaskForm
                 // A port with no report yet is treated as stopped, so it is included. A port with
                 // any state other than Started is started again.
                 if ( pp.report == null ||
-                     pp.report.state != Task.Dhcpv6ServerTask.State.Started )
+                     pp.report.state != Task.Dhcpv6ServerTask.State.Start )
                 {
                     temp_config.Add(pp.config);
                     temp_ports.Add(pp);
@@ -1153,7 +1153,7 @@ namespace TaskForm
                 // Every state except Stopped is sent a stop, including ports with no report. So
                 // Stop is not the exact inverse of the Start filter.
                 if (pp.report == null ||
-                    pp.report.state != Task.Dhcpv6ServerTask.State.Stopped)
+                    pp.report.state != Task.Dhcpv6ServerTask.State.Stop)
                 {
                     temp.Add(pp);
                 }

@@ -285,7 +285,7 @@ namespace TaskForm
         {
             foreach (Port p in sel_ports_.Values)
             {
-                if (p.report != null && p.report.result != PingIPv4Task.Result.Null)
+                if (p.report != null && p.report.result != PingIPv4Task.Result.NoneResult)
                 {
                     return true;
                 }
@@ -521,7 +521,7 @@ namespace TaskForm
                 // showing the idle progress state and "n/a".
                 if (p.report == null)//显示默认值
                 {
-                    SpGridHelper.SetCellType_PingState(cFpSpread1_Sheet1, (int)RowIndex.Progress, index, PingStateCellType.State.Zero);
+                    SpGridHelper.SetCellType_PingState(cFpSpread1_Sheet1, (int)RowIndex.Progress, index, PingStateCellType.State.Stop);
                     SpGridHelper.SetCellValue(cFpSpread1_Sheet1, (int)RowIndex.DutMac, index, "n/a");
                 }
                 else if (p.update_report)
@@ -533,8 +533,8 @@ namespace TaskForm
                         case PingIPv4Task.State.Stop:
                             switch (p.report.result)
                             {
-                                case PingIPv4Task.Result.Null:
-                                    SpGridHelper.SetCellType_PingState(cFpSpread1_Sheet1, (int)RowIndex.Progress, index, PingStateCellType.State.Zero);
+                                case PingIPv4Task.Result.NoneResult:
+                                    SpGridHelper.SetCellType_PingState(cFpSpread1_Sheet1, (int)RowIndex.Progress, index, PingStateCellType.State.Stop);
                                     break;
                                 case PingIPv4Task.Result.Pass:
                                     SpGridHelper.SetCellType_PingState(cFpSpread1_Sheet1, (int)RowIndex.Progress, index, PingStateCellType.State.Pass);
@@ -546,7 +546,7 @@ namespace TaskForm
                             }
                             break;
                         case PingIPv4Task.State.Start:
-                            SpGridHelper.SetCellType_PingState(cFpSpread1_Sheet1, (int)RowIndex.Progress, index, PingStateCellType.State.Ing);
+                            SpGridHelper.SetCellType_PingState(cFpSpread1_Sheet1, (int)RowIndex.Progress, index, PingStateCellType.State.Start);
                             break;
                         default: break;
                     }

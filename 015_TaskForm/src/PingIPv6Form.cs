@@ -6,7 +6,7 @@ using CommonUse;
 using CommonUse.Spread9;
 using FarPoint.Win.Spread;
 using Configuration;
-using Task.PingIPv6Task;
+using static Task.PingIPv6Task;
 using CommonUse.Language;
 using CommonUse.Forms;
 
@@ -364,7 +364,7 @@ namespace TaskForm
             {
                 if (pt.report != null)
                 {
-                    if (pt.report.result != Result.NoRun)
+                    if (pt.report.result != Result.NoneResult)
                     {
                         return true;
                     }
@@ -561,11 +561,11 @@ namespace TaskForm
                             SpGridHelper.SetCellType_PingState(cFpSpread1_Sheet1, (int)RowIndex.Progress, col, PingStateCellType.State.Start);
                             break;
 
-                        case State.End:
+                        case State.Stop:
 
                             switch (pt.report.result)
                             {
-                                case Result.NoRun:
+                                case Result.NoneResult:
                                     SpGridHelper.SetCellType_PingState(cFpSpread1_Sheet1, (int)RowIndex.Progress, col, PingStateCellType.State.Stop);
                                     break;
 

@@ -236,7 +236,7 @@ namespace TaskForm {
                 return false;
             }
 
-            if (report_.result == RouterNatTask.Result.SUCCESS) {
+            if (report_.result == RouterNatTask.Result.Pass) {
                 return true;
             }
             return false;
@@ -412,7 +412,7 @@ namespace TaskForm {
 
             update_report = true;
             update_toolbar = true;
-            if (report_.result == RouterNatTask.Result.FAIL && report_.fail_reason != "n/a") {
+            if (report_.result == RouterNatTask.Result.Fail && report_.fail_reason != "n/a") {
                 MessageBoxForm.Show(LanguageManage.L(report_.fail_reason), LanguageManage.L("Message"));
             }
             TransferDataToWindow();
@@ -1454,7 +1454,7 @@ namespace TaskForm {
         /// placeholder. Source IP is rewritten only in DHCP mode, so static addresses stay.
         /// </summary>
         private void ShowReport() {
-            if ((report_ == null) || (report_ != null && report_.result != RouterNatTask.Result.SUCCESS)) {
+            if ((report_ == null) || (report_ != null && report_.result != RouterNatTask.Result.Pass)) {
                 fpSpread1_Sheet_dut.Cells[(int)RowIndex_DUT.WAN, (int)ColIndex_DUT.SA].Value = CommonUse.Language.LanguageManage.L("Auto Detect");
                 if (config_.dut_wan.dhcp_type == RouterNatConfig.DhcpType_DHCP) {
                     fpSpread1_Sheet_dut.Cells[(int)RowIndex_DUT.WAN, (int)ColIndex_DUT.SIP].Value = CommonUse.Language.LanguageManage.L("Auto Detect");
@@ -1479,7 +1479,7 @@ namespace TaskForm {
                     }
                 }
             }
-            else if (report_.result == RouterNatTask.Result.SUCCESS) {
+            else if (report_.result == RouterNatTask.Result.Pass) {
                 fpSpread1_Sheet_dut.Cells[(int)RowIndex_DUT.WAN, (int)ColIndex_DUT.SA].Value = CommonUse.Helper_MAC.MACByteArrayToString(report_.dut_wan.sa);
                 if (config_.dut_wan.dhcp_type == RouterNatConfig.DhcpType_DHCP) {
                     fpSpread1_Sheet_dut.Cells[(int)RowIndex_DUT.WAN, (int)ColIndex_DUT.SIP].Value = CommonUse.Helper_IP.IPByteArrayToString(report_.dut_wan.sip);

@@ -575,7 +575,7 @@ namespace TaskForm
         {
             List<TxStreamConfig> ret_list = new List<TxStreamConfig>();
 
-            List<PortBase> v1 = traffic_config_.CheckOutAllTxPorts(all_ports_.Values.ToArray());
+            List<PortBase> v1 = traffic_config_.CheckOutAllTxPorts(all_ports_.Values.ToArray()).ToList();
             foreach (PortBase pb in v1)
             {
                 Port p = all_ports_[pb.uid];

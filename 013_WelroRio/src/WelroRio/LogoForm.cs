@@ -34,7 +34,7 @@ namespace WelroRio
 
             // Replaces the image set in the designer with the file under the application's Icon
             // folder.
-            Image image = Image.FromFile(SysFunction.GetAPPath() + "\\Icon\\app_name.png");
+            Image image = Image.FromStream(System.IO.File.OpenRead(SysFunction.GetAPPath() + "\\Icon\\app_name.png"));
             if (image != null)
             {
                 pictureBox_ap_name.Image = image;

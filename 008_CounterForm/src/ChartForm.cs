@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using CommonUse;
+using CommonUse.Forms;
+using CommonUse.Language;
+using Configuration;
+
+namespace CounterForm
+{
+    /// <summary>
+    /// Main counter chart: while started, the tx and rx line rates of each port are kept in a
+    /// PerPortChartData and drawn as lines over the elapsed time.
+    /// </summary>
+    public class ChartForm : Form
+    {
+        public event CommonUseEventArgs.EventHandler EventHandler;
+
+        /// <summary>The codes posted to the host, which switches on these numbers.</summary>
+        public enum EventType
+        {
+            GroupConfigChanged,
+            PerPortConfigChanged,
+            GlobalStop,
+        }
+
+        private class Port : PortBase
+        {
+            public PerPortChartConfig config;
+            public PerPortChartData data;
+        }
+
+        private SortedList<uint, Port> all_ports_ = new SortedList<uint, Port>();
+        private bool is_started_;
+        private ToolStrip toolStrip1 = new ToolStrip();
+        private Panel panel_chart = new Panel();
+
+        public ChartForm()
+        {
+            Text = "Chart";
+            toolStrip1.Dock = DockStyle.Top;
+            ToolStripButton start = new ToolStripButton("Start");
+            start.Name = "toolStripButton_start";
+            ToolStripButton stop = new ToolStripButton("Stop");
+            stop.Name = "toolStripButton_stop";
+            toolStrip1.Items.AddRange(new ToolStripItem[] { start, stop });
+            toolStrip1.ItemClicked += toolStrip1_ItemClicked;
+            panel_chart.Dock = DockStyle.Fill;
+            panel_chart.BackColor = Color.White;
+            panel_chart.Paint += panel_chart_Paint;
+            Controls.Add(panel_chart);
+            Controls.Add(toolStrip1);
+            FormClosed += ChartForm_FormClosed;
+            LanguageManage.ChangeLanguage(LanguageManage.LanguageType.English, LanguageManage.CurrentLanguageType, this);
+        }
+
+        public bool IsStarted
+        {
+            get { return is_started_; }
+        }
+
+        public void AddPort(PortBase pt)
+        {
+            if (all_ports_.ContainsKey(pt.uid))
+            {
+                return;
+            }
+            Port port = new Port();
+            port.Init(pt.cid, pt.bid, pt.pid, pt.CardType, pt.CardName, pt.pidName, pt.PortTag, pt.PortName);
+            all_ports_.Add(port.uid, port);
+        }
+
+        public void DelPort(ushort cid, byte bid, byte pid, string card_name)
+        {
+            uint uid = PortBase.encodeUid(cid, bid, pid);
+            Port port;
+            if (!all_ports_.TryGetValue(uid, out port))
+            {
+                return;
+            }
+            if (port.data != null)
+            {
+                port.data.Release();
+            }
+            all_ports_.Remove(uid);
+            panel_chart.Invalidate();
+        }
+
+        public void SetPerPortConfig(ushort cid, byte bid, byte pid, PerPortChartConfig config)
+        {
+            Port port;
+            if (config != null && all_ports_.TryGetValue(PortBase.encodeUid(cid, bid, pid), out port))
+            {
+                port.config = config.Clone();
+            }
+        }
+
+        /// <summary>Rates that arrive while the chart is stopped are dropped.</summary>
+        public void AddCntData(ushort cid, byte bid, byte pid, double tx_line_rate, double rx_line_rate)
+        {
+            Port port;
+            if (!is_started_ || !all_ports_.TryGetValue(PortBase.encodeUid(cid, bid, pid), out port))
+            {
+                return;
+            }
+            if (port.data == null)
+            {
+                port.data = new PerPortChartData();
+                port.data.Init(port.cid, port.bid, port.pid);
+            }
+            port.data.AddCntData(tx_line_rate, rx_line_rate);
+            panel_chart.Invalidate();
+        }
+
+        private bool HasCounterData()
+        {
+            foreach (Port port in all_ports_.Values)
+            {
+                if (port.data != null && port.data.HasCounterData())
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>Closing drops the recorded lines, so the user confirms when there are some.</summary>
+        public bool CloseCheck()
+        {
+            if (!HasCounterData())
+            {
+                return true;
+            }
+            return MessageBoxForm.Show(LanguageManage.L("The chart data will be lost. Close the chart?"),
+                LanguageManage.L("Message"), MessageBoxButtons.YesNo) == DialogResult.Yes;
+        }
+
+        private void toolStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            switch (e.ClickedItem.Name)
+            {
+                case "toolStripButton_start":
+                    // A new start begins new lines.
+                    foreach (Port port in all_ports_.Values)
+                    {
+                        if (port.data != null)
+                        {
+                            port.data.Clear();
+                        }
+                    }
+                    is_started_ = true;
+                    break;
+                case "toolStripButton_stop":
+                    is_started_ = false;
+                    break;
+            }
+        }
+
+        private void ChartForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            is_started_ = false;
+            foreach (Port port in all_ports_.Values)
+            {
+                if (port.data != null)
+                {
+                    port.data.Release();
+                }
+            }
+            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.GlobalStop);
+        }
+
+        private void panel_chart_Paint(object sender, PaintEventArgs e)
+        {
+            List<double[]> datas = new List<double[]>();
+            List<double[]> times = new List<double[]>();
+            double max_value = 1, max_time = 1;
+            foreach (Port port in all_ports_.Values)
+            {
+                if (port.data == null)
+                {
+                    continue;
+                }
+                for (int line = 0; line < (int)PerPortChartData.LineType.End; line++)
+                {
+                    double[] data, time;
+                    port.data.GetAllValue(line, out data, out time);
+                    if (data == null || time == null || data.Length < 2)
+                    {
+                        continue;
+                    }
+                    datas.Add(data);
+                    times.Add(time);
+                    foreach (double d in data) max_value = Math.Max(max_value, d);
+                    foreach (double t in time) max_time = Math.Max(max_time, t);
+                }
+            }
+            Rectangle r = panel_chart.ClientRectangle;
+            Color[] colors = new Color[] { Color.Blue, Color.Red, Color.Green, Color.Orange, Color.Purple, Color.Brown };
+            for (int i = 0; i < datas.Count; i++)
+            {
+                int count = Math.Min(datas[i].Length, times[i].Length);
+                PointF[] points = new PointF[count];
+                for (int j = 0; j < count; j++)
+                {
+                    points[j] = new PointF((float)(r.Width * times[i][j] / max_time), (float)(r.Height - r.Height * datas[i][j] / max_value));
+                }
+                using (Pen pen = new Pen(colors[i % colors.Length]))
+                {
+                    e.Graphics.DrawLines(pen, points);
+                }
+            }
+        }
+
+        public void ChangeLanguage(LanguageManage.LanguageType old_lng, LanguageManage.LanguageType new_lng)
+        {
+            LanguageManage.ChangeLanguage_ToolStrip(old_lng, new_lng, toolStrip1.Items);
+        }
+    }
+}
