@@ -117,7 +117,8 @@ namespace TaskForm
         }
 
         /// <summary>
-        /// The IPv4 frames of the entries carry the DSCP field when set.
+        /// Whether the entries' IPv4 TOS byte is read as DSCP. This window shows no IP header, so
+        /// it only keeps the setting.
         /// </summary>
         public void SetDSCP(bool dscp)
         {

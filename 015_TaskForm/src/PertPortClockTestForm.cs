@@ -26,7 +26,6 @@ namespace TaskForm
         }
 
         private DutClockTestConfig config_ = new DutClockTestConfig();
-        private Property_ClockTest property_;
         private TestState state_ = TestState.Stop;
 
         private readonly ToolStrip toolStrip1 = new ToolStrip();
@@ -90,11 +89,22 @@ namespace TaskForm
         }
 
         /// <summary>
-        /// Kept for the speeds the port's card can test; SetConfig already holds a supported one.
+        /// Offers only the speeds the port's card can be tested at (its Use flags follow the order
+        /// of SpeedMode).
         /// </summary>
         public void SetProperty(Property_ClockTest property)
         {
-            property_ = property;
+            bool[] use = { property.Use100M, property.Use1G, property.Use2_5G, property.Use5G, property.Use10G, property.Use25G, property.Use40G,
+                property.Use50G, property.Use100G, property.Use200G, property.Use400G, property.Use500G, property.Use1000G };
+            comboBox_speed.Items.Clear();
+            foreach (DutClockTestConfig.SpeedMode mode in Enum.GetValues(typeof(DutClockTestConfig.SpeedMode)))
+            {
+                if ((int)mode < use.Length && use[(int)mode])
+                {
+                    comboBox_speed.Items.Add(mode);
+                }
+            }
+            comboBox_speed.SelectedItem = config_.speed;
         }
 
         public void SetReport(ClockTestTask.Report report)

@@ -14,7 +14,11 @@ using Xunit;
 [Collection("BrineTia demo device")]
 public class ProgramStartTests
 {
-    static string[] Start(string server)
+    /// <summary>
+    /// Starts the program; with a job, once the main window is up, runs Jobs.&lt;job&gt;(main window, log)
+    /// on its UI thread, then exits through File → Exit. Returns the log.
+    /// </summary>
+    internal static string[] Start(string server, string job = null)
     {
         string bin = Path.GetDirectoryName(typeof(ProgramStartTests).Assembly.Location);
         string home = Application.StartupPath;
@@ -32,7 +36,7 @@ public class ProgramStartTests
         try
         {
             var driver = (StartDriver)domain.CreateInstanceAndUnwrap(typeof(StartDriver).Assembly.FullName, typeof(StartDriver).FullName);
-            return driver.Run(Path.Combine(bin, "Knight_Dashboard.exe"));
+            return driver.Run(Path.Combine(bin, "Knight_Dashboard.exe"), job);
         }
         finally
         {
@@ -76,10 +80,13 @@ public class StartDriver : MarshalByRefObject
     bool closing_;
     int[] slots_;
 
-    static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+    internal static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-    public string[] Run(string exe)
+    string job_;
+
+    public string[] Run(string exe, string job)
     {
+        job_ = job;
         string cfg = Path.Combine(Application.StartupPath, "Config", "setting.cfg");
         DateTime before = File.GetLastWriteTimeUtc(cfg);
         var ui = new Thread(() =>
@@ -125,7 +132,12 @@ public class StartDriver : MarshalByRefObject
                 case "MainForm":
                     if (!f.Visible || closing_) break;
                     closing_ = true;
-                    try { Record(f); }
+                    try
+                    {
+                        Record(f);
+                        if (job_ != null) typeof(Jobs).GetMethod(job_).Invoke(null, new object[] { f, log_ });
+                    }
+                    catch (TargetInvocationException e) { log_.Add("error=" + e.InnerException); }
                     catch (Exception e) { log_.Add("error=" + e); }
                     // Posted, so that the quit prompt's modal loop runs outside this tick.
                     f.BeginInvoke((Action)((ToolStripMenuItem)Field(f, "ToolStripMenuItem_exit")).PerformClick);
@@ -151,5 +163,5 @@ public class StartDriver : MarshalByRefObject
     }
 
     static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
-    static IEnumerable<Control> AllControls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
+    internal static IEnumerable<Control> AllControls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
 }
