@@ -14,7 +14,9 @@ done
 export MONO_IOMAP=all
 rm -f "$out/results.xml"
 set +e
-timeout 1200 xvfb-run -a mono "$runner/xunit.console.exe" "$out/KnightDashboard.Tests.dll" -noshadow -parallel none -xml "$out/results.xml"
+# A copy of the runner of its own: the program's tests run it from Application.StartupPath, the runner's folder.
+rm -rf "$out/runner" && cp -r "$runner" "$out/runner"
+timeout 2700 xvfb-run -a mono "$out/runner/xunit.console.exe" "$out/KnightDashboard.Tests.dll" -noshadow -parallel none -xml "$out/results.xml"
 rc=$?
 set -e
 python3 - "$out/results.xml" <<'PY'

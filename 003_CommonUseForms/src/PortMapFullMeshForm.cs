@@ -258,7 +258,6 @@ namespace CommonUse.Forms
             bs_right = new BindingSource(right_ports_, null);
             bs_pairs = new BindingSource(pairs, null);
 
-            bs_left.Sort = "uid"; // 按uid排序
 
             // 左侧
             listBox_left.DataSource = bs_left;

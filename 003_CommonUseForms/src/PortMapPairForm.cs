@@ -81,7 +81,6 @@ namespace CommonUse.Forms
             bs_right = new BindingSource(right_ports_, null);
             bs_pairs = new BindingSource(pairs, null);
 
-            bs_left.Sort = "uid";
             listBox_left.DataSource = bs_left;
             listBox_left.DisplayMember = "PortName";
             listBox_left.ValueMember = "uid";

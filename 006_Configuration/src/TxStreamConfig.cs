@@ -688,7 +688,7 @@ namespace Configuration
             else if (TxPacketMode == (uint)Configuration.TxPacketMode.TimeMode)
                 r.total_packet_cnt = (ulong)Entries.Where(e => e.select).Sum(e => (double)RalteNor_StreamCal.RalteNor_CalPPSbyLineRate(e.line_rate, (uint)(e.packet_len + 4)) * TxTime);
             r.timeout = 0;
-            r.start_tx = (ushort)(tx_right_now ? 0 : 1);
+            r.start_tx = (ushort)(tx_right_now ? 1 : 0);
             return r;
         }
         #endregion

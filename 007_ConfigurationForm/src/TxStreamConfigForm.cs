@@ -962,6 +962,7 @@ namespace ConfigurationForm
         public void SetDSCP(bool dscp)
         {
             dscp_ = dscp;
+            RefreshAll();
         }
 
         public void SetColShowConfig(Dictionary<TxStreamConfig.ColType, bool> col_show)

@@ -336,6 +336,9 @@ namespace CounterForm
                     File.Delete(strMapFileName_Data);
                 }
                 FileStream fs = new FileStream(strMapFileName_Data, FileMode.CreateNew, FileAccess.ReadWrite);
+                // The handle is kept and closed by this line (DeleteMapFile); the unreferenced stream's
+                // finalizer would otherwise close it under the mapping.
+                GC.SuppressFinalize(fs);
 
                 hFile_Data = fs.SafeFileHandle;
                 hMapFile_Data = ShareMemory.CreateFileMapping(hFile_Data.DangerousGetHandle(), IntPtr.Zero, ShareMemory.PAGE_READWRITE, 0, BufSize0, "");
@@ -362,6 +365,7 @@ namespace CounterForm
                     File.Delete(strMapFileName_Time);
                 }
                 FileStream fs2 = new FileStream(strMapFileName_Time, FileMode.CreateNew, FileAccess.ReadWrite);
+                GC.SuppressFinalize(fs2);
 
                 hFile_Time = fs2.SafeFileHandle;
                 hMapFile_Time = ShareMemory.CreateFileMapping(hFile_Time.DangerousGetHandle(), IntPtr.Zero, ShareMemory.PAGE_READWRITE, 0, BufSize0, "");

@@ -150,9 +150,10 @@ namespace CounterForm
             }
         }
 
-        /// <summary>Every refresh reads all rows again, so a changed report needs no flag.</summary>
+        /// <summary>A changed report refreshes the sheet; every refresh reads all rows again.</summary>
         public void SetStreamCounterReportChangeFlag(ushort cid, byte bid, byte pid)
         {
+            UpdateCounter();
         }
 
         /// <summary>Calls nest: the sheet is refreshed only when the last ResumeUpdate comes.</summary>

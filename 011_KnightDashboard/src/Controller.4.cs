@@ -15,7 +15,16 @@ namespace Knight_Dashboard
 {
 	partial class Controller
 	{
-		public bool Enabled_DSCP { get; set; }
+		/// <summary>DiffServ of IPv4: the global protocol setting that the stream windows show.</summary>
+		public bool Enabled_DSCP
+		{
+			get { return config.global_config.protocol_config.ipv4_diffserv; }
+			set
+			{
+				config.global_config.protocol_config.ipv4_diffserv = value;
+				SetConfigToAllForms(null, config.global_config.protocol_config);
+			}
+		}
 
 		private Task.CaptureTaskPool capture_task = null;
 		private Task.GetDutMacTaskPool get_dut_mac_task = null;

@@ -283,6 +283,10 @@ namespace Knight_Dashboard
 			{
 				return;
 			}
+			if (!CheckDHCPClientState(ports))
+			{
+				return;
+			}
 			
 			// Try to create dhcpv4_server_task
 			if (this.dhcpv4_server_task == null)
@@ -354,6 +358,10 @@ namespace Knight_Dashboard
 				return;
 			}
 			if (!CheckCapState(ports))
+			{
+				return;
+			}
+			if (!CheckDHCPServerState(ports))
 			{
 				return;
 			}
@@ -431,6 +439,10 @@ namespace Knight_Dashboard
 			{
 				return;
 			}
+			if (!CheckDHCPClientState(ports))
+			{
+				return;
+			}
 
 			// Try to create dhcpv6_server_task
 			if (this.dhcpv6_server_task == null)
@@ -496,6 +508,10 @@ namespace Knight_Dashboard
 				return;
 			}
 			if (!CheckCapState(ports))
+			{
+				return;
+			}
+			if (!CheckDHCPServerState(ports))
 			{
 				return;
 			}

@@ -2122,6 +2122,17 @@ namespace Knight_Dashboard
                                 StartDhcpv4Client(e.ports);
                             }
                             break;
+                        case 2:
+                            {
+                                if (e.ports == null ||
+                                    e.ports.Length == 0)
+                                {
+                                    break;
+                                }
+
+                                StopDhcpv4Client(e.ports);
+                            }
+                            break;
                         case 0:
                             {
                                 if (e.ports == null ||
@@ -2189,6 +2200,17 @@ namespace Knight_Dashboard
                                 }
 
                                 StartDhcpv6Client(e.ports);
+                            }
+                            break;
+                        case 2:
+                            {
+                                if (e.ports == null ||
+                                    e.ports.Length == 0)
+                                {
+                                    break;
+                                }
+
+                                StopDhcpv6Client(e.ports);
                             }
                             break;
                         case 0:

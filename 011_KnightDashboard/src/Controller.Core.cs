@@ -134,7 +134,10 @@ namespace Knight_Dashboard
             sleep_manage.Start();
             CreatChassisDictionary();
             LoadGlobalConfig();
-            LockPorts(nu_device_.GetPortsListCanBeLock());
+            PortBase[] reserve_ports = nu_device_.GetPortsListCanBeLock();
+            LockPorts(reserve_ports);
+            ApplyAllConfig(reserve_ports);
+            nu_device_.ClearTimestamp(reserve_ports);
             return mode;
         }
 

@@ -275,8 +275,8 @@ namespace TaskForm
         {
             // The list boxes bind through these sources, so ShowConfig_Counter can swap in new
             // lists without re-creating the bindings.
-            bs_unsel_counter = new BindingSource(unsel_counter_items, null);
-            bs_sel_counter = new BindingSource(sel_counter_items, null);
+            bs_unsel_counter = new BindingSource(unsel_counter_items, "");
+            bs_sel_counter = new BindingSource(sel_counter_items, "");
 
             listBox_unsel_counter.DataSource = bs_unsel_counter;
             listBox_unsel_counter.DisplayMember = "ItemText";

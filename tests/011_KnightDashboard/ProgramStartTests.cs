@@ -30,6 +30,8 @@ public class ProgramStartTests
                 if (!File.Exists(Path.Combine(home, dir, Path.GetFileName(f))))
                     File.Copy(f, Path.Combine(home, dir, Path.GetFileName(f)));
             }
+        if (!File.Exists(Path.Combine(home, "FarPoint.Win.Spread.Empty.xml")))
+            File.Copy(Path.Combine(bin, "FarPoint.Win.Spread.Empty.xml"), Path.Combine(home, "FarPoint.Win.Spread.Empty.xml"));
         var setup = new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "Knight_Dashboard.exe.config") };
         AppDomain domain = AppDomain.CreateDomain("Knight_Dashboard", null, setup);
         Environment.SetEnvironmentVariable("KD_CHASSIS_SERVER", server);

@@ -1,0 +1,330 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+// The statistics jobs: the main counter chart, the stream counter windows, the custom counter,
+// the main counter's export and the capture buffer, as the user reaches them from the main window.
+public static partial class Jobs
+{
+    const BindingFlags StatAny = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+    static object StatGet(object o, string name)
+    {
+        FieldInfo field = o.GetType().GetField(name, StatAny);
+        return field != null ? field.GetValue(o) : o.GetType().GetProperty(name, StatAny).GetValue(o);
+    }
+
+    static object StatCall(object o, string method, params object[] args) =>
+        o.GetType().GetMethods(StatAny).Where(m => m.Name == method && m.GetParameters().Length == args.Length
+            && m.GetParameters().Zip(args, (p, a) => a == null || p.ParameterType.IsInstanceOfType(a)).All(x => x))
+            .OrderByDescending(m => m.GetParameters().Zip(args, (p, a) => a != null && p.ParameterType == a.GetType()).Count(x => x)).First().Invoke(o, args);
+
+    /// <summary>Clicks a tool strip item of a form, as ToolStrip.ItemClicked would.</summary>
+    static void StatClick(object form, string item, string handler = "toolStrip1_ItemClicked")
+    {
+        var strip = (ToolStrip)StatGet(form, "toolStrip1");
+        StatCall(form, handler, null, new ToolStripItemClickedEventArgs(strip.Items[item] ?? (ToolStripItem)StatGet(form, item)));
+        Pump(500);
+    }
+
+    /// <summary>
+    /// Answers the next window of the given type with the action, from a timer, as a user would
+    /// (the driver's own timer does not tick while a job runs in it).
+    /// </summary>
+    static void StatAnswer(string type, Action<Form> answer)
+    {
+        var timer = new Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == type && x.Visible);
+            if (f == null) return;
+            timer.Dispose();
+            answer(f);
+        };
+        timer.Start();
+    }
+
+    static IEnumerable<Control> StatControls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(StatControls(x)));
+
+    /// <summary>Types the file name into Mono's file dialog and presses its Save/Open button.</summary>
+    static void StatFileDialog(Form f, string file)
+    {
+        StatControls(f).OfType<ComboBox>().First(c => c.GetType().Name == "ComboBox" && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+        StatControls(f).OfType<Button>().First(b => b.Text.Contains("Save") || b.Text.Contains("Open")).PerformClick();
+    }
+
+    static BrineTia.NuDevice StatDevice(Form main) => (BrineTia.NuDevice)StatGet(StatGet(main, "controller_"), "nu_device_");
+
+    static void StatMenu(Form main, string item)
+    {
+        StatCall(main, "menuStrip1_Item_Click", StatGet(main, item), EventArgs.Empty);
+        Pump(500);
+    }
+
+    static void StatTransmit(Form main)
+    {
+        StatClick(main, "toolStrip_start_tx_all");
+        Pump(3000);
+        StatClick(main, "toolStrip_stop_tx_all");
+        Pump(2000);
+    }
+
+    static IEnumerable<TreeNode> StatNodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(StatNodes(n.Nodes)));
+
+    /// <summary>Tree port → Stream Generation: one stream added and applied on the port.</summary>
+    static void StatAddStream(Form main, CommonUse.PortBase port)
+    {
+        object controller = StatGet(main, "controller_");
+        object tree = StatGet(controller, "main_tree_");
+        TreeNode node = StatNodes(((TreeView)StatGet(tree, "treeView1")).Nodes).First(n => n.Text == "Stream Generation"
+            && StatGet(n.Tag, "bid").Equals(port.bid) && StatGet(n.Tag, "pid").Equals(port.pid));
+        StatCall(tree, "treeView1_AfterSelect", null, new TreeViewEventArgs(node));
+        Pump(300);
+        var form = (Form)StatGet(StatCall(controller, "GetPort", port.cid, port.bid, port.pid), "tx_stream_config_form_");
+        StatClick(form, "toolStripButton_add_stream");
+        StatClick(form, "toolStripButton_apply");
+    }
+
+    /// <summary>
+    /// Picks the first board's ports in the port map dialog that the click opens (the windows
+    /// name their tabs by port name, which the Knight x2D boards repeat).
+    /// </summary>
+    static void StatSelectPorts(Form form)
+    {
+        StatAnswer("SelectPortForm", f =>
+        {
+            var list = (ListBox)StatGet(f, "listBox_unselected");
+            for (int i = 0; i < list.Items.Count; i++) list.SetSelected(i, ((CommonUse.PortBase)list.Items[i]).bid == ((CommonUse.PortBase)list.Items[0]).bid);
+            ((Button)StatGet(f, "button_select")).PerformClick();
+            ((Button)StatGet(f, "button_ok")).PerformClick();
+        });
+        StatClick(form, "toolStripButton_port_map");
+    }
+
+    /// <summary>A cell of the sheet on the page that a tabbed counter window shows for the port.</summary>
+    static object StatPageCell(Form form, CommonUse.PortBase p, int row, int col)
+    {
+        object port = ((System.Collections.IDictionary)StatGet(form, "sel_ports_"))[p.uid];
+        return ((FarPoint.Win.Spread.FpSpread)StatGet(StatGet(port, "page"), "fpSpread1")).ActiveSheet.Cells[row, col].Value;
+    }
+
+    /// <summary>Toolbar Main Counter Chart, its Start while the ports count: each port's line rates are recorded.</summary>
+    public static void StatChart(Form main, List<string> log)
+    {
+        StatClick(main, "toolStrip_chart");
+        Form chart = (Form)StatGet(StatGet(main, "controller_"), "chart_form_");
+        StatClick(chart, "toolStripButton_start");
+        Pump(3000);
+        StatClick(chart, "toolStripButton_stop");
+        foreach (object port in ((System.Collections.IDictionary)StatGet(chart, "all_ports_")).Values)
+        {
+            object data = StatGet(port, "data");
+            log.Add("chart " + StatGet(port, "uid") + "=" + (data != null && (bool)StatCall(data, "HasCounterData")));
+        }
+    }
+
+    /// <summary>Statistics → Stream Counter Summary, Tx and Rx Stream Counter while a port sends a stream to its partner.</summary>
+    public static void StatStreamCounters(Form main, List<string> log)
+    {
+        object controller = StatGet(main, "controller_");
+        BrineTia.NuDevice device = StatDevice(main);
+        CommonUse.PortBase tx = device.GetMyLockPorts()[0], rx = device.GetMyLockPorts()[1];
+        // The demo device counts a port's rx streams while that port transmits, so both send.
+        StatAddStream(main, tx);
+        StatAddStream(main, rx);
+        StatMenu(main, "ToolStripMenuItem_scnt_summary");
+        StatMenu(main, "ToolStripMenuItem_tx_scnt");
+        Form txf = (Form)StatGet(controller, "tx_scnt_form_");
+        StatSelectPorts(txf);
+        StatClick(main, "toolStrip_start_tx_all");
+        Pump(3000);
+        var summary = (FarPoint.Win.Spread.SheetView)StatGet(StatGet(controller, "scnt_summary_form_"), "fpSpread1_Sheet1");
+        log.Add("summary while sending=" + summary.Cells[0, (int)Configuration.SummaryScntConfig.ColType.TxPkt].Value
+            + "|" + device.GetTxStreamCounter(tx.cid, tx.bid, tx.pid, 0).cnt.tx_stream_cnt.TxPkt);
+        StatClick(main, "toolStrip_stop_tx_all");
+        Pump(2000);
+        // Row 0 of a tx page and rows 0-1 of an X-ID rx page are headers; column 2 is Packets.
+        log.Add("tx=" + StatPageCell(txf, tx, 1, 2) + "|" + device.GetTxStreamCounter(tx.cid, tx.bid, tx.pid, 0).cnt.tx_stream_cnt.TxPkt);
+        StatMenu(main, "ToolStripMenuItem_rx_scnt");
+        Form rxf = (Form)StatGet(controller, "rx_scnt_form_");
+        StatSelectPorts(rxf);
+        var tabs = (TabControl)StatGet(rxf, "tabControl1");
+        tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(t => Convert.ToUInt32(t.Tag) == rx.uid);
+        Pump(2000);
+        log.Add("rx=" + StatPageCell(rxf, rx, 2, 2) + "|" + device.GetRxStreamCounter(rx.cid, rx.bid, rx.pid, 0).cnt.rx_general_stream_cnt.RxPkt);
+    }
+
+    /// <summary>Statistics → Custom Counter: a cell bound to a port's Tx Packets shows the count; the layout saved as .cnt and loaded back.</summary>
+    public static void StatCustomCounter(Form main, List<string> log)
+    {
+        object controller = StatGet(main, "controller_");
+        BrineTia.NuDevice device = StatDevice(main);
+        CommonUse.PortBase tx = device.GetMyLockPorts()[0];
+        StatAddStream(main, tx);
+        StatMenu(main, "ToolStripMenuItem_custom_counter");
+        Form cc = (Form)StatGet(controller, "custom_counter_form");
+        Func<object> cell = () => ((FarPoint.Win.Spread.FpSpread)StatGet(cc, "fpSpread1")).ActiveSheet.Cells[2, 1].Value;
+        ((FarPoint.Win.Spread.FpSpread)StatGet(cc, "fpSpread1")).ActiveSheet.SetActiveCell(2, 1);
+        StatAnswer("CustomCounterCellSettingForm", f =>
+        {
+            ((ListBox)StatGet(f, "listBox_counter_item")).SelectedIndex = 1; // Tx Packets of the first port
+            ((Button)StatGet(f, "button_ok")).PerformClick();
+        });
+        StatCall(cc, "button_set_counter_cell_Click", null, EventArgs.Empty);
+        StatTransmit(main);
+        string sent = device.GetCounter(tx.cid, tx.bid, tx.pid).cnt.TxPkt.ToString();
+        log.Add("cell=" + cell() + "|" + sent);
+        string file = Path.Combine(Path.GetTempPath(), "stat_" + Guid.NewGuid().ToString("N") + ".cnt");
+        try
+        {
+            // Nothing in the window calls SaveConfig, and its Load button is hidden.
+            StatAnswer("DialogForm", f => StatFileDialog(f, file));
+            StatCall(cc, "SaveConfig");
+            StatCall(cc, "button_clear_counter_cell_Click", null, EventArgs.Empty);
+            Pump(1500);
+            log.Add("cleared=" + cell());
+            StatAnswer("DialogForm", f => StatFileDialog(f, file));
+            StatClick(cc, "toolStripButton_load");
+            Pump(1500);
+            log.Add("loaded=" + cell() + "|" + sent);
+        }
+        finally { File.Delete(file); }
+    }
+
+    /// <summary>Toolbar Main Counter, its Save: the counters go to an xls file, with the About sheet.</summary>
+    public static void StatMainCounterExport(Form main, List<string> log)
+    {
+        BrineTia.NuDevice device = StatDevice(main);
+        CommonUse.PortBase tx = device.GetMyLockPorts()[0];
+        StatAddStream(main, tx);
+        StatClick(main, "toolStrip_main_counter");
+        StatTransmit(main);
+        Form counter = (Form)StatGet(StatGet(main, "controller_"), "main_counter_form_");
+        string file = Path.Combine(Path.GetTempPath(), "stat_" + Guid.NewGuid().ToString("N") + ".xls");
+        try
+        {
+            StatAnswer("DialogForm", f => StatFileDialog(f, file));
+            StatClick(counter, "toolStripButton_save");
+            using (var stream = File.OpenRead(file))
+            {
+                var book = new NPOI.HSSF.UserModel.HSSFWorkbook(stream);
+                log.Add("sheets=" + string.Join("|", Enumerable.Range(0, book.NumberOfSheets).Select(i => book.GetSheetAt(i).SheetName)));
+                var sheet = book.GetSheetAt(0);
+                var row = Enumerable.Range(0, sheet.LastRowNum + 1).Select(r => sheet.GetRow(r)).First(r => r != null && r.GetCell(0)?.ToString() == "Tx Packets");
+                log.Add("xls tx=" + sheet.GetRow(0).GetCell(1) + " " + row.GetCell(1).ToString().Replace(",", "") + "|" + device.GetCounter(tx.cid, tx.bid, tx.pid).cnt.TxPkt);
+            }
+        }
+        finally { File.Delete(file); }
+    }
+
+    /// <summary>Toolbar Capture Buffer, port map, Start then Stop: the demo device acks both and gives back no packets.</summary>
+    public static void StatCapture(Form main, List<string> log)
+    {
+        object controller = StatGet(main, "controller_");
+        CommonUse.PortBase port = StatDevice(main).GetMyLockPorts()[1];
+        StatClick(main, "toolStripButton_capture_buff");
+        Form capture = (Form)StatGet(controller, "capture_buffer_form_");
+        StatSelectPorts(capture);
+        object page = StatGet(((System.Collections.IDictionary)StatGet(capture, "sel_ports_"))[port.uid], "page");
+        StatAnswer("MessageBoxForm", f => StatControls(f).OfType<Button>().First(x => x.Visible && x.Text.StartsWith("Yes")).PerformClick());
+        StatClick(capture, "toolStripButton_start");
+        Pump(1500);
+        log.Add("started=" + StatCall(page, "IsStart") + "|" + StatCall(controller, "GetCapState", port.cid, port.bid, port.pid));
+        StatClick(capture, "toolStripButton_stop");
+        Pump(7000);
+        log.Add("stopped=" + StatCall(page, "IsStart") + "|" + StatCall(controller, "GetCapState", port.cid, port.bid, port.pid));
+        log.Add("captured=" + ((ToolStripLabel)StatGet(page, "toolStripLabel_count")).Text + "|" + StatCall(page, "HasCapBuffer"));
+    }
+}
+
+[Collection("BrineTia demo device")]
+public class StatisticsJobTests
+{
+    static string[] Run(string job)
+    {
+        string[] log = ProgramStartTests.Start(null, job);
+        Assert.Empty(log.Where(l => l.StartsWith("error=") || l == "timed out"));
+        return log;
+    }
+
+    static string[] Get(string[] log, string key) => log.First(l => l.StartsWith(key + "=")).Substring(key.Length + 1).Split('|');
+
+    [Fact]
+    public void ChartRecordsTheLineRatesOfEveryLockedPort()
+    {
+        string[] charts = Run("StatChart").Where(l => l.StartsWith("chart ")).ToArray();
+        Assert.NotEmpty(charts);
+        Assert.All(charts, l => Assert.EndsWith("=True", l));
+    }
+
+    [Fact]
+    public void StreamCounterWindowsShowTheDevicesTxAndRxStreamCountsAndTheSummaryFollowsThem()
+    {
+        string[] log = Run("StatStreamCounters");
+        foreach (string key in new[] { "summary while sending", "tx", "rx" })
+        {
+            string[] shown = Get(log, key);
+            Assert.NotEqual("0", shown[1]);
+            Assert.Equal(shown[1], shown[0]);
+        }
+    }
+
+    [Fact]
+    public void CustomCounterCellShowsItsCounterAndTheCntLayoutLoadsBack()
+    {
+        string[] log = Run("StatCustomCounter");
+        Assert.NotEqual("0", Get(log, "cell")[1]);
+        Assert.Equal(Get(log, "cell")[1], Get(log, "cell")[0]);
+        Assert.Equal("", Get(log, "cleared")[0]);
+        Assert.Equal(Get(log, "loaded")[1], Get(log, "loaded")[0]);
+    }
+
+    [Fact]
+    public void MainCounterExportsItsCountersAndTheAboutSheetToXls()
+    {
+        string[] log = Run("StatMainCounterExport");
+        Assert.Equal(new[] { "Main Counter", "About" }, Get(log, "sheets"));
+        Assert.Equal("Port A " + Get(log, "xls tx")[1], Get(log, "xls tx")[0]);
+    }
+
+    [Fact]
+    public void CaptureStartsAndStopsOnTheDemoDeviceWhichGivesNoPackets()
+    {
+        string[] log = Run("StatCapture");
+        Assert.Equal(new[] { "True", "Start" }, Get(log, "started"));
+        Assert.Equal(new[] { "False", "Stop" }, Get(log, "stopped"));
+        Assert.Equal(new[] { "Packets: 0", "False" }, Get(log, "captured"));
+    }
+}
+
+// The chart line's backing files: the stream that opened a file is dropped, and its handle stays
+// with the line, so a collection in between must not close it.
+public class ChartLineFileTests
+{
+    [Fact]
+    public void LineFilesStayOpenAndMappedAfterACollectionUntilDeleted()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "chart_" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(folder);
+        try
+        {
+            var line = new CounterForm.PerPortChartData.LineData { line_name = "Tx" };
+            line.CreateMapFile(folder, "P");
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.False(line.hFile_Data.IsClosed);
+            Assert.False(line.hFile_Time.IsClosed);
+            line.AddData(7, 0.5);
+            double[] data, time;
+            line.GetValue(0, 1, out data, out time);
+            Assert.Equal(7, data[0]);
+            line.DeleteMapFile();
+            Assert.Empty(Directory.GetFiles(folder));
+        }
+        finally { Directory.Delete(folder, true); }
+    }
+}

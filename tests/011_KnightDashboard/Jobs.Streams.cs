@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Configuration;
+using Xunit;
+
+// The stream jobs as the user reaches them from the main window: tx streams per port and in
+// batch, transmit of all ports seen on the main counter, MAC learning, and the View menu's
+// column view and DiffServ settings.
+public static partial class Jobs
+{
+    const BindingFlags StreamsAny = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+    static object StreamsGet(object o, string name)
+    {
+        FieldInfo f = o.GetType().GetField(name, StreamsAny);
+        return f != null ? f.GetValue(o) : o.GetType().GetProperty(name, StreamsAny).GetValue(o);
+    }
+
+    static object StreamsCall(object o, string method, params object[] args) =>
+        o.GetType().GetMethods(StreamsAny).First(m => m.Name == method && m.GetParameters().Length == args.Length
+            && m.GetParameters().Select((p, i) => args[i] == null || p.ParameterType.IsInstanceOfType(args[i])).All(b => b)).Invoke(o, args);
+
+    /// <summary>Clicks a tool strip item of a form, as ToolStrip.ItemClicked would.</summary>
+    static void StreamsClick(object form, string item)
+    {
+        StreamsCall(form, "toolStrip1_ItemClicked", null, new ToolStripItemClickedEventArgs((ToolStripItem)StreamsGet(form, item)));
+        Pump(300);
+    }
+
+    static object StreamsCounter(Form main) => StreamsGet(StreamsGet(main, "controller_"), "main_counter_form_");
+
+    static CommonUse.PortBase[] StreamsPorts(Form main) =>
+        ((BrineTia.NuDevice)StreamsGet(StreamsGet(main, "controller_"), "nu_device_")).GetMyLockPorts();
+
+    /// <summary>Tx Packets (row 7) and Rx Packets (row 14) of a port, as the main counter's column shows them.</summary>
+    static string StreamsShown(Form main, CommonUse.PortBase p)
+    {
+        object form = StreamsCounter(main);
+        var sheet = (FarPoint.Win.Spread.SheetView)StreamsGet(form, "cFpSpread1_Sheet1");
+        int col = (int)form.GetType().GetMethod("PortColIndex", StreamsAny, null, new[] { typeof(uint) }, null).Invoke(form, new object[] { p.uid });
+        return sheet.Cells[7, col].Value + "/" + sheet.Cells[14, col].Value;
+    }
+
+    /// <summary>Tree port → Stream Generation: adds a stream, sets its length to 128 in the grid and applies.</summary>
+    static Form StreamsConfigure(Form main, CommonUse.PortBase tx, List<string> log)
+    {
+        object controller = StreamsGet(main, "controller_");
+        object tree = StreamsGet(controller, "main_tree_");
+        TreeNode node = StreamsNodes(((TreeView)StreamsGet(tree, "treeView1")).Nodes).First(n => n.Text == "Stream Generation"
+            && StreamsGet(n.Tag, "bid").Equals(tx.bid) && StreamsGet(n.Tag, "pid").Equals(tx.pid));
+        StreamsCall(tree, "treeView1_AfterSelect", null, new TreeViewEventArgs(node));
+        Pump(300);
+        var form = (Form)StreamsGet(StreamsCall(controller, "GetPort", tx.cid, tx.bid, tx.pid), "tx_stream_config_form_");
+        StreamsClick(form, "toolStripButton_add_stream");
+        int col = ((Dictionary<TxStreamConfig.ColType, int>)StreamsGet(form, "cols_index_"))[TxStreamConfig.ColType.Length];
+        ((FarPoint.Win.Spread.SheetView)StreamsGet(form, "fpSpread1_Sheet1")).Cells[0, col].Value = 128;
+        StreamsCall(form, "fpSpread1_Change", null, new FarPoint.Win.Spread.ChangeEventArgs(null, 0, col));
+        StreamsClick(form, "toolStripButton_apply");
+        Pump(1000);
+        TxStreamConfig stored = ((AllConfig)StreamsGet(controller, "config")).GetPerPortConfig(tx.cid, tx.bid, tx.pid).TxStream;
+        log.Add("stored=" + stored.Count + "/" + stored[0].packet_len);
+        return form;
+    }
+
+    /// <summary>
+    /// A stream on the first port, then with the main counter open: toolbar start, pause,
+    /// resume and stop of all ports, and the counter's clear (its question answered Yes).
+    /// </summary>
+    public static void StreamsTransmit(Form main, List<string> log)
+    {
+        CommonUse.PortBase[] ports = StreamsPorts(main);
+        StreamsConfigure(main, ports[0], log);
+        StreamsClick(main, "toolStrip_main_counter");
+        Action<string> shown = step => { Pump(1500); log.Add(step + "=" + StreamsShown(main, ports[0]) + "|" + StreamsShown(main, ports[1])); };
+        // Each step: the toolbar button clicked (none for a wait), then the counters 1.5 s later.
+        foreach (string[] step in new[] { new[] { "started", "start_tx_all" }, new[] { "running" }, new[] { "paused", "pause" }, new[] { "still paused" },
+            new[] { "resumed", "pause" }, new[] { "stopped", "stop_tx_all" }, new[] { "still stopped" } })
+        {
+            if (step.Length > 1) StreamsClick(main, "toolStrip_" + step[1]);
+            shown(step[0]);
+        }
+        var timer = new Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                StartDriver.AllControls(f).OfType<Button>().First(b => b.Text.StartsWith("Yes")).PerformClick();
+        };
+        timer.Start();
+        StreamsClick(StreamsCounter(main), "toolStripButton_clear");
+        timer.Dispose();
+        shown("cleared");
+    }
+
+    /// <summary>Toolbar Stream Generation: a stream added on every reserved port, apply.</summary>
+    public static void StreamsBatch(Form main, List<string> log)
+    {
+        object controller = StreamsGet(main, "controller_");
+        var all = (AllConfig)StreamsGet(controller, "config");
+        CommonUse.PortBase[] ports = StreamsPorts(main);
+        Func<string> stored = () => string.Join("|", ports.Select(p => all.GetPerPortConfig(p.cid, p.bid, p.pid).TxStream.Count));
+        log.Add("batch before=" + stored());
+        StreamsClick(main, "toolStripButton_stream_config");
+        object form = StreamsGet(controller, "bs_tx_stream_config_form_");
+        StreamsClick(form, "toolStripButton_add_stream");
+        StreamsClick(form, "toolStripButton_apply");
+        Pump(1000);
+        log.Add("batch applied=" + stored());
+    }
+
+    /// <summary>A stream on the first port, then the main counter's learning.</summary>
+    public static void StreamsLearning(Form main, List<string> log)
+    {
+        CommonUse.PortBase[] ports = StreamsPorts(main);
+        StreamsConfigure(main, ports[0], log);
+        StreamsClick(main, "toolStrip_main_counter");
+        StreamsClick(StreamsCounter(main), "toolStripButton_learning");
+        Pump(4000);
+        log.Add("learned=" + StreamsShown(main, ports[0]) + "|" + StreamsShown(main, ports[1]));
+        log.Add("learning task=" + StreamsGet(StreamsGet(main, "controller_"), "learning_task"));
+    }
+
+    /// <summary>
+    /// With a port's stream editor open: View → Group Column View Setting (SA unchecked in the
+    /// dialog, OK), then View → DiffServ of IPv4.
+    /// </summary>
+    public static void StreamsViewMenu(Form main, List<string> log)
+    {
+        object controller = StreamsGet(main, "controller_");
+        var all = (AllConfig)StreamsGet(controller, "config");
+        CommonUse.PortBase[] ports = StreamsPorts(main);
+        Form editor = StreamsConfigure(main, ports[0], log);
+        var timer = new Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (CommonUse.Forms.ViewSettingForm f in Application.OpenForms.OfType<CommonUse.Forms.ViewSettingForm>().ToArray())
+            {
+                StreamsNodes(f.Tree.Nodes).First(n => n.Nodes.Count == 0 && Convert.ToInt32(n.Tag) == (int)TxStreamConfig.ColType.SA).Checked = false;
+                f.DialogResult = DialogResult.OK;
+            }
+        };
+        timer.Start();
+        StreamsCall(main, "menuStrip1_Item_Click", StreamsGet(main, "ToolStripMenuItem_group_txsc_col_view_setting"), EventArgs.Empty);
+        timer.Dispose();
+        int sa = ((Dictionary<TxStreamConfig.ColType, int>)StreamsGet(editor, "cols_index_"))[TxStreamConfig.ColType.SA];
+        log.Add("sa shown=" + ((FarPoint.Win.Spread.SheetView)StreamsGet(editor, "fpSpread1_Sheet1")).Columns[sa].Visible + "|"
+            + string.Join("|", ports.Select(p => all.GetPerPortConfig(p.cid, p.bid, p.pid).TxStream.TxStream_ColShow[TxStreamConfig.ColType.SA])));
+        // The menu's check, the controller's flag, the saved setting and the open stream editor.
+        var item = (ToolStripMenuItem)StreamsGet(main, "ToolStripMenuItem_diffserv_of_ipv4");
+        Func<string> dscp = () => item.Checked + "|" + StreamsGet(controller, "Enabled_DSCP") + "|" + all.global_config.protocol_config.ipv4_diffserv + "|" + StreamsGet(editor, "dscp_");
+        log.Add("dscp=" + dscp());
+        StreamsCall(main, "menuStrip1_Item_Click", item, EventArgs.Empty);
+        log.Add("dscp toggled=" + dscp());
+    }
+
+    static IEnumerable<TreeNode> StreamsNodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(StreamsNodes(n.Nodes)));
+}
+
+[Collection("BrineTia demo device")]
+public class StreamsJobTests
+{
+    static Func<string, string> Run(string job)
+    {
+        string[] log = ProgramStartTests.Start(null, job);
+        Assert.Empty(log.Where(l => l.StartsWith("error=")));
+        return key => log.First(l => l.StartsWith(key + "=")).Substring(key.Length + 1);
+    }
+
+    /// <summary>"tx/rx|tx/rx" of the sending port and its partner → { tx of the sender, rx of the sender, tx of the partner, rx of the partner }.</summary>
+    static ulong[] Counts(string shown) => shown.Split('|', '/').Select(ulong.Parse).ToArray();
+
+    [Fact]
+    public void StreamSetOnAPortIsSentToItsPartnerFromStartUntilStopAndPauseHoldsIt()
+    {
+        var get = Run("StreamsTransmit");
+        Assert.Equal("1/128", get("stored"));
+        ulong[] started = Counts(get("started")), running = Counts(get("running")), paused = Counts(get("still paused")), stopped = Counts(get("stopped"));
+        Assert.True(started[0] > 0 && started[3] > 0 && started[1] == 0 && started[2] == 0, get("started"));
+        Assert.True(running[0] > started[0] && running[3] > started[3], get("running"));
+        Assert.Equal(get("paused"), get("still paused"));
+        Assert.True(Counts(get("resumed"))[0] > paused[0], get("resumed"));
+        Assert.Equal(stopped[0], stopped[3]);
+        Assert.Equal(get("stopped"), get("still stopped"));
+        Assert.Equal("0/0|0/0", get("cleared"));
+    }
+
+    [Fact]
+    public void BatchStreamGenerationAppliesTheStreamAddedToEveryPort()
+    {
+        var get = Run("StreamsBatch");
+        Assert.Equal(new[] { "0" }, get("batch before").Split('|').Distinct());
+        Assert.Equal(new[] { "1" }, get("batch applied").Split('|').Distinct());
+    }
+
+    [Fact]
+    public void LearningSendsTheStreamsLearningFramesToThePartnerAndEnds()
+    {
+        var get = Run("StreamsLearning");
+        Assert.Equal("10/0|0/10", get("learned"));
+        Assert.Equal("", get("learning task"));
+    }
+
+    [Fact]
+    public void GroupColumnViewHidesTheColumnOnEveryPortAndDiffServReachesTheStreamEditor()
+    {
+        var get = Run("StreamsViewMenu");
+        Assert.Equal(new[] { "False" }, get("sa shown").Split('|').Distinct());
+        string before = Assert.Single(get("dscp").Split('|').Distinct());
+        Assert.Equal(new[] { (!bool.Parse(before)).ToString() }, get("dscp toggled").Split('|').Distinct());
+    }
+}
