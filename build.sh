@@ -14,9 +14,9 @@ done
 export MONO_IOMAP=all
 rm -f "$out/results.xml"
 set +e
-# A copy of the runner of its own: the program's tests run it from Application.StartupPath, the runner's folder.
+# A copy of the runner of its own: code that tests call in the runner writes beside Application.StartupPath, the runner's folder.
 rm -rf "$out/runner" && cp -r "$runner" "$out/runner"
-timeout 2700 xvfb-run -a mono "$out/runner/xunit.console.exe" "$out/KnightDashboard.Tests.dll" -noshadow -parallel none -xml "$out/results.xml"
+timeout 2700 xvfb-run -a mono "$out/runner/xunit.console.exe" "$out/KnightDashboard.Tests.exe" -noshadow -parallel none -xml "$out/results.xml"
 rc=$?
 set -e
 python3 - "$out/results.xml" <<'PY'

@@ -302,7 +302,8 @@ public class FilesJobTests
     {
         string keep = Path.Combine(Path.GetTempPath(), "kd-files-last");
         Run("FilesLastConfigSave");
-        string cfg = Path.Combine(Application.StartupPath, "Config");
+        // Beside the test assembly, where each start takes the program's data files from.
+        string cfg = Path.Combine(Path.GetDirectoryName(typeof(ProgramStartTests).Assembly.Location), "Config");
         bool had = Directory.Exists(cfg);
         Directory.CreateDirectory(cfg);
         var copied = Directory.GetFiles(keep).Select(f => { string t = Path.Combine(cfg, Path.GetFileName(f)); File.Copy(f, t, true); return t; }).ToList();

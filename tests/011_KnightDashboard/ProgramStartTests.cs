@@ -1,53 +1,66 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-// The program's own start (Program.Main) in an application domain of its own, so that its static
-// state is its own; the connect stand-in answers Demo, or Normal when KD_CHASSIS_SERVER names a
-// server. Mono's Application.StartupPath is the runner's folder, so the program's data files are
-// put there for the run.
+// The program's own start (Program.Main) in a mono process of its own, run from a fresh copy of the
+// program's folder (the test assembly's folder: the program, its assemblies and its data files), so
+// that a crash or a hang of one start fails that start's test alone; Mono's Application.StartupPath
+// is that copy. The connect stand-in answers Demo, or Normal when KD_CHASSIS_SERVER names a server.
 [Collection("BrineTia demo device")]
 public class ProgramStartTests
 {
     /// <summary>
     /// Starts the program; with a job, once the main window is up, runs Jobs.&lt;job&gt;(main window, log)
-    /// on its UI thread, then exits through File → Exit. Returns the log.
+    /// on its UI thread, then exits through File → Exit. Returns the log; throws when the program's
+    /// process crashes, hangs or ends with another code than 0.
     /// </summary>
     internal static string[] Start(string server, string job = null)
     {
         string bin = Path.GetDirectoryName(typeof(ProgramStartTests).Assembly.Location);
-        string home = Application.StartupPath;
-        var before = new HashSet<string>(Directory.GetFileSystemEntries(home, "*", SearchOption.AllDirectories));
-        foreach (string dir in new[] { "Language", "Icon", "Config" })
-            foreach (string f in Directory.GetFiles(Path.Combine(bin, dir)))
-            {
-                Directory.CreateDirectory(Path.Combine(home, dir));
-                if (!File.Exists(Path.Combine(home, dir, Path.GetFileName(f))))
-                    File.Copy(f, Path.Combine(home, dir, Path.GetFileName(f)));
-            }
-        if (!File.Exists(Path.Combine(home, "FarPoint.Win.Spread.Empty.xml")))
-            File.Copy(Path.Combine(bin, "FarPoint.Win.Spread.Empty.xml"), Path.Combine(home, "FarPoint.Win.Spread.Empty.xml"));
-        var setup = new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "Knight_Dashboard.exe.config") };
-        AppDomain domain = AppDomain.CreateDomain("Knight_Dashboard", null, setup);
-        Environment.SetEnvironmentVariable("KD_CHASSIS_SERVER", server);
+        // The copy sits in a folder of its own, which also takes what the program writes beside it.
+        string root = Path.Combine(Path.GetTempPath(), "kd-start-" + Guid.NewGuid().ToString("N"));
+        string home = Path.Combine(root, "Knight_Dashboard");
+        foreach (string f in Directory.GetFiles(bin).Concat(new[] { "Language", "Icon", "Config" }.SelectMany(d => Directory.GetFiles(Path.Combine(bin, d)))))
+        {
+            string to = Path.Combine(home, f.Substring(bin.Length + 1));
+            Directory.CreateDirectory(Path.GetDirectoryName(to));
+            File.Copy(f, to);
+        }
+        // This assembly is the process's entry; its configuration is the program's.
+        string host = Path.Combine(home, Path.GetFileName(typeof(ProgramStartTests).Assembly.Location));
+        File.Copy(Path.Combine(bin, "Knight_Dashboard.exe.config"), host + ".config", true);
+        string file = Path.Combine(root, "log");
+        var info = new ProcessStartInfo("mono", "\"" + host + "\" \"" + file + "\" " + job) { WorkingDirectory = home, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+        info.EnvironmentVariables.Remove("KD_CHASSIS_SERVER");
+        if (server != null) info.EnvironmentVariables["KD_CHASSIS_SERVER"] = server;
+        var output = new StringBuilder();
         try
         {
-            var driver = (StartDriver)domain.CreateInstanceAndUnwrap(typeof(StartDriver).Assembly.FullName, typeof(StartDriver).FullName);
-            return driver.Run(Path.Combine(bin, "Knight_Dashboard.exe"), job);
+            using (Process p = Process.Start(info))
+            {
+                DataReceivedEventHandler keep = (s, e) => { if (e.Data != null) lock (output) output.AppendLine(e.Data); };
+                p.OutputDataReceived += keep;
+                p.ErrorDataReceived += keep;
+                p.BeginOutputReadLine();
+                p.BeginErrorReadLine();
+                // The driver gives up on the program after 120 s; the rest is mono's start and end.
+                bool ended = p.WaitForExit(180000);
+                if (ended) p.WaitForExit(); else { p.Kill(); p.WaitForExit(10000); }
+                string[] log = File.Exists(file) ? File.ReadAllText(file).Split('\0') : new string[0];
+                if (!ended || p.ExitCode != 0)
+                    throw new Exception("The program's process " + (ended ? "ended with code " + p.ExitCode : "hung and was killed")
+                        + ".\nLog:\n" + string.Join("\n", log) + "\nOutput:\n" + output);
+                return log;
+            }
         }
-        finally
-        {
-            Environment.SetEnvironmentVariable("KD_CHASSIS_SERVER", null);
-            AppDomain.Unload(domain);
-            // What the run left beside the runner goes: the data files put there and what the program wrote.
-            foreach (string e in Directory.GetFileSystemEntries(home, "*", SearchOption.AllDirectories).Where(e => !before.Contains(e)).OrderByDescending(e => e.Length))
-                if (Directory.Exists(e)) Directory.Delete(e, true); else if (File.Exists(e)) File.Delete(e);
-        }
+        finally { Directory.Delete(root, true); }
     }
 
     [Fact]
@@ -75,8 +88,8 @@ public class ProgramStartTests
     }
 }
 
-/// <summary>Runs Main on a UI thread of the program's domain and plays the user on a timer.</summary>
-public class StartDriver : MarshalByRefObject
+/// <summary>Runs Main on a UI thread of the program's process and plays the user on a timer.</summary>
+public class StartDriver
 {
     readonly List<string> log_ = new List<string>();
     bool closing_;
@@ -85,6 +98,14 @@ public class StartDriver : MarshalByRefObject
     internal static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
     string job_;
+
+    /// <summary>The process of one start: KnightDashboard.Tests.exe &lt;log file&gt; [job], in the program's folder.</summary>
+    static int Main(string[] args)
+    {
+        string[] log = new StartDriver().Run(Path.Combine(Application.StartupPath, "Knight_Dashboard.exe"), args.Length > 1 ? args[1] : null);
+        File.WriteAllText(args[0], string.Join("\0", log));
+        return log.Contains("timed out") ? 1 : 0;
+    }
 
     public string[] Run(string exe, string job)
     {
@@ -102,6 +123,8 @@ public class StartDriver : MarshalByRefObject
             timer.Dispose();
             log_.Add("ended");
         });
+        // A UI thread that hangs does not keep the process.
+        ui.IsBackground = true;
         ui.SetApartmentState(ApartmentState.STA);
         ui.Start();
         if (!ui.Join(120000))
