@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Net;
 using CommonUse.APIDeclare;
 using BrineTia;
+using config.headers;
 
 namespace Configuration
 {
@@ -87,6 +88,9 @@ namespace Configuration
         public int da_vary_mode, sa_vary_mode, vid_vary_mode, dip_vary_mode, sip_vary_mode;
         public ushort da_vary_limit, sa_vary_limit, vid_vary_limit, dip_vary_limit, sip_vary_limit;
 
+        /// <summary>The frame as the frame editor built it; null while the fields above make the frame.</summary>
+        public ProtocolHeads heads;
+
         public TxEntry Clone()
         {
             TxEntry e = (TxEntry)this.MemberwiseClone();
@@ -100,6 +104,58 @@ namespace Configuration
             enable_vlan = (bool[])src.enable_vlan.Clone(); vid = (ushort[])src.vid.Clone();
             dipv4 = (byte[])src.dipv4.Clone(); sipv4 = (byte[])src.sipv4.Clone();
             dipv6 = (byte[])src.dipv6.Clone(); sipv6 = (byte[])src.sipv6.Clone();
+            heads = src.heads == null ? null : src.heads.Clone();
+        }
+
+        /// <summary>
+        /// The headers of the stream's frame: the edited ones, else Ethernet II made from the fields,
+        /// with the fields (addresses, VLAN tags, IP, TCP/UDP) written into them.
+        /// </summary>
+        public ProtocolHeads GetHeads()
+        {
+            ProtocolHeads h = heads != null ? heads.Clone() : new ProtocolHeads();
+            if (heads == null)
+            {
+                h.SetToDefault(da, sa, dipv4, sipv4, dipv6, sipv6, tcp_dport, tcp_sport, udp_dport, udp_sport);
+                h.SetLayer2(proto.l2.ETHII);
+            }
+            h.packet_len = packet_len;
+            if (h.GetVlan1Enabled() != enable_vlan[0]) h.SetVlan1(enable_vlan[0]);
+            if (h.GetVlan2Enabled() != enable_vlan[1]) h.SetVlan2(enable_vlan[1]);
+            if (h.GetVlan3Enabled() != enable_vlan[2]) h.SetVlan3(enable_vlan[2]);
+            if (h.GetIPv4Enabled() != enable_ipv4) h.SetIPv4(enable_ipv4);
+            if (h.GetIPv6Enabled() != enable_ipv6) h.SetIPv6(enable_ipv6);
+            if (h.GetTCPEnabled() != enable_tcp) h.SetTCP(enable_tcp);
+            if (h.GetUDPEnabled() != enable_udp) h.SetUDP(enable_udp);
+            h.SetDA(GetDA()); h.SetSA(GetSA());
+            h.SetVid1(vid[0]); h.SetVid2(vid[1]); h.SetVid3(vid[2]);
+            h.SetDIPv4(GetDIPv4()); h.SetSIPv4(GetSIPv4()); h.SetDIPv6(GetDIPv6()); h.SetSIPv6(GetSIPv6());
+            h.SetTCPDport(tcp_dport); h.SetTCPSport(tcp_sport); h.SetUDPDport(udp_dport); h.SetUDPSport(udp_sport);
+            return h;
+        }
+
+        /// <summary>
+        /// The frame from the frame editor becomes the stream's; the fields take what its headers
+        /// and bytes (frame) hold, and keep their values where it has no such header.
+        /// </summary>
+        public void SetFrame(ProtocolHeads value, byte[] frame)
+        {
+            heads = value;
+            Array.Copy(frame, 0, da, 0, 6);
+            Array.Copy(frame, 6, sa, 0, 6);
+            enable_vlan = new bool[] { value.GetVlan1Enabled(), value.GetVlan2Enabled(), value.GetVlan3Enabled() };
+            enable_ipv4 = value.GetIPv4Enabled(); enable_ipv6 = value.GetIPv6Enabled();
+            enable_tcp = value.GetTCPEnabled(); enable_udp = value.GetUDPEnabled();
+            Vlan v = value.GetVlanHeader() as Vlan;
+            Ip ip = value.GetLayer3Header() as Ip;
+            Ipv6 ipv6 = value.GetLayer3Header() as Ipv6;
+            Tcp tcp = value.GetLayer4Header() as Tcp;
+            Udp udp = value.GetLayer4Header() as Udp;
+            if (v != null) vid = new ushort[] { (ushort)v.vlan1.vid, (ushort)v.vlan2.vid, (ushort)v.vlan3.vid };
+            if (ip != null) { dipv4 = (byte[])ip.dip_.Clone(); sipv4 = (byte[])ip.sip_.Clone(); }
+            if (ipv6 != null) { dipv6 = (byte[])ipv6.dest_.Clone(); sipv6 = (byte[])ipv6.src_.Clone(); }
+            if (tcp != null) { tcp_dport = tcp.dp_; tcp_sport = tcp.sp_; }
+            if (udp != null) { udp_dport = udp.dp_; udp_sport = udp.sp_; }
         }
 
         /// <summary>
@@ -333,12 +389,22 @@ namespace Configuration
         }
 
         /// <summary>
-        /// The frame without CRC: Ethernet header, the enabled VLAN tags, the IPv4 or IPv6 header,
+        /// The frame without CRC: the edited headers (GetHeads) and the payload, or the Ethernet
+        /// header, the enabled VLAN tags, the IPv4 or IPv6 header,
         /// the TCP or UDP header, then the payload pattern up to length bytes. With dscp the TOS
         /// byte is a DiffServ code point and is shifted into the upper six bits.
         /// </summary>
         public byte[] BuildFrame(int length, bool dscp, out int header_len)
         {
+            if (heads != null)
+            {
+                // The edited headers, then the payload pattern.
+                ProtocolHeads h = GetHeads();
+                header_len = h.GetProtocolHeadLength();
+                byte[] pad = new byte[Math.Max(length, header_len)];
+                GenPayload(pad.Length - header_len).CopyTo(pad, header_len);
+                return h.GenFrame(length, false, dscp, pad, true);
+            }
             List<byte> f = new List<byte>();
             f.AddRange(da);
             f.AddRange(sa);

@@ -1230,9 +1230,19 @@ namespace ConfigurationForm
             fpSpread_tx_ctrl.Focus();
         }
 
-        /// <summary>A right click on a port's own row opens that port's menu; on a stream row, the stream menu.</summary>
+        /// <summary>
+        /// A left click on a stream's Frame Data cell opens the frame editor. A right click on a port's
+        /// own row opens that port's menu; on a stream row, the stream menu.
+        /// </summary>
         private void cFpSpread_tx_stream_CellClick(object sender, CellClickEventArgs e)
         {
+            TxEntry entry = e.ColumnHeader ? null : GetConfigEntryByGridRowIndex(e.Row);
+            if (entry != null && e.Button == MouseButtons.Left && GetColType_TxStream(e.Column) == TxStreamConfig.ColType.Frame_Data && TxStreamGrid.EditFrame(entry, Enabled_DSCP))
+            {
+                MarkChanged(GetPortByGridRowIndex_TxStream(e.Row));
+                RefreshAll();
+                return;
+            }
             if (e.Button != MouseButtons.Right || e.ColumnHeader)
             {
                 return;

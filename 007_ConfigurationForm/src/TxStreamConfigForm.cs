@@ -646,7 +646,7 @@ namespace ConfigurationForm
 
         /// <summary>
         /// Right-clicks open menus depending on where they land. Left-clicks on data cells refresh
-        /// the toolbar and may open a variation dialog for the clicked row.
+        /// the toolbar and may open a variation dialog or the frame editor for the clicked row.
         /// </summary>
         private void fpSpread1_CellClick(object sender, CellClickEventArgs e)
         {
@@ -848,6 +848,16 @@ namespace ConfigurationForm
                     update_stream_grid = true;
                     TransferDataToWindow();
                 }
+            }
+            // The frame editor works on a copy of the stream's frame; Cancel leaves the stream as it was.
+            if (type == TxStreamConfig.ColType.Frame_Data && TxStreamGrid.EditFrame(item, dscp_))
+            {
+                config_.dirty = true;
+
+                update_toolbar = true;
+                update_stream_grid = true;
+                update_payload = true;
+                TransferDataToWindow();
             }
         }
 

@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using CommonUse;
 using CommonUse.Language;
 using Configuration;
 using BrineTia;
+using config.headers;
+using FrameEditForm;
 
 namespace ConfigurationForm
 {
@@ -44,7 +48,8 @@ namespace ConfigurationForm
                 {
                     sheet.Columns[kv.Value].CellType = new TextCellType();
                 }
-                sheet.Columns[kv.Value].Locked = kv.Key == TxStreamConfig.ColType.StreamID || kv.Key == TxStreamConfig.ColType.PID;
+                sheet.Columns[kv.Value].Locked = kv.Key == TxStreamConfig.ColType.StreamID || kv.Key == TxStreamConfig.ColType.PID
+                    || kv.Key == TxStreamConfig.ColType.FrameData || kv.Key == TxStreamConfig.ColType.IPType;
             }
         }
 
@@ -80,6 +85,8 @@ namespace ConfigurationForm
                 case TxStreamConfig.ColType.XID: return e.xid;
                 case TxStreamConfig.ColType.AppendCRC: return e.append_crc;
                 case TxStreamConfig.ColType.Error: return e.error_mode.ToString();
+                case TxStreamConfig.ColType.FrameData: return string.Join(" / ", e.GetHeads().heads.Skip(1).Select(h => h.ProtocolName()));
+                case TxStreamConfig.ColType.IPType: return e.GetHeads().GetProtocolString();
                 case TxStreamConfig.ColType.DA: return Helper_MAC.MACByteArrayToString(e.da);
                 case TxStreamConfig.ColType.HVMode_DA: return e.da_vary_mode;
                 case TxStreamConfig.ColType.HVRange_DA: return e.da_vary_limit;
@@ -113,6 +120,28 @@ namespace ConfigurationForm
                 case TxStreamConfig.ColType.UDPSP: return e.udp_sport;
             }
             return null;
+        }
+
+        /// <summary>
+        /// Opens the frame editor on the stream's frame (IPv4 TOS as DiffServ with dscp); on OK the
+        /// stream takes the edited frame.
+        /// </summary>
+        public static bool EditFrame(TxEntry e, bool dscp)
+        {
+            using (FrameDataEditForm f = new FrameDataEditForm())
+            {
+                ProtocolHeads h = e.GetHeads();
+                h.enable_dscp = dscp;
+                f.SetConfig(h);
+                if (f.ShowDialog() != DialogResult.OK)
+                {
+                    return false;
+                }
+                ProtocolHeads heads = null;
+                f.GetConfig(ref heads);
+                e.SetFrame(heads, f.GetFrame());
+                return true;
+            }
         }
 
         /// <summary>

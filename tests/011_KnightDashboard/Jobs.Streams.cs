@@ -155,6 +155,38 @@ public static partial class Jobs
         log.Add("dscp toggled=" + dscp());
     }
 
+    /// <summary>
+    /// A stream's Frame Data cell clicked: in the frame editor IPv4 chosen, its destination and TTL set, OK;
+    /// then the stream's cells and, after Apply, the frame the demo device holds.
+    /// </summary>
+    public static void StreamsFrameEdit(Form main, List<string> log)
+    {
+        CommonUse.PortBase tx = StreamsPorts(main)[0];
+        Form form = StreamsConfigure(main, tx, log);
+        var cols = (Dictionary<TxStreamConfig.ColType, int>)StreamsGet(form, "cols_index_");
+        var timer = new Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (FrameEditForm.FrameDataEditForm f in Application.OpenForms.OfType<FrameEditForm.FrameDataEditForm>().ToArray())
+            {
+                timer.Stop();
+                ((RadioButton)StreamsGet(f, "radioButton_l3_ipv4")).Checked = true;
+                ((CommonUse.Controls.IPTextBox)StreamsGet(f, "ipTextBox_ipv4_dip")).IP = new byte[] { 10, 9, 8, 7 };
+                ((NumericUpDown)StreamsGet(f, "numericUpDown_ipv4_ttl")).Value = 17;
+                ((Button)StreamsGet(f, "button_ok")).PerformClick();
+            }
+        };
+        timer.Start();
+        StreamsCall(form, "fpSpread1_CellClick", null, new FarPoint.Win.Spread.CellClickEventArgs(null, 0, cols[TxStreamConfig.ColType.FrameData], 0, 0, MouseButtons.Left, false, false));
+        timer.Dispose();
+        var sheet = (FarPoint.Win.Spread.SheetView)StreamsGet(form, "fpSpread1_Sheet1");
+        log.Add("cells=" + string.Join("|", new[] { TxStreamConfig.ColType.FrameData, TxStreamConfig.ColType.IPType, TxStreamConfig.ColType.DIPv4 }.Select(c => sheet.Cells[0, cols[c]].Value)));
+        StreamsClick(form, "toolStripButton_apply");
+        Pump(1000);
+        var demo = (BrineTia.RalteNor_Demo)((BrineTia.NuDevice)StreamsGet(StreamsGet(main, "controller_"), "nu_device_")).raltenor;
+        log.Add("sent=" + BitConverter.ToString(demo.GetPort(tx.cid, tx.bid, tx.pid).demo_cnt.entries_cfg.Values[0].user_pad_patn, 0, 34));
+    }
+
     static IEnumerable<TreeNode> StreamsNodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(StreamsNodes(n.Nodes)));
 }
 
@@ -184,6 +216,20 @@ public class StreamsJobTests
         Assert.Equal(stopped[0], stopped[3]);
         Assert.Equal(get("stopped"), get("still stopped"));
         Assert.Equal("0/0|0/0", get("cleared"));
+    }
+
+    [Fact]
+    public void FrameEditedFromTheFrameDataCellShowsInTheGridAndIsSentOnApply()
+    {
+        var get = Run("StreamsFrameEdit");
+        Assert.Equal("Ethernet II / IPv4|IPv4|10.9.8.7", get("cells"));
+        byte[] f = get("sent").Split('-').Select(b => Convert.ToByte(b, 16)).ToArray();
+        Assert.Equal(new byte[] { 8, 0 }, f.Skip(12).Take(2));
+        Assert.Equal(17, f[22]);
+        Assert.Equal(new byte[] { 10, 9, 8, 7 }, f.Skip(30));
+        uint sum = 0;
+        for (int i = 14; i < 34; i += 2) sum += (uint)(f[i] << 8 | f[i + 1]);
+        Assert.Equal(0xFFFFu, (sum & 0xFFFF) + (sum >> 16));
     }
 
     [Fact]
