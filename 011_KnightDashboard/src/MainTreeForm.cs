@@ -504,8 +504,21 @@ namespace Knight_Dashboard
         }
 
         /// <summary>
+        /// What made the coming selection, as BeforeSelect tells it: Mono's AfterSelect reports a
+        /// selection made with the keys as Unknown.
+        /// </summary>
+        private TreeViewAction select_action_;
+
+        private void treeView1_BeforeSelect(object sender, TreeViewCancelEventArgs e)
+        {
+            select_action_ = e.Action;
+        }
+
+        /// <summary>
         /// index_in_nodes is filled in before the handler is raised, so subscribers read the
-        /// position as it is at selection time.
+        /// position as it is at selection time. Only a selection made with the keys raises it here:
+        /// NodeMouseClick raises it for a click, and a selection the tree makes by itself (when it
+        /// first takes the focus, or when collapsing hides the selected node) raises nothing.
         /// </summary>
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
         {
@@ -516,15 +529,15 @@ namespace Knight_Dashboard
                 node_tag.index_in_nodes = e.Node.Parent.Nodes.IndexOf(e.Node);
             }
 
-            if (node_tag != null && TreeSelEventHandler != null)
+            if (node_tag != null && TreeSelEventHandler != null && select_action_ == TreeViewAction.ByKeyboard)
             {
                 TreeSelEventHandler(this, node_tag);
             }
         }
         /// <summary>
-        /// AfterSelect does not fire when the selected node is clicked again, so that case raises
-        /// the event here. Otherwise, setting SelectedNode fires AfterSelect, which raises it once.
-        /// The event is never raised twice for one click.
+        /// Each click raises the event once, here, whether or not the node was selected: the
+        /// selection a click makes (which Mono raises after this handler, even when the node is
+        /// already selected) raises nothing in AfterSelect.
         /// </summary>
         private void treeView1_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
@@ -537,13 +550,8 @@ namespace Knight_Dashboard
 
             if (node_tag != null && TreeSelEventHandler != null)
             {
-                if(treeView1.SelectedNode == e.Node) 
-                {
-                    TreeSelEventHandler(this, node_tag);
-                }
-                else {
-                    treeView1.SelectedNode = e.Node;
-                }
+                treeView1.SelectedNode = e.Node;
+                TreeSelEventHandler(this, node_tag);
             }
         }
 

@@ -34,7 +34,7 @@ public static partial class Jobs
     static void FilesTree(Form main, string text)
     {
         TreeView tv = FilesTreeView(main);
-        FilesCall(tv.FindForm(), "treeView1_AfterSelect", tv, new TreeViewEventArgs(FilesNodes(tv.Nodes).First(n => n.Text == text)));
+        FilesCall(tv.FindForm(), "treeView1_NodeMouseClick", tv, new TreeNodeMouseClickEventArgs(FilesNodes(tv.Nodes).First(n => n.Text == text), MouseButtons.Left, 1, 0, 0));
     }
 
     /// <summary>Runs open, and answers the modal form of that type once it shows.</summary>

@@ -82,7 +82,7 @@ public static partial class Jobs
         object tree = StatGet(controller, "main_tree_");
         TreeNode node = StatNodes(((TreeView)StatGet(tree, "treeView1")).Nodes).First(n => n.Text == "Stream Generation"
             && StatGet(n.Tag, "bid").Equals(port.bid) && StatGet(n.Tag, "pid").Equals(port.pid));
-        StatCall(tree, "treeView1_AfterSelect", null, new TreeViewEventArgs(node));
+        StatCall(tree, "treeView1_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
         Pump(300);
         var form = (Form)StatGet(StatCall(controller, "GetPort", port.cid, port.bid, port.pid), "tx_stream_config_form_");
         StatClick(form, "toolStripButton_add_stream");

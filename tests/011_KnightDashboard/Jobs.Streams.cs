@@ -51,7 +51,7 @@ public static partial class Jobs
         object tree = StreamsGet(controller, "main_tree_");
         TreeNode node = StreamsNodes(((TreeView)StreamsGet(tree, "treeView1")).Nodes).First(n => n.Text == "Stream Generation"
             && StreamsGet(n.Tag, "bid").Equals(tx.bid) && StreamsGet(n.Tag, "pid").Equals(tx.pid));
-        StreamsCall(tree, "treeView1_AfterSelect", null, new TreeViewEventArgs(node));
+        StreamsCall(tree, "treeView1_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
         Pump(300);
         var form = (Form)StreamsGet(StreamsCall(controller, "GetPort", tx.cid, tx.bid, tx.pid), "tx_stream_config_form_");
         StreamsClick(form, "toolStripButton_add_stream");

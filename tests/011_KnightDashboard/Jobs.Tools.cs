@@ -133,7 +133,7 @@ public static partial class Jobs
         object tree = ToolsGet(controller, "main_tree_");
         TreeNode node = StartDriverNodes(((TreeView)ToolsGet(tree, "treeView1")).Nodes).First(n => n.Text == "Stream Generation"
             && ToolsGet(n.Tag, "bid").Equals(tx.bid) && ToolsGet(n.Tag, "pid").Equals(tx.pid));
-        ToolsCall(tree, "treeView1_AfterSelect", null, new TreeViewEventArgs(node));
+        ToolsCall(tree, "treeView1_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
         Pump(300);
         var form = (Form)ToolsGet(ToolsCall(controller, "GetPort", tx.cid, tx.bid, tx.pid), "tx_stream_config_form_");
         ToolsClick(form, "toolStripButton_add_stream", log);

@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+// The "Windows" jobs: clicks on the Function View, floating a counter window and closing the side panel.
+public static partial class Jobs
+{
+    /// <summary>Sends a control the mouse or key message a user's action gives it, through its window procedure.</summary>
+    static void WindowsSend(Control c, int msg, int wparam, int x = 0, int y = 0) =>
+        typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(c, new object[] { Message.Create(c.Handle, msg, (IntPtr)wparam, (IntPtr)((y << 16) | (x & 0xFFFF))) });
+
+    /// <summary>A left click at a point of the control: button down, then up.</summary>
+    static void WindowsClick(Control c, int x, int y)
+    {
+        WindowsSend(c, 0x201, 1, x, y);
+        WindowsSend(c, 0x202, 0, x, y);
+    }
+
+    /// <summary>A click on a button of the form's tool bar, as its ItemClicked handler takes it.</summary>
+    static void WindowsButton(Form f, string item) => FilesCall(f, "toolStrip1_ItemClicked", null, new ToolStripItemClickedEventArgs((ToolStripItem)StartDriver.Field(f, item)));
+
+    /// <summary>Runs act, cancels each Reserve/Release dialog that shows meanwhile, and counts them.</summary>
+    static int WindowsReserveDialogs(Action act)
+    {
+        var seen = new HashSet<Form>();
+        var timer = new Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "ReserveReleasePortForm" && f.Visible && seen.Add(f)).ToList())
+                f.Close();
+        };
+        timer.Start();
+        try { act(); Pump(600); } finally { timer.Dispose(); }
+        return seen.Count;
+    }
+
+    /// <summary>
+    /// One click on the unselected "Reserved Ports" node; a click on a port, then the tree's Collapse All,
+    /// which moves the selection to "Reserved Ports"; then Up and Down keys back onto it.
+    /// </summary>
+    public static void WindowsTreeClicks(Form main, List<string> log)
+    {
+        TreeView tv = FilesTreeView(main);
+        TreeNode reserved = tv.Nodes.Cast<TreeNode>().First(n => n.Text == "Reserved Ports"), port = reserved.Nodes[0];
+        log.Add("click=" + WindowsReserveDialogs(() => WindowsClick(tv, reserved.Bounds.X + 5, reserved.Bounds.Y + 5)));
+        log.Add("port=" + WindowsReserveDialogs(() => WindowsClick(tv, port.Bounds.X + 5, port.Bounds.Y + 5)) + "|" + (tv.SelectedNode == port));
+        log.Add("collapse=" + WindowsReserveDialogs(() => WindowsButton(tv.FindForm(), "toolStripButton_CollapseAll")) + "|" + (tv.SelectedNode == reserved));
+        log.Add("keys=" + WindowsReserveDialogs(() => { WindowsSend(tv, 0x100, (int)Keys.Up); WindowsSend(tv, 0x100, (int)Keys.Down); }));
+    }
+}
+
+[Collection("BrineTia demo device")]
+public class WindowsJobTests
+{
+    static string[] Run(string job)
+    {
+        string[] log = ProgramStartTests.Start(null, job);
+        Assert.DoesNotContain(log, l => l.StartsWith("error="));
+        return log;
+    }
+
+    [Fact]
+    public void EachClickOrKeyOnTheFunctionViewOpensItsDialogOnceAndTheTreesOwnSelectionNone()
+    {
+        string[] log = Run("WindowsTreeClicks");
+        Assert.Contains("click=1", log);
+        Assert.Contains("port=0|True", log);
+        Assert.Contains("collapse=0|True", log);
+        Assert.Contains("keys=1", log);
+    }
+}
