@@ -24,6 +24,8 @@ namespace Knight_Dashboard
 
 		private LogoForm logo_form_;
 
+		private WelroRio.FloatForm float_form_;
+
 		private IContainer components;
 
 		private MenuStrip menuStrip1;
@@ -737,28 +739,31 @@ namespace Knight_Dashboard
 			{
 				ShowForm_Logo();
 			}
-			// The form is hidden while it is reparented and restyled, so it does not appear half
-			// changed.
-			form.Hide();
-			form.Width = 900;
-			form.Height = 600;
-			// Centres the 900x600 floating form over this window using integer division. For
-			// example, a 1000x700 window at (100,50) gives (150,100).
-			int num = Location.X + (Size.Width - form.Width) / 2;
-			int num2 = Location.Y + (Size.Height - form.Height) / 2;
-			form.Parent = null;
-			form.FormBorderStyle = FormBorderStyle.Sizable;
-			form.TopLevel = true;
-			form.Dock = DockStyle.None;
-			form.ShowIcon = false;
-			form.StartPosition = FormStartPosition.Manual;
-			form.Location = new Point(num, num2);
-			form.Show();
-			form.BringToFront();
+			// The form floats as a page of the program's float window, a top-level window of its
+			// own: a docked form made top-level itself stays inside a hidden window under Mono.
+			if (float_form_ == null || float_form_.IsDisposed)
+			{
+				float_form_ = new WelroRio.FloatForm();
+				float_form_.Width = 900;
+				float_form_.Height = 600;
+				// Centres the 900x600 float window over this window using integer division. For
+				// example, a 1000x700 window at (100,50) gives (150,100).
+				int num = Location.X + (Size.Width - float_form_.Width) / 2;
+				int num2 = Location.Y + (Size.Height - float_form_.Height) / 2;
+				float_form_.StartPosition = FormStartPosition.Manual;
+				float_form_.Location = new Point(num, num2);
+			}
+			float_form_.AddPage(form);
+			float_form_.BringToFront();
 		}
 
 		private void RestoreFloatForm(Form form)
 		{
+			// The float window gives the form up, and hides once it holds no page.
+			if (float_form_ != null)
+			{
+				float_form_.DelPage(form);
+			}
 			// The logo is taken out before and after the form is docked.
 			HideForm_Logo();
 			ShowForm_Right(form);

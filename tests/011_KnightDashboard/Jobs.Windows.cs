@@ -51,6 +51,27 @@ public static partial class Jobs
         log.Add("collapse=" + WindowsReserveDialogs(() => WindowsButton(tv.FindForm(), "toolStripButton_CollapseAll")) + "|" + (tv.SelectedNode == reserved));
         log.Add("keys=" + WindowsReserveDialogs(() => { WindowsSend(tv, 0x100, (int)Keys.Up); WindowsSend(tv, 0x100, (int)Keys.Down); }));
     }
+
+    /// <summary>Where the form is: the type of its window, whether that window and the form show.</summary>
+    static string WindowsWhere(Form f) => f.TopLevelControl.GetType().Name + "|" + f.TopLevelControl.Visible + "|" + f.Visible;
+
+    /// <summary>Statistics → Main Counter, Float This Window, Main Counter again, then Embed This Window.</summary>
+    public static void WindowsFloat(Form main, List<string> log)
+    {
+        FilesMenu(main, "ToolStripMenuItem_main_counter");
+        Pump(500);
+        var counter = (Form)StartDriver.Field(FilesController(main), "main_counter_form_");
+        WindowsButton(counter, "toolStripButton_float_window");
+        Pump(500);
+        log.Add("floated=" + WindowsWhere(counter));
+        FilesMenu(main, "ToolStripMenuItem_main_counter");
+        Pump(500);
+        log.Add("again=" + WindowsWhere(counter));
+        Form host = (Form)counter.TopLevelControl;
+        WindowsButton(counter, "toolStripButton_restore_float_window");
+        Pump(500);
+        log.Add("restored=" + WindowsWhere(counter) + "|" + host.Visible);
+    }
 }
 
 [Collection("BrineTia demo device")]
@@ -71,5 +92,14 @@ public class WindowsJobTests
         Assert.Contains("port=0|True", log);
         Assert.Contains("collapse=0|True", log);
         Assert.Contains("keys=1", log);
+    }
+
+    [Fact]
+    public void FloatingShowsTheCounterInAWindowOfItsOwnAndRestoringDocksItBack()
+    {
+        string[] log = Run("WindowsFloat");
+        Assert.Contains("floated=FloatForm|True|True", log);
+        Assert.Contains("again=FloatForm|True|True", log);
+        Assert.Contains("restored=MainForm|True|True|False", log);
     }
 }
