@@ -72,6 +72,30 @@ public static partial class Jobs
         Pump(500);
         log.Add("restored=" + WindowsWhere(counter) + "|" + host.Visible);
     }
+
+    /// <summary>
+    /// Drags the Function View's sizing edge to the window's border and shows it with View → Function View;
+    /// then closes it with its caption's close box and brings it back the same way.
+    /// </summary>
+    public static void WindowsFunctionView(Form main, List<string> log)
+    {
+        var dock = (Control)StartDriver.Field(main, "c1CommandDock_left");
+        var tab = (Control)StartDriver.Field(main, "c1DockingTab_left");
+        Func<string> state = () => dock.Visible + "|" + dock.Width + "|" + (tab.Parent == dock) + "|" + FilesTreeView(main).IsDisposed;
+        WindowsSend(dock, 0x201, 1, dock.Width - 2, 100);
+        WindowsSend(dock, 0x200, 1, 0, 100);
+        WindowsSend(dock, 0x202, 0, 0, 100);
+        log.Add("least=" + state());
+        FilesMenu(main, "ToolStripMenuItem_funtion_view");
+        Pump(300);
+        log.Add("shown=" + state());
+        WindowsClick(tab, tab.Width - 10, 8);
+        Pump(300);
+        log.Add("closed=" + dock.Visible + "|" + (tab.Parent == dock));
+        FilesMenu(main, "ToolStripMenuItem_funtion_view");
+        Pump(300);
+        log.Add("back=" + state());
+    }
 }
 
 [Collection("BrineTia demo device")]
@@ -101,5 +125,15 @@ public class WindowsJobTests
         Assert.Contains("floated=FloatForm|True|True", log);
         Assert.Contains("again=FloatForm|True|True", log);
         Assert.Contains("restored=MainForm|True|True|False", log);
+    }
+
+    [Fact]
+    public void FunctionViewKeepsAUsableWidthClosesWithItsCloseBoxAndComesBack()
+    {
+        string[] log = Run("WindowsFunctionView");
+        Assert.Contains("least=True|100|True|False", log);
+        Assert.Contains("shown=True|300|True|False", log);
+        Assert.Contains("closed=False|False", log);
+        Assert.Contains("back=True|300|True|False", log);
     }
 }
