@@ -7,10 +7,10 @@ namespace CommonUse
     /// <summary>
     /// Identity of one tester port: chassis (cid), board/slot (bid) and port (pid) plus its display
     /// data. cid, bid and pid are fields because callers pass them as out arguments; uid is always
-    /// encodeUid(cid, bid, pid).
+    /// encodeUid(cid, bid, pid), by which ports sort.
     /// </summary>
     [Serializable]
-    public class PortBase
+    public class PortBase : IComparable<PortBase>
     {
         public ushort cid;
         public byte bid;
@@ -72,6 +72,11 @@ namespace CommonUse
             cid = (ushort)(uid >> 16);
             bid = (byte)(uid >> 8);
             pid = (byte)uid;
+        }
+
+        public int CompareTo(PortBase other)
+        {
+            return uid.CompareTo(other.uid);
         }
 
         public override string ToString()
