@@ -70,7 +70,7 @@ namespace ConfigurationForm
                 case TxStreamConfig.ColType.Length: return e.packet_len;
                 case TxStreamConfig.ColType.LengthStep: return e.length_step.ToString();
                 case TxStreamConfig.ColType.Payload: return e.payload.ToString();
-                case TxStreamConfig.ColType.LineRate: return e.line_rate;
+                case TxStreamConfig.ColType.LineRate: return Math.Round(e.line_rate, 2);
                 case TxStreamConfig.ColType.Utilization: return speed == 0 ? 0 : Math.Round(e.line_rate * 100 / speed, TxStreamConfig.GetUtiDecimalPlaces(speed));
                 case TxStreamConfig.ColType.PPS: return (ulong)(e.line_rate * 1000000 / ((e.packet_len + 24) * 8));
                 case TxStreamConfig.ColType.IFG: return e.ifg;
@@ -117,7 +117,8 @@ namespace ConfigurationForm
 
         /// <summary>
         /// Writes a cell's value into the entry. A value that does not parse leaves the entry
-        /// as it was, and so does a column that only shows a value.
+        /// as it was, and so does a column that only shows a value. A new length works the rates
+        /// of the streams out again.
         /// </summary>
         public static void SetValue(TxEntry e, TxStreamConfig.ColType type, object value, TxStreamConfig config, uint speed, PortProperty property, PortConfig port_cfg)
         {
@@ -130,7 +131,7 @@ namespace ConfigurationForm
                     case TxStreamConfig.ColType.Group: e.group = Convert.ToInt32(value); break;
                     case TxStreamConfig.ColType.Alias: e.SetAlias(s); break;
                     case TxStreamConfig.ColType.NullStream: e.null_entry = Convert.ToBoolean(value); break;
-                    case TxStreamConfig.ColType.Length: e.SetLengthControl((int)e.length_mode, Convert.ToInt32(value), property); break;
+                    case TxStreamConfig.ColType.Length: e.SetLengthControl((int)e.length_mode, Convert.ToInt32(value), property); config.ReCalStream(speed, property, port_cfg); break;
                     case TxStreamConfig.ColType.LengthStep: e.length_step = (TxEntry.LengthStep)Enum.Parse(typeof(TxEntry.LengthStep), s); break;
                     case TxStreamConfig.ColType.Payload: e.payload = (TxEntry.PayloadType)Enum.Parse(typeof(TxEntry.PayloadType), s); break;
                     case TxStreamConfig.ColType.LineRate: e.SetLineRate(Convert.ToDouble(value), config, speed, port_cfg); break;

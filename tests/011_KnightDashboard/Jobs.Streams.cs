@@ -44,8 +44,11 @@ public static partial class Jobs
         return sheet.Cells[7, col].Value + "/" + sheet.Cells[14, col].Value;
     }
 
-    /// <summary>Tree port → Stream Generation: adds a stream, sets its length to 128 in the grid and applies.</summary>
-    static Form StreamsConfigure(Form main, CommonUse.PortBase tx, List<string> log)
+    /// <summary>
+    /// Tree port → Stream Generation: adds a stream, sets its length to 128 in the grid (then the
+    /// editor is handed to edited, if given) and applies.
+    /// </summary>
+    static Form StreamsConfigure(Form main, CommonUse.PortBase tx, List<string> log, Action<Form> edited = null)
     {
         object controller = StreamsGet(main, "controller_");
         object tree = StreamsGet(controller, "main_tree_");
@@ -58,6 +61,7 @@ public static partial class Jobs
         int col = ((Dictionary<TxStreamConfig.ColType, int>)StreamsGet(form, "cols_index_"))[TxStreamConfig.ColType.Length];
         ((FarPoint.Win.Spread.SheetView)StreamsGet(form, "fpSpread1_Sheet1")).Cells[0, col].Value = 128;
         StreamsCall(form, "fpSpread1_Change", null, new FarPoint.Win.Spread.ChangeEventArgs(null, 0, col));
+        edited?.Invoke(form);
         StreamsClick(form, "toolStripButton_apply");
         Pump(1000);
         TxStreamConfig stored = ((AllConfig)StreamsGet(controller, "config")).GetPerPortConfig(tx.cid, tx.bid, tx.pid).TxStream;
@@ -108,6 +112,20 @@ public static partial class Jobs
         StreamsClick(form, "toolStripButton_apply");
         Pump(1000);
         log.Add("batch applied=" + stored());
+    }
+
+    /// <summary>
+    /// The stream editor after the length edit: line rate, packets a second and frames of the
+    /// one-second loop of the stream; after apply, a second stream added: both line rates.
+    /// </summary>
+    public static void StreamsLengthRate(Form main, List<string> log)
+    {
+        Func<Form, int, TxStreamConfig.ColType, string> cell = (f, row, c) =>
+            ((FarPoint.Win.Spread.SheetView)StreamsGet(f, "fpSpread1_Sheet1")).Cells[row, ((Dictionary<TxStreamConfig.ColType, int>)StreamsGet(f, "cols_index_"))[c]].Text;
+        Form form = StreamsConfigure(main, StreamsPorts(main)[0], log, f => log.Add("rate=" + string.Join("/",
+            new[] { TxStreamConfig.ColType.LineRate, TxStreamConfig.ColType.PPS, TxStreamConfig.ColType.Frames }.Select(c => cell(f, 0, c)))));
+        StreamsClick(form, "toolStripButton_add_stream");
+        log.Add("line rates=" + cell(form, 0, TxStreamConfig.ColType.LineRate) + "|" + cell(form, 1, TxStreamConfig.ColType.LineRate));
     }
 
     /// <summary>A stream on the first port, then the main counter's learning.</summary>
@@ -192,6 +210,14 @@ public class StreamsJobTests
         var get = Run("StreamsBatch");
         Assert.Equal(new[] { "0" }, get("batch before").Split('|').Distinct());
         Assert.Equal(new[] { "1" }, get("batch applied").Split('|').Distinct());
+    }
+
+    [Fact]
+    public void LengthEditedInTheGridWorksTheStreamsRatesOutAgain()
+    {
+        var get = Run("StreamsLengthRate");
+        Assert.Equal("1000/822368/822368", get("rate"));
+        Assert.Equal("1000|0", get("line rates"));
     }
 
     [Fact]
