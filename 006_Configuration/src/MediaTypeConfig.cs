@@ -120,10 +120,23 @@ namespace Configuration
             RMModuleFPGA_MEDIATYPE_CAPABILITY.RMModuleFPGA_ABILITY_500GE_FULL_DUPLEX, RMModuleFPGA_MEDIATYPE_CAPABILITY.RMModuleFPGA_ABILITY_1000GE_FULL_DUPLEX,
         };
 
+        /// <summary>The link status code of each forced speed, in EnumForceType order.</summary>
+        private static readonly HandleReport_LinkStatus.MediaSpeed[] force_code =
+        {
+            HandleReport_LinkStatus.MediaSpeed.Force_10MH, HandleReport_LinkStatus.MediaSpeed.Force_10MF,
+            HandleReport_LinkStatus.MediaSpeed.Force_100MH, HandleReport_LinkStatus.MediaSpeed.Force_100MF,
+            HandleReport_LinkStatus.MediaSpeed.Force_1000MF, HandleReport_LinkStatus.MediaSpeed.Force_2_5GF,
+            HandleReport_LinkStatus.MediaSpeed.Force_5GF, HandleReport_LinkStatus.MediaSpeed.Force_10GF,
+            HandleReport_LinkStatus.MediaSpeed.Force_25GF, HandleReport_LinkStatus.MediaSpeed.Force_40GF,
+            HandleReport_LinkStatus.MediaSpeed.Force_50GF, HandleReport_LinkStatus.MediaSpeed.Force_100GF,
+            HandleReport_LinkStatus.MediaSpeed.Force_200GF, HandleReport_LinkStatus.MediaSpeed.Force_400GF,
+            HandleReport_LinkStatus.MediaSpeed.Force_500GF, HandleReport_LinkStatus.MediaSpeed.Force_1000GF,
+        };
+
         /// <summary>
         /// In auto mode the capability has one bit for each offered speed and the media type is the
-        /// fastest of them; a forced speed gives its own bit and media type. A link set down sends
-        /// no capability.
+        /// auto code of the fastest of them; a forced speed gives its own bit and force code. A
+        /// link set down sends no capability.
         /// </summary>
         public RMModule_MEDIATYPE_T ToNSConfig(Property_MediaType property)
         {
@@ -137,7 +150,7 @@ namespace Configuration
             if (Is_Force)
             {
                 int i = (int)Math.Min(ForceType, (uint)force_media.Length - 1);
-                r.mediatype = (ushort)force_media[i];
+                r.mediatype = (ushort)force_code[i];
                 r.capability = (ushort)force_ability[i];
                 return r;
             }

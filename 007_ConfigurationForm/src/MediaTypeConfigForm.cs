@@ -25,8 +25,8 @@ namespace ConfigurationForm
         private bool update_ui = false;
         /// <summary>
         /// True only while ShowConfig is writing into the controls. Each Checked assignment there
-        /// raises CheckedChanged, and UIValueChanged returns early on this flag so a half-written
-        /// screen is not read back into config_.
+        /// raises CheckedChanged, and UIValueChanged and the auto and manual handlers return early
+        /// on this flag, so a half-written screen is not read back into config_ nor reset.
         /// </summary>
         private bool updating_config = false;
 
@@ -475,6 +475,10 @@ namespace ConfigurationForm
         /// </summary>
         private void checkBox_auto_CheckedChanged(object sender, EventArgs e)
         {
+            if (this.updating_config)
+            {
+                return;
+            }
             if (this.checkBox_auto.Checked)
             {
                 this.config_.SetToAuto(this.property_.Media);
@@ -502,6 +506,10 @@ namespace ConfigurationForm
         /// </summary>
         private void checkBox_force_CheckedChanged(object sender, EventArgs e)
         {
+            if (this.updating_config)
+            {
+                return;
+            }
             if (this.checkBox_force.Checked)
             {
                 this.config_.SetToForce(this.property_.Media);
