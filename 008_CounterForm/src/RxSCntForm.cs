@@ -121,11 +121,10 @@ namespace CounterForm
             tabpage.Hide();
             tabpage.TabIndex = tabControl1.Controls.Count;
             tabpage.Text = port_name;
-            // Commas are stripped from Name only; the tab text keeps them.
-            port_name = port_name.Replace(",", "");
-            tabpage.Name = port_name;
-            // RemovePage, tab selection and the Selecting handler all read the uid back from Tag.
+            // RemovePage, tab selection and the Selecting handler all read the uid back from Tag;
+            // AddPage finds the tab by Name, the uid too, since boards repeat their port names.
             tabpage.Tag = PortBase.encodeUid(cid, bid, pid);
+            tabpage.Name = tabpage.Tag.ToString();
             tabpage.UseVisualStyleBackColor = true;
 
             return tabpage;
@@ -159,9 +158,9 @@ namespace CounterForm
 
             foreach (var port in sel_ports_.Values)
             {
-                // The lookup name must match how CreateTabPage builds tabpage.Name (localized,
-                // commas removed). Otherwise a second tab would be created for the same port.
-                string tabpage_name = LanguageManage.L(port.PortName).Replace(",", "");
+                // The lookup name must match how CreateTabPage builds tabpage.Name (the uid).
+                // Otherwise a second tab would be created for the same port.
+                string tabpage_name = port.uid.ToString();
                 //--! 需要创建新的页面
                 if (!tabControl1.Controls.ContainsKey(tabpage_name))
                 {

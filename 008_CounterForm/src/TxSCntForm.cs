@@ -136,11 +136,9 @@ namespace CounterForm
 
             page.TabIndex = tabControl1.Controls.Count;
             page.Text = port_name;
-            // Name drops the commas so it equals the key that AddPage looks up. If they differ, a
-            // duplicate tab is made on each pass.
-            port_name = port_name.Replace(",", "");
-            page.Name = port_name;
+            // Name is the uid, the key that AddPage looks up: boards repeat their port names.
             page.Tag = PortBase.encodeUid(cid, bid, pid);
+            page.Name = page.Tag.ToString();
 
             page.UseVisualStyleBackColor = true;
             return page;
@@ -331,11 +329,8 @@ namespace CounterForm
             tabControl1.SuspendLayout();
             foreach (var pt in this.sel_ports_.Values)
             {
-                string port_name = LanguageManage.L(pt.PortName);
-                port_name = port_name.Replace(",", "");
-                // Tabs are matched by the localized port name without commas. A port that already
-                // has a tab is skipped.
-                if (!this.tabControl1.Controls.ContainsKey(port_name))
+                // Tabs are matched by uid. A port that already has a tab is skipped.
+                if (!this.tabControl1.Controls.ContainsKey(pt.uid.ToString()))
                 {
                     //创建Tab
                     var page = CreateTabPage(pt.cid, pt.bid, pt.pid, LanguageManage.L(pt.PortName));

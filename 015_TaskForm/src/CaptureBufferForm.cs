@@ -111,13 +111,11 @@ namespace TaskForm
             tpn.Hide();
             tpn.TabIndex = tabControl1.Controls.Count;
             tpn.Text = port_name;
-            // Only Name drops commas, and AddPage finds existing tabs by the same comma-free
-            // localized name, so both places must strip alike.
-            port_name = port_name.Replace(",", "");
-            tpn.Name = port_name;
             // Holds the uid as a uint; RemovePage and tabControl1_SelectedIndexChanged read it
-            // back with Convert.ToUInt32.
+            // back with Convert.ToUInt32. AddPage finds existing tabs by Name, the uid as well,
+            // since boards repeat their port names.
             tpn.Tag = CommonUse.PortBase.encodeUid(cid, bid, pid);
+            tpn.Name = tpn.Tag.ToString();
             tpn.UseVisualStyleBackColor = true;
 
             return tpn;
@@ -286,7 +284,7 @@ namespace TaskForm
 
             foreach (Port pt in sel_ports_.Values)
             {
-                string name = CommonUse.Language.LanguageManage.L(pt.PortName).Replace(",", "");
+                string name = pt.uid.ToString();
                 if (tabControl1.Controls.ContainsKey(name))
                     continue;
 
