@@ -80,11 +80,19 @@ namespace CommonUse
                 RedirectStandardOutput = true,
                 CreateNoWindow = true,
             };
-            using (Process p = Process.Start(psi))
+            try
             {
-                string output = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                return output.Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+                using (Process p = Process.Start(psi))
+                {
+                    string output = p.StandardOutput.ReadToEnd();
+                    p.WaitForExit();
+                    return output.Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+                }
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // No tshark on the PATH: the packets stay, their summary and tree stay empty.
+                return new string[0];
             }
         }
 

@@ -994,6 +994,7 @@ namespace BrineTia
                             return false;
                         }
                         Capture_Next_Config_T cfg = (Capture_Next_Config_T)config;
+                        handleCommand_Cap_Next(cid, bid, pid, cfg.rest_pkt);
                         break;
                     }
                 case CmdID.CNT_STOP:
@@ -1255,6 +1256,7 @@ namespace BrineTia
                             return false;
                         }
                         PostAck(cid, bid, pid, (ushort)port.CardType, ReportID.RMModule_DBGREAD_ACK_ID);
+                        handleCommand_DBG_Read_CapNum(cid, bid, pid);
                         break;
                     }
               
@@ -1945,7 +1947,7 @@ namespace BrineTia
                 #region An header to both the device info report and the link status report
                 NU_SYS_PKT_FORMAT_T header = new NU_SYS_PKT_FORMAT_T();
                 header.reserved1 = new byte[7];
-                header.cmdid = Helper_Endian.SwapUInt16((ushort)ReportID.RMModule_DBGREAD_ACK_ID);
+                header.cmdid = Helper_Endian.SwapUInt16((ushort)ReportID.RMModule_DBGREPORT_ID);
                 header.cardtype = Helper_Endian.SwapUInt16((ushort)port.CardType);
                 Utility.StructureToIntPtr<NU_SYS_PKT_FORMAT_T>(header, buff_intptr_, 0, 20);
                 #endregion
