@@ -8,15 +8,15 @@ namespace CommonUse
     {
         public const int OnSavingFile = 0;                  // Save
         public const int OnClearingCounter = 1;             // ClearCounter
-        public const int RemoveFromMainCounter = 2;         // ResetPHY
-        public const int StartTx_2 = 3;                     // LocalStartTx
-        public const int StopTx_2 = 4;                      // LocalStopTx
+        public const int RemoveFromMainCounter = 3;         // LocalStartTx (a port's Start Transmit button)
+        public const int HideFromTree = 4;                  // LocalStopTx (a port's Stop Transmit button)
+        public const int StopTx_2 = 5;                      // LocalPauseTx
+        public const int StartTx_2 = 6;                     // LocalResumeTx
         public const int TxStarting = 7;                    // GlobalStartTx
         public const int TxStopping = 8;                    // GlobalStopTx
         public const int OnCaptureStarting = 11;            // CaptureStart
         public const int OnCaptureStoping = 12;             // CaptureStop
         public const int Learning = 13;                     // Learning
-        public const int HideFromTree = 15;                 // NewCounter
         public const int SetFormFloat = 16;                 // FloatWindow
         public const int RestoreFormFloat = 17;             // RestoreWindow
         public const int ChangeWindowTitle = 20;            // ModifySpecificCounterName

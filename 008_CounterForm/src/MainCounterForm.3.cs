@@ -459,8 +459,8 @@ namespace CounterForm
                     break;
 
                 case 2: // tx button 
-                    // The tx button acts as a toggle: a port that is Start gets a stop request,
-                    // and any other state gets a start request.
+                    // The pause button acts as a toggle: a port that is Start gets a pause request,
+                    // and any other state gets a resume request.
                     if (port.tx_state == BrineTia.NuDevice.Port.TxState.Start)
                     {
                         CommonUseEventArgs.PostEvent(this, this.EventHandler,

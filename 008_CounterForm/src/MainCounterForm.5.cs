@@ -4,7 +4,6 @@ using CommonUse;
 using CommonUse.Language;
 using CommonUse.Spread9;
 using FarPoint.Win.Spread;
-using CounterForm.Properties;
 
 namespace CounterForm
 {
@@ -41,20 +40,8 @@ namespace CounterForm
             sheet.Cells[0, col].Value = port.PortName;
             sheet.Cells[1, col].Value = port.CardName;
 
-            MultiButtonCellType tx = new MultiButtonCellType();
-            tx.Spread = cFpSpread1;
-            tx.AddButton(Resources.stop_off_enable, Resources.stop_off_disable, LanguageManage.L("Stop Transmit"));
-            tx.AddButton(Resources.start_off_enable, Resources.start_off_disable, LanguageManage.L("Start Transmit"));
-            tx.AddButton(Resources.pause_off_disable, Resources.pause_off_disable, LanguageManage.L("Pause Transmit"));
-            tx.Click += new MultiButtonCellType.ClickEventHandler(OnTxCtrlCellButtonClick);
-            sheet.Cells[(int)RowIndex.TxCtrl, col].CellType = tx;
-
-            MultiButtonCellType cap = new MultiButtonCellType();
-            cap.Spread = cFpSpread1;
-            cap.AddButton(Resources.stop_off_enable, Resources.stop_off_disable, LanguageManage.L("Stop Capture"));
-            cap.AddButton(Resources.start_off_enable, Resources.start_off_disable, LanguageManage.L("Start Capture"));
-            cap.Click += new MultiButtonCellType.ClickEventHandler(OnCapCtrlCellButtonClick);
-            sheet.Cells[(int)RowIndex.CapCtrl, col].CellType = cap;
+            SpGridHelper.SetCellType_MulButtonType_Tx(cFpSpread1, (int)RowIndex.TxCtrl, col, OnTxCtrlCellButtonClick);
+            SpGridHelper.SetCellType_MulButtonType_Cap(cFpSpread1, (int)RowIndex.CapCtrl, col, OnCapCtrlCellButtonClick);
 
             GroupIDSelectCellType gid = new GroupIDSelectCellType();
             gid.Spread = cFpSpread1;
