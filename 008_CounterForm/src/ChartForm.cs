@@ -11,7 +11,8 @@ namespace CounterForm
 {
     /// <summary>
     /// Main counter chart: while started, the tx and rx line rates of each port are kept in a
-    /// PerPortChartData and drawn as lines over the elapsed time.
+    /// PerPortChartData and drawn as lines over the elapsed time. The lines ticked in the list
+    /// (each port's PerPortChartConfig) are drawn in their colours and named in the legend.
     /// </summary>
     public class ChartForm : Form
     {
@@ -31,10 +32,23 @@ namespace CounterForm
             public PerPortChartData data;
         }
 
+        private class LineItem
+        {
+            public Port port;
+            public int line;
+
+            public override string ToString()
+            {
+                return string.Format("{0} {1} {2} - {3}", LanguageManage.L("Slot"), port.bid, LanguageManage.L(port.PortName), LanguageManage.L(port.config.lines[line].line_name));
+            }
+        }
+
         private SortedList<uint, Port> all_ports_ = new SortedList<uint, Port>();
         private bool is_started_;
         private ToolStrip toolStrip1 = new ToolStrip();
         private Panel panel_chart = new Panel();
+        private CheckedListBox checkedListBox_lines = new CheckedListBox();
+        private bool showing_lines_;
 
         public ChartForm()
         {
@@ -49,7 +63,12 @@ namespace CounterForm
             panel_chart.Dock = DockStyle.Fill;
             panel_chart.BackColor = Color.White;
             panel_chart.Paint += panel_chart_Paint;
+            checkedListBox_lines.Dock = DockStyle.Left;
+            checkedListBox_lines.Width = 230;
+            checkedListBox_lines.CheckOnClick = true;
+            checkedListBox_lines.ItemCheck += checkedListBox_lines_ItemCheck;
             Controls.Add(panel_chart);
+            Controls.Add(checkedListBox_lines);
             Controls.Add(toolStrip1);
             FormClosed += ChartForm_FormClosed;
             LanguageManage.ChangeLanguage(LanguageManage.LanguageType.English, LanguageManage.CurrentLanguageType, this);
@@ -84,7 +103,7 @@ namespace CounterForm
                 port.data.Release();
             }
             all_ports_.Remove(uid);
-            panel_chart.Invalidate();
+            ShowLines();
         }
 
         public void SetPerPortConfig(ushort cid, byte bid, byte pid, PerPortChartConfig config)
@@ -93,7 +112,36 @@ namespace CounterForm
             if (config != null && all_ports_.TryGetValue(PortBase.encodeUid(cid, bid, pid), out port))
             {
                 port.config = config.Clone();
+                ShowLines();
             }
+        }
+
+        private void ShowLines()
+        {
+            showing_lines_ = true;
+            checkedListBox_lines.Items.Clear();
+            foreach (Port port in all_ports_.Values)
+            {
+                for (int line = 0; port.config != null && line < (int)PerPortChartConfig.LineType.End; line++)
+                {
+                    checkedListBox_lines.Items.Add(new LineItem { port = port, line = line }, port.config.IsLineSelect(line));
+                }
+            }
+            showing_lines_ = false;
+            panel_chart.Invalidate();
+        }
+
+        /// <summary>A line ticked or unticked changes its port's config, which goes to the host.</summary>
+        private void checkedListBox_lines_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            if (showing_lines_)
+            {
+                return;
+            }
+            LineItem item = (LineItem)checkedListBox_lines.Items[e.Index];
+            item.port.config.SetLineSelect(item.line, e.NewValue == CheckState.Checked);
+            CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.PerPortConfigChanged, item.port.cid, item.port.bid, item.port.pid, item.port.config.Clone());
+            panel_chart.Invalidate();
         }
 
         /// <summary>Rates that arrive while the chart is stopped are dropped.</summary>
@@ -174,10 +222,11 @@ namespace CounterForm
         {
             List<double[]> datas = new List<double[]>();
             List<double[]> times = new List<double[]>();
+            List<LineItem> items = new List<LineItem>();
             double max_value = 1, max_time = 1;
             foreach (Port port in all_ports_.Values)
             {
-                if (port.data == null)
+                if (port.data == null || port.config == null)
                 {
                     continue;
                 }
@@ -185,29 +234,50 @@ namespace CounterForm
                 {
                     double[] data, time;
                     port.data.GetAllValue(line, out data, out time);
-                    if (data == null || time == null || data.Length < 2)
+                    if (!port.config.IsLineSelect(line) || data == null || time == null || data.Length < 2)
                     {
                         continue;
                     }
                     datas.Add(data);
                     times.Add(time);
+                    items.Add(new LineItem { port = port, line = line });
                     foreach (double d in data) max_value = Math.Max(max_value, d);
                     foreach (double t in time) max_time = Math.Max(max_time, t);
                 }
             }
+            // The rate axis on the left (with room above the highest rate) and the time axis
+            // below, each in five steps.
+            max_value *= 1.1;
             Rectangle r = panel_chart.ClientRectangle;
-            Color[] colors = new Color[] { Color.Blue, Color.Red, Color.Green, Color.Orange, Color.Purple, Color.Brown };
+            Rectangle plot = Rectangle.FromLTRB(r.Left + 60, r.Top + 25, r.Right - 15, r.Bottom - 40);
+            if (plot.Width <= 0 || plot.Height <= 0)
+            {
+                return;
+            }
+            e.Graphics.DrawRectangle(Pens.Black, plot);
+            for (int i = 0; i <= 5; i++)
+            {
+                e.Graphics.DrawString((max_time * i / 5).ToString("0.#"), Font, Brushes.Black, plot.Left + plot.Width * i / 5 - 10, plot.Bottom + 3);
+                e.Graphics.DrawString((max_value * i / 5).ToString("0.##"), Font, Brushes.Black, r.Left + 3, plot.Bottom - plot.Height * i / 5 - 7);
+            }
+            e.Graphics.DrawString(LanguageManage.L("Time(s)"), Font, Brushes.Black, plot.Left + plot.Width / 2 - 20, plot.Bottom + 20);
+            e.Graphics.DrawString(LanguageManage.L("Line Rate(Mbps)"), Font, Brushes.Black, r.Left + 3, r.Top + 5);
             for (int i = 0; i < datas.Count; i++)
             {
                 int count = Math.Min(datas[i].Length, times[i].Length);
                 PointF[] points = new PointF[count];
                 for (int j = 0; j < count; j++)
                 {
-                    points[j] = new PointF((float)(r.Width * times[i][j] / max_time), (float)(r.Height - r.Height * datas[i][j] / max_value));
+                    points[j] = new PointF((float)(plot.Left + plot.Width * times[i][j] / max_time), (float)(plot.Bottom - plot.Height * datas[i][j] / max_value));
                 }
-                using (Pen pen = new Pen(colors[i % colors.Length]))
+                Color color = items[i].port.config.GetLineColor(items[i].line);
+                using (Pen pen = new Pen(color, 2))
+                using (Brush brush = new SolidBrush(color))
                 {
                     e.Graphics.DrawLines(pen, points);
+                    // The legend, at the top right of the plot.
+                    e.Graphics.FillRectangle(brush, plot.Right - 230, plot.Top + 6 + 16 * i, 12, 12);
+                    e.Graphics.DrawString(items[i].ToString(), Font, Brushes.Black, plot.Right - 214, plot.Top + 4 + 16 * i);
                 }
             }
         }
