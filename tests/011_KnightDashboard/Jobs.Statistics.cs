@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -89,20 +90,26 @@ public static partial class Jobs
         StatClick(form, "toolStripButton_apply");
     }
 
-    /// <summary>
-    /// Picks the first board's ports in the port map dialog that the click opens (the windows
-    /// name their tabs by port name, which the Knight x2D boards repeat).
-    /// </summary>
+    /// <summary>Picks every port of both boards, which repeat their port names, in the port map dialog that the click opens.</summary>
     static void StatSelectPorts(Form form)
     {
         StatAnswer("SelectPortForm", f =>
         {
             var list = (ListBox)StatGet(f, "listBox_unselected");
-            for (int i = 0; i < list.Items.Count; i++) list.SetSelected(i, ((CommonUse.PortBase)list.Items[i]).bid == ((CommonUse.PortBase)list.Items[0]).bid);
+            for (int i = 0; i < list.Items.Count; i++) list.SetSelected(i, true);
             ((Button)StatGet(f, "button_select")).PerformClick();
             ((Button)StatGet(f, "button_ok")).PerformClick();
         });
         StatClick(form, "toolStripButton_port_map");
+    }
+
+    /// <summary>Selects the port's tab of a tabbed counter window, whose page then shows its counters.</summary>
+    static TabControl StatShowPage(Form form, CommonUse.PortBase p)
+    {
+        var tabs = (TabControl)StatGet(form, "tabControl1");
+        tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(t => Convert.ToUInt32(t.Tag) == p.uid);
+        Pump(2000);
+        return tabs;
     }
 
     /// <summary>A cell of the sheet on the page that a tabbed counter window shows for the port.</summary>
@@ -112,7 +119,11 @@ public static partial class Jobs
         return ((FarPoint.Win.Spread.FpSpread)StatGet(StatGet(port, "page"), "fpSpread1")).ActiveSheet.Cells[row, col].Value;
     }
 
-    /// <summary>Toolbar Main Counter Chart, its Start while the ports count: each port's line rates are recorded.</summary>
+    /// <summary>
+    /// Toolbar Main Counter Chart, its Start while the ports count: each port's line rates are
+    /// recorded; the first line unticked leaves the drawing and its legend, and the host keeps the
+    /// port's changed chart config.
+    /// </summary>
     public static void StatChart(Form main, List<string> log)
     {
         StatClick(main, "toolStrip_chart");
@@ -125,14 +136,35 @@ public static partial class Jobs
             object data = StatGet(port, "data");
             log.Add("chart " + StatGet(port, "uid") + "=" + (data != null && (bool)StatCall(data, "HasCounterData")));
         }
+        var list = (CheckedListBox)StatGet(chart, "checkedListBox_lines");
+        var first = (CommonUse.PortBase)StatGet(list.Items[0], "port");
+        Color color = ((Configuration.PerPortChartConfig)StatGet(first, "config")).GetLineColor(0);
+        var panel = (Panel)StatGet(chart, "panel_chart");
+        Func<int> drawn = () =>
+        {
+            using (var bitmap = new Bitmap(panel.Width, panel.Height))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap)) StatCall(chart, "panel_chart_Paint", null, new PaintEventArgs(g, panel.ClientRectangle));
+                return Enumerable.Range(0, bitmap.Width * bitmap.Height).Count(i => bitmap.GetPixel(i % bitmap.Width, i / bitmap.Width).ToArgb() == color.ToArgb());
+            }
+        };
+        log.Add("drawn=" + drawn() + "|" + list.Items[0]);
+        list.SetItemChecked(0, false);
+        Pump(500);
+        object config = StatCall(StatGet(StatGet(main, "controller_"), "config"), "GetPerPortConfig", first.cid, first.bid, first.pid);
+        log.Add("unticked=" + drawn() + "|" + ((Configuration.PerPortChartConfig)StatGet(config, "Chart")).IsLineSelect(0));
     }
 
-    /// <summary>Statistics → Stream Counter Summary, Tx and Rx Stream Counter while a port sends a stream to its partner.</summary>
+    /// <summary>
+    /// Statistics → Stream Counter Summary, Tx and Rx Stream Counter while the second board's Port A
+    /// sends a stream to its partner: each port of both boards has its own page.
+    /// </summary>
     public static void StatStreamCounters(Form main, List<string> log)
     {
         object controller = StatGet(main, "controller_");
         BrineTia.NuDevice device = StatDevice(main);
-        CommonUse.PortBase tx = device.GetMyLockPorts()[0], rx = device.GetMyLockPorts()[1];
+        CommonUse.PortBase[] ports = device.GetMyLockPorts();
+        CommonUse.PortBase tx = ports[4], rx = ports[5];
         // The demo device counts a port's rx streams while that port transmits, so both send.
         StatAddStream(main, tx);
         StatAddStream(main, rx);
@@ -140,10 +172,12 @@ public static partial class Jobs
         StatMenu(main, "ToolStripMenuItem_tx_scnt");
         Form txf = (Form)StatGet(controller, "tx_scnt_form_");
         StatSelectPorts(txf);
+        TabControl txtabs = StatShowPage(txf, tx);
         StatClick(main, "toolStrip_start_tx_all");
         Pump(3000);
-        var summary = (FarPoint.Win.Spread.SheetView)StatGet(StatGet(controller, "scnt_summary_form_"), "fpSpread1_Sheet1");
-        log.Add("summary while sending=" + summary.Cells[0, (int)Configuration.SummaryScntConfig.ColType.TxPkt].Value
+        object summary = StatGet(controller, "scnt_summary_form_");
+        int row = ((System.Collections.IEnumerable)StatGet(summary, "rows_")).Cast<object>().TakeWhile(r => ((CommonUse.PortBase)StatGet(r, "Key")).uid != tx.uid).Count();
+        log.Add("summary while sending=" + ((FarPoint.Win.Spread.SheetView)StatGet(summary, "fpSpread1_Sheet1")).Cells[row, (int)Configuration.SummaryScntConfig.ColType.TxPkt].Value
             + "|" + device.GetTxStreamCounter(tx.cid, tx.bid, tx.pid, 0).cnt.tx_stream_cnt.TxPkt);
         StatClick(main, "toolStrip_stop_tx_all");
         Pump(2000);
@@ -152,9 +186,7 @@ public static partial class Jobs
         StatMenu(main, "ToolStripMenuItem_rx_scnt");
         Form rxf = (Form)StatGet(controller, "rx_scnt_form_");
         StatSelectPorts(rxf);
-        var tabs = (TabControl)StatGet(rxf, "tabControl1");
-        tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(t => Convert.ToUInt32(t.Tag) == rx.uid);
-        Pump(2000);
+        log.Add("pages=" + txtabs.TabPages.Count + "|" + StatShowPage(rxf, rx).TabPages.Count + "|" + ports.Length);
         log.Add("rx=" + StatPageCell(rxf, rx, 2, 2) + "|" + device.GetRxStreamCounter(rx.cid, rx.bid, rx.pid, 0).cnt.rx_general_stream_cnt.RxPkt);
     }
 
@@ -221,11 +253,14 @@ public static partial class Jobs
         finally { File.Delete(file); }
     }
 
-    /// <summary>Toolbar Capture Buffer, port map, Start then Stop: the demo device acks both and gives back no packets.</summary>
+    /// <summary>
+    /// Toolbar Capture Buffer, port map, Start then Stop on the second board's Port B: the demo
+    /// device reports its captured packets, which the page lists and saves as a pcap file.
+    /// </summary>
     public static void StatCapture(Form main, List<string> log)
     {
         object controller = StatGet(main, "controller_");
-        CommonUse.PortBase port = StatDevice(main).GetMyLockPorts()[1];
+        CommonUse.PortBase port = StatDevice(main).GetMyLockPorts()[5];
         StatClick(main, "toolStripButton_capture_buff");
         Form capture = (Form)StatGet(controller, "capture_buffer_form_");
         StatSelectPorts(capture);
@@ -237,7 +272,47 @@ public static partial class Jobs
         StatClick(capture, "toolStripButton_stop");
         Pump(7000);
         log.Add("stopped=" + StatCall(page, "IsStart") + "|" + StatCall(controller, "GetCapState", port.cid, port.bid, port.pid));
-        log.Add("captured=" + ((ToolStripLabel)StatGet(page, "toolStripLabel_count")).Text + "|" + StatCall(page, "HasCapBuffer"));
+        log.Add("captured=" + ((ToolStripLabel)StatGet(page, "toolStripLabel_count")).Text + "|" + ((System.Data.DataTable)StatGet(page, "summary_")).Rows.Count);
+        string file = Path.Combine(Path.GetTempPath(), "stat_" + Guid.NewGuid().ToString("N") + ".pcap");
+        try
+        {
+            StatAnswer("DialogForm", f => StatFileDialog(f, file));
+            ((ToolStripButton)StatGet(page, "toolStripButton_save")).PerformClick();
+            Pump(1500);
+            // A libpcap file: a 24-byte header, then per packet a 16-byte header whose third field is the stored length.
+            byte[] pcap = File.ReadAllBytes(file);
+            int packets = 0;
+            for (int at = 24; at + 16 <= pcap.Length; at += 16 + BitConverter.ToInt32(pcap, at + 8)) packets++;
+            log.Add("pcap=" + BitConverter.ToUInt32(pcap, 0).ToString("x") + "|" + packets);
+        }
+        finally { File.Delete(file); }
+    }
+
+    /// <summary>
+    /// Toolbar Main Counter, the first port's own Start, Pause, Stop Transmit buttons, then its
+    /// Start and Stop Capture buttons, clicked as a mouse would: only that port follows them.
+    /// </summary>
+    public static void StatPortButtons(Form main, List<string> log)
+    {
+        BrineTia.NuDevice device = StatDevice(main);
+        CommonUse.PortBase port = device.GetMyLockPorts()[0], other = device.GetMyLockPorts()[2];
+        StatAddStream(main, port);
+        StatAddStream(main, other);
+        StatClick(main, "toolStrip_main_counter");
+        var spread = (FarPoint.Win.Spread.FpSpread)StatGet(StatGet(StatGet(main, "controller_"), "main_counter_form_"), "cFpSpread1");
+        // Column 1 is the first port's; row 2 holds the Transmit buttons, row 3 the Capture buttons.
+        foreach (int[] click in new[] { new[] { 2, 1 }, new[] { 2, 2 }, new[] { 2, 0 }, new[] { 3, 1 }, new[] { 3, 0 } })
+        {
+            var cell = (CommonUse.Spread9.MultiButtonCellType)spread.ActiveSheet.Cells[click[0], 1].CellType;
+            Rectangle r = cell.GetButtonRect(spread.GetRootWorkbook().GetCellRectangle(0, 0, click[0], 1), click[1]);
+            var at = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            StatAnswer("MessageBoxForm", f => StatControls(f).OfType<Button>().First(x => x.Visible && x.Text.StartsWith("Yes")).PerformClick());
+            StatCall(spread, "OnMouseDown", at);
+            StatCall(spread, "OnMouseUp", at);
+            Pump(2000);
+            log.Add(cell.GetButtonTooltip(click[1]) + "=" + device.GetTxState(port.cid, port.bid, port.pid) + "|" + device.GetCapState(port.cid, port.bid, port.pid)
+                + "|" + device.GetTxState(other.cid, other.bid, other.pid) + "|" + device.GetCapState(other.cid, other.bid, other.pid));
+        }
     }
 }
 
@@ -254,17 +329,23 @@ public class StatisticsJobTests
     static string[] Get(string[] log, string key) => log.First(l => l.StartsWith(key + "=")).Substring(key.Length + 1).Split('|');
 
     [Fact]
-    public void ChartRecordsTheLineRatesOfEveryLockedPort()
+    public void ChartRecordsTheLineRatesOfEveryLockedPortAndDrawsOnlyTheTickedLines()
     {
-        string[] charts = Run("StatChart").Where(l => l.StartsWith("chart ")).ToArray();
+        string[] log = Run("StatChart");
+        string[] charts = log.Where(l => l.StartsWith("chart ")).ToArray();
         Assert.NotEmpty(charts);
         Assert.All(charts, l => Assert.EndsWith("=True", l));
+        Assert.NotEqual("0", Get(log, "drawn")[0]);
+        Assert.Equal("Slot 2 Port A - Tx Line Rate", Get(log, "drawn")[1]);
+        Assert.Equal(new[] { "0", "False" }, Get(log, "unticked"));
     }
 
     [Fact]
     public void StreamCounterWindowsShowTheDevicesTxAndRxStreamCountsAndTheSummaryFollowsThem()
     {
         string[] log = Run("StatStreamCounters");
+        Assert.Equal(Get(log, "pages")[2], Get(log, "pages")[0]);
+        Assert.Equal(Get(log, "pages")[2], Get(log, "pages")[1]);
         foreach (string key in new[] { "summary while sending", "tx", "rx" })
         {
             string[] shown = Get(log, key);
@@ -292,12 +373,26 @@ public class StatisticsJobTests
     }
 
     [Fact]
-    public void CaptureStartsAndStopsOnTheDemoDeviceWhichGivesNoPackets()
+    public void CaptureOnTheSecondBoardListsTheDemoDevicesPacketsAndSavesThemAsPcap()
     {
         string[] log = Run("StatCapture");
         Assert.Equal(new[] { "True", "Start" }, Get(log, "started"));
         Assert.Equal(new[] { "False", "Stop" }, Get(log, "stopped"));
-        Assert.Equal(new[] { "Packets: 0", "False" }, Get(log, "captured"));
+        string count = Get(log, "captured")[1];
+        Assert.NotEqual("0", count);
+        Assert.Equal("Packets: " + count, Get(log, "captured")[0]);
+        Assert.Equal(new[] { "a1b2c3d4", count }, Get(log, "pcap"));
+    }
+
+    [Fact]
+    public void APortsOwnTransmitAndCaptureButtonsActOnThatPortAlone()
+    {
+        string[] log = Run("StatPortButtons");
+        Assert.Equal(new[] { "Start", "Stop", "Stop", "Stop" }, Get(log, "Start Transmit"));
+        Assert.Equal(new[] { "Pause", "Stop", "Stop", "Stop" }, Get(log, "Pause or Resume Transmit"));
+        Assert.Equal(new[] { "Stop", "Stop", "Stop", "Stop" }, Get(log, "Stop Transmit"));
+        Assert.Equal(new[] { "Stop", "Start", "Stop", "Stop" }, Get(log, "Start Capture"));
+        Assert.Equal(new[] { "Stop", "Stop", "Stop", "Stop" }, Get(log, "Stop Capture"));
     }
 }
 
