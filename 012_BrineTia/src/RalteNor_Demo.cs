@@ -142,7 +142,9 @@ namespace BrineTia
             timer_.Enabled = false;
             timer_.Tick += new System.EventHandler(this.OnTimer);
             timer_.Interval = 1000;
-            buff_intptr_ = Marshal.AllocHGlobal(BUFFER_SIZE);
+            // A captured-packet report (its 16 KB frame buffer after the 20-byte header) is longer
+            // than BUFFER_SIZE, which splits the counter reports.
+            buff_intptr_ = Marshal.AllocHGlobal(Math.Max(BUFFER_SIZE, 20 + Marshal.SizeOf(typeof(RMModule_PKTCAPTURED_T))));
             return true;
         }
 
@@ -377,6 +379,12 @@ namespace BrineTia
                     handleCommand_Read_VCXO(port.cid, port.bid, port.pid);
                     port.report_vcxo = false;
                 }
+                if (port.cap_number > 0)
+                {
+                    uint cap_number = (uint)port.cap_number;
+                    port.cap_number = 0;
+                    handleCommand_Cap_Next(port.cid, port.bid, port.pid, cap_number);
+                }
                 if (port.report_ping_ipv4)
                 {
                     handleCommand_Ping(port.cid, port.bid, port.pid);
@@ -484,7 +492,7 @@ namespace BrineTia
             {
                 foreach (Port port in ports.Values)
                 {
-                    if (port.report_vcxo || port.report_ping_ipv4 || port.report_ping_ipv6)
+                    if (port.report_vcxo || port.report_ping_ipv4 || port.report_ping_ipv6 || port.cap_number > 0)
                     {
                         return true;
                     }
@@ -994,7 +1002,15 @@ namespace BrineTia
                             return false;
                         }
                         Capture_Next_Config_T cfg = (Capture_Next_Config_T)config;
-                        handleCommand_Cap_Next(cid, bid, pid, cfg.rest_pkt);
+                        Port port = GetPort(cid, bid, pid);
+                        if (port == null)
+                        {
+                            return false;
+                        }
+                        // The packets go out on the next timer tick, after this command returns,
+                        // as a device sends them.
+                        port.cap_number = (int)cfg.rest_pkt;
+                        StartTimer();
                         break;
                     }
                 case CmdID.CNT_STOP:
@@ -2291,6 +2307,8 @@ namespace BrineTia
             }
 
              RMModule_PKTCAPTURED_T cap = new RMModule_PKTCAPTURED_T();
+            // One report for each packet asked for; remaining_capture counts down to 1 on the last.
+            for (uint remaining = pkt_num; remaining > 0; remaining--)
             {
                 #region An header to both the device info report and the link status report
                 NU_SYS_PKT_FORMAT_T header = new NU_SYS_PKT_FORMAT_T();
@@ -2310,7 +2328,7 @@ namespace BrineTia
                 cap.boardid = bid;
                 cap.portid = pid;
                 cap.frame_len = Helper_Endian.SwapUInt16(64);
-                cap.remaining_capture = Helper_Endian.SwapUInt16(1);
+                cap.remaining_capture = Helper_Endian.SwapUInt16((ushort)remaining);
                 cap.capture_type = 0;
                 cap.preamble_cnt = 0;
                 cap.rx_timestamp = 0;
@@ -2327,10 +2345,8 @@ namespace BrineTia
                     raltenor_rxkt_handler_((IntPtr)buff_intptr_, (ushort)pkt_len);
                 }
                 #endregion Fire returning event to rxcallback handler
-
-
-                return true;
             }
+            return true;
         }
 #endregion
 
