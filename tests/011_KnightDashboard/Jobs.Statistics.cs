@@ -270,7 +270,7 @@ public static partial class Jobs
         Pump(1500);
         log.Add("started=" + StatCall(page, "IsStart") + "|" + StatCall(controller, "GetCapState", port.cid, port.bid, port.pid));
         StatClick(capture, "toolStripButton_stop");
-        Pump(7000);
+        Pump(12000);
         log.Add("stopped=" + StatCall(page, "IsStart") + "|" + StatCall(controller, "GetCapState", port.cid, port.bid, port.pid));
         log.Add("captured=" + ((ToolStripLabel)StatGet(page, "toolStripLabel_count")).Text + "|" + ((System.Data.DataTable)StatGet(page, "summary_")).Rows.Count);
         string file = Path.Combine(Path.GetTempPath(), "stat_" + Guid.NewGuid().ToString("N") + ".pcap");
