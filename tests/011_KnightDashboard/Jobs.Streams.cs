@@ -112,6 +112,27 @@ public static partial class Jobs
         StreamsClick(form, "toolStripButton_apply");
         Pump(1000);
         log.Add("batch applied=" + stored());
+        // The first stream's Frame Data cell, before and after View → DiffServ of IPv4: the
+        // controller's flag and the one the frame editor's IPv4 page gets.
+        var timer = new Timer { Interval = 200 };
+        int opened = 0;
+        timer.Tick += (s, e) =>
+        {
+            foreach (FrameEditForm.FrameDataEditForm f in Application.OpenForms.OfType<FrameEditForm.FrameDataEditForm>().ToArray())
+            {
+                log.Add("bs dscp" + opened++ + "=" + StreamsGet(controller, "Enabled_DSCP") + "|" + StreamsGet(StreamsGet(f, "heads_"), "enable_dscp"));
+                f.DialogResult = DialogResult.Cancel;
+            }
+        };
+        timer.Start();
+        int row = Enumerable.Range(0, 99).First(r => StreamsCall(form, "GetConfigEntryByGridRowIndex", r) != null);
+        var col = (int)StreamsCall(form, "GetColIndex_TxStream", TxStreamConfig.ColType.FrameData);
+        for (int i = 0; i < 2; i++)
+        {
+            StreamsCall(form, "cFpSpread_tx_stream_CellClick", null, new FarPoint.Win.Spread.CellClickEventArgs(null, row, col, 0, 0, MouseButtons.Left, false, false));
+            StreamsCall(main, "menuStrip1_Item_Click", StreamsGet(main, "ToolStripMenuItem_diffserv_of_ipv4"), EventArgs.Empty);
+        }
+        timer.Dispose();
     }
 
     /// <summary>
@@ -251,11 +272,14 @@ public class StreamsJobTests
     }
 
     [Fact]
-    public void BatchStreamGenerationAppliesTheStreamAddedToEveryPort()
+    public void BatchStreamGenerationAppliesTheStreamAddedToEveryPortAndItsFrameEditorFollowsDiffServ()
     {
         var get = Run("StreamsBatch");
         Assert.Equal(new[] { "0" }, get("batch before").Split('|').Distinct());
         Assert.Equal(new[] { "1" }, get("batch applied").Split('|').Distinct());
+        // Browse Setup's frame editor follows DiffServ as the per-port one does.
+        string before = Assert.Single(get("bs dscp0").Split('|').Distinct());
+        Assert.Equal(new[] { (!bool.Parse(before)).ToString() }, get("bs dscp1").Split('|').Distinct());
     }
 
     [Fact]
