@@ -131,6 +131,9 @@ namespace Configuration
             h.SetVid1(vid[0]); h.SetVid2(vid[1]); h.SetVid3(vid[2]);
             h.SetDIPv4(GetDIPv4()); h.SetSIPv4(GetSIPv4()); h.SetDIPv6(GetDIPv6()); h.SetSIPv6(GetSIPv6());
             h.SetTCPDport(tcp_dport); h.SetTCPSport(tcp_sport); h.SetUDPDport(udp_dport); h.SetUDPSport(udp_sport);
+            // The TOS as the fields' frame reads it: the code point with dscp, else the whole byte.
+            Ip ip = h.GetLayer3Header() as Ip;
+            if (ip != null) { ip.codepoint_ = new byte[] { tos }; ip.tos_arr_ = new int[] { tos >> 5, tos >> 4 & 1, tos >> 3 & 1, tos >> 2 & 1, tos >> 1 & 1, tos & 1 }; }
             return h;
         }
 

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Linq;
 using System.Windows.Forms;
 using CommonUse;
@@ -787,7 +789,7 @@ namespace ConfigurationForm
             }
         }
 
-        /// <summary>Writes the selected ports' configs to an XML file, one config a port.</summary>
+        /// <summary>Writes the selected ports' configs to a file, one config a port, as the configuration file holds them.</summary>
         private void ExportStream()
         {
             Port[] ports = sel_ports_.Values.Where(pt => pt.config != null).ToArray();
@@ -801,10 +803,9 @@ namespace ConfigurationForm
             {
                 return;
             }
-            System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(TxStreamConfig[]));
             using (FileStream fs = new FileStream(dlg.FileName, FileMode.Create))
             {
-                xs.Serialize(fs, ports.Select(pt => pt.config).ToArray());
+                new BinaryFormatter().Serialize(fs, ports.Select(pt => pt.config).ToArray());
             }
         }
 
@@ -820,13 +821,12 @@ namespace ConfigurationForm
             TxStreamConfig[] configs;
             try
             {
-                System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(TxStreamConfig[]));
                 using (FileStream fs = new FileStream(dlg.FileName, FileMode.Open))
                 {
-                    configs = (TxStreamConfig[])xs.Deserialize(fs);
+                    configs = (TxStreamConfig[])new BinaryFormatter().Deserialize(fs);
                 }
             }
-            catch (InvalidOperationException)
+            catch (Exception ex) when (ex is SerializationException || ex is InvalidCastException)
             {
                 MessageBoxForm.Show(LanguageManage.L("The file is not a stream file."), LanguageManage.L("Message"), MessageBoxButtons.OK, MessageBoxIcon.None);
                 return;

@@ -5,6 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Configuration;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using CommonUse;
 using CommonUse.Spread9;
 using FarPoint.Win.Spread;
@@ -1297,10 +1299,10 @@ namespace ConfigurationForm
             {
                 return;
             }
-            System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(TxStreamConfig));
+            // Written as the configuration file is, so the column layout and an edited frame go with the streams.
             using (FileStream fs = new FileStream(dlg.FileName, FileMode.Create))
             {
-                xs.Serialize(fs, config_);
+                new BinaryFormatter().Serialize(fs, config_);
             }
         }
 
@@ -1316,13 +1318,12 @@ namespace ConfigurationForm
             TxStreamConfig loaded;
             try
             {
-                System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(TxStreamConfig));
                 using (FileStream fs = new FileStream(dlg.FileName, FileMode.Open))
                 {
-                    loaded = (TxStreamConfig)xs.Deserialize(fs);
+                    loaded = (TxStreamConfig)new BinaryFormatter().Deserialize(fs);
                 }
             }
-            catch (InvalidOperationException)
+            catch (Exception ex) when (ex is SerializationException || ex is InvalidCastException)
             {
                 MessageBoxForm.Show(LanguageManage.L("The file is not a stream file."), LanguageManage.L("Message"), MessageBoxButtons.OK, MessageBoxIcon.None);
                 return;

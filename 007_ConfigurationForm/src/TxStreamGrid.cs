@@ -140,6 +140,9 @@ namespace ConfigurationForm
                 ProtocolHeads heads = null;
                 f.GetConfig(ref heads);
                 e.SetFrame(heads, f.GetFrame());
+                // The TOS byte the frame holds; with dscp the stream keeps its code point.
+                Ip ip = heads.GetLayer3Header() as Ip;
+                if (ip != null) e.tos = (byte)(ip.getData(heads)[1] >> (dscp ? 2 : 0));
                 return true;
             }
         }

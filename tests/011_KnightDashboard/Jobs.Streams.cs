@@ -195,8 +195,9 @@ public static partial class Jobs
     }
 
     /// <summary>
-    /// A stream's Frame Data cell clicked: in the frame editor IPv4 chosen, its destination and TTL set, OK;
-    /// then the stream's cells and, after Apply, the frame the demo device holds.
+    /// A stream's Frame Data cell clicked: in the frame editor IPv4 chosen, its destination, TTL and DSCP set, OK;
+    /// then the stream's cells; the stream file saved, the grid's TOS set (the frame's TOS byte), the file
+    /// loaded back and, after Apply, the frame the demo device holds.
     /// </summary>
     public static void StreamsFrameEdit(Form main, List<string> log)
     {
@@ -212,6 +213,7 @@ public static partial class Jobs
                 ((RadioButton)StreamsGet(f, "radioButton_l3_ipv4")).Checked = true;
                 ((CommonUse.Controls.IPTextBox)StreamsGet(f, "ipTextBox_ipv4_dip")).IP = new byte[] { 10, 9, 8, 7 };
                 ((NumericUpDown)StreamsGet(f, "numericUpDown_ipv4_ttl")).Value = 17;
+                ((CommonUse.Controls.HexMaskedTextBox)StreamsGet(f, "hexMaskedTextBox_ipv4_dscp")).Value = new byte[] { 0x2E };
                 ((Button)StreamsGet(f, "button_ok")).PerformClick();
             }
         };
@@ -219,7 +221,21 @@ public static partial class Jobs
         StreamsCall(form, "fpSpread1_CellClick", null, new FarPoint.Win.Spread.CellClickEventArgs(null, 0, cols[TxStreamConfig.ColType.FrameData], 0, 0, MouseButtons.Left, false, false));
         timer.Dispose();
         var sheet = (FarPoint.Win.Spread.SheetView)StreamsGet(form, "fpSpread1_Sheet1");
-        log.Add("cells=" + string.Join("|", new[] { TxStreamConfig.ColType.FrameData, TxStreamConfig.ColType.IPType, TxStreamConfig.ColType.DIPv4 }.Select(c => sheet.Cells[0, cols[c]].Value)));
+        Func<string> cells = () => string.Join("|", new[] { TxStreamConfig.ColType.FrameData, TxStreamConfig.ColType.IPType, TxStreamConfig.ColType.DIPv4, TxStreamConfig.ColType.TOS }.Select(c => sheet.Cells[0, cols[c]].Value));
+        log.Add("cells=" + cells());
+        string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "streams_" + Guid.NewGuid().ToString("N") + ".sgk");
+        try
+        {
+            StatAnswer("DialogForm", f => StatFileDialog(f, file));
+            StreamsClick(form, "toolStripButton_save");
+            sheet.Cells[0, cols[TxStreamConfig.ColType.TOS]].Value = 1;
+            StreamsCall(form, "fpSpread1_Change", null, new FarPoint.Win.Spread.ChangeEventArgs(null, 0, cols[TxStreamConfig.ColType.TOS]));
+            log.Add("tos set=" + ((TxStreamConfig)StreamsGet(form, "config_"))[0].BuildFrame(60, true, out int _)[15]);
+            StatAnswer("DialogForm", f => StatFileDialog(f, file));
+            StreamsClick(form, "toolStripButton_load");
+            log.Add("loaded=" + cells());
+        }
+        finally { System.IO.File.Delete(file); }
         StreamsClick(form, "toolStripButton_apply");
         Pump(1000);
         var demo = (BrineTia.RalteNor_Demo)((BrineTia.NuDevice)StreamsGet(StreamsGet(main, "controller_"), "nu_device_")).raltenor;
@@ -258,13 +274,15 @@ public class StreamsJobTests
     }
 
     [Fact]
-    public void FrameEditedFromTheFrameDataCellShowsInTheGridAndIsSentOnApply()
+    public void FrameEditedFromTheFrameDataCellShowsInTheGridSurvivesTheStreamFileAndIsSentOnApply()
     {
         var get = Run("StreamsFrameEdit");
-        Assert.Equal("Ethernet II / IPv4|IPv4|10.9.8.7", get("cells"));
+        Assert.Equal("Ethernet II / IPv4|IPv4|10.9.8.7|46", get("cells"));
+        Assert.Equal("4", get("tos set"));
+        Assert.Equal(get("cells"), get("loaded"));
         byte[] f = get("sent").Split('-').Select(b => Convert.ToByte(b, 16)).ToArray();
         Assert.Equal(new byte[] { 8, 0 }, f.Skip(12).Take(2));
-        Assert.Equal(17, f[22]);
+        Assert.Equal(new byte[] { 0x2E << 2, 17 }, new[] { f[15], f[22] });
         Assert.Equal(new byte[] { 10, 9, 8, 7 }, f.Skip(30));
         uint sum = 0;
         for (int i = 14; i < 34; i += 2) sum += (uint)(f[i] << 8 | f[i + 1]);
