@@ -537,7 +537,8 @@ namespace Knight_Dashboard
         /// <summary>
         /// Each click raises the event once, here, whether or not the node was selected: the
         /// selection a click makes (which Mono raises after this handler, even when the node is
-        /// already selected) raises nothing in AfterSelect.
+        /// already selected) raises nothing in AfterSelect. A click on the +/- box only expands or
+        /// collapses the node: it neither selects the node nor raises the event.
         /// </summary>
         private void treeView1_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
@@ -548,7 +549,7 @@ namespace Knight_Dashboard
                 node_tag.index_in_nodes = e.Node.Parent.Nodes.IndexOf(e.Node);
             }
 
-            if (node_tag != null && TreeSelEventHandler != null)
+            if (node_tag != null && TreeSelEventHandler != null && treeView1.HitTest(e.Location).Location != TreeViewHitTestLocations.PlusMinus)
             {
                 treeView1.SelectedNode = e.Node;
                 TreeSelEventHandler(this, node_tag);

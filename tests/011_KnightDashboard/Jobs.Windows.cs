@@ -39,13 +39,17 @@ public static partial class Jobs
     }
 
     /// <summary>
-    /// One click on the unselected "Reserved Ports" node; a click on a port, then the tree's Collapse All,
+    /// Two clicks on the +/- box of the unselected "Reserved Ports" node, which collapse and expand it;
+    /// one click on its label; a click on a port, then the tree's Collapse All,
     /// which moves the selection to "Reserved Ports"; then Up and Down keys back onto it.
     /// </summary>
     public static void WindowsTreeClicks(Form main, List<string> log)
     {
         TreeView tv = FilesTreeView(main);
         TreeNode reserved = tv.Nodes.Cast<TreeNode>().First(n => n.Text == "Reserved Ports"), port = reserved.Nodes[0];
+        bool shut = false;
+        log.Add("box=" + WindowsReserveDialogs(() => { WindowsClick(tv, tv.Indent / 2, reserved.Bounds.Y + 8); shut = !reserved.IsExpanded; WindowsClick(tv, tv.Indent / 2, reserved.Bounds.Y + 8); })
+            + "|" + (tv.SelectedNode == reserved) + "|" + shut + "|" + reserved.IsExpanded);
         log.Add("click=" + WindowsReserveDialogs(() => WindowsClick(tv, reserved.Bounds.X + 5, reserved.Bounds.Y + 5)));
         log.Add("port=" + WindowsReserveDialogs(() => WindowsClick(tv, port.Bounds.X + 5, port.Bounds.Y + 5)) + "|" + (tv.SelectedNode == port));
         log.Add("collapse=" + WindowsReserveDialogs(() => WindowsButton(tv.FindForm(), "toolStripButton_CollapseAll")) + "|" + (tv.SelectedNode == reserved));
@@ -112,6 +116,7 @@ public class WindowsJobTests
     public void EachClickOrKeyOnTheFunctionViewOpensItsDialogOnceAndTheTreesOwnSelectionNone()
     {
         string[] log = Run("WindowsTreeClicks");
+        Assert.Contains("box=0|False|True|True", log);
         Assert.Contains("click=1", log);
         Assert.Contains("port=0|True", log);
         Assert.Contains("collapse=0|True", log);
