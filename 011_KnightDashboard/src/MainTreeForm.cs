@@ -505,13 +505,25 @@ namespace Knight_Dashboard
 
         /// <summary>
         /// What made the coming selection, as BeforeSelect tells it: Mono's AfterSelect reports a
-        /// selection made with the keys as Unknown.
+        /// selection made with the keys as Unknown, and its BeforeSelect too when Right moves to the
+        /// first child, so a key between PreviewKeyDown and KeyDown (the tree moves in between) counts.
         /// </summary>
         private TreeViewAction select_action_;
+        private bool key_moving_;
 
         private void treeView1_BeforeSelect(object sender, TreeViewCancelEventArgs e)
         {
-            select_action_ = e.Action;
+            select_action_ = key_moving_ ? TreeViewAction.ByKeyboard : e.Action;
+        }
+
+        private void treeView1_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            key_moving_ = true;
+        }
+
+        private void treeView1_KeyDown(object sender, KeyEventArgs e)
+        {
+            key_moving_ = false;
         }
 
         /// <summary>

@@ -54,6 +54,16 @@ public static partial class Jobs
         log.Add("port=" + WindowsReserveDialogs(() => WindowsClick(tv, port.Bounds.X + 5, port.Bounds.Y + 5)) + "|" + (tv.SelectedNode == port));
         log.Add("collapse=" + WindowsReserveDialogs(() => WindowsButton(tv.FindForm(), "toolStripButton_CollapseAll")) + "|" + (tv.SelectedNode == reserved));
         log.Add("keys=" + WindowsReserveDialogs(() => { WindowsSend(tv, 0x100, (int)Keys.Up); WindowsSend(tv, 0x100, (int)Keys.Down); }));
+        // Right opens the node, then steps to its first child: a key press, as the form's message loop hands it on.
+        int raised = 0;
+        ((Knight_Dashboard.MainTreeForm)tv.FindForm()).TreeSelEventHandler += (s, t) => raised++;
+        for (int i = 0; i < 2; i++)
+        {
+            Message m = Message.Create(tv.Handle, 0x100, (IntPtr)Keys.Right, IntPtr.Zero);
+            tv.PreProcessControlMessage(ref m);
+            WindowsSend(tv, 0x100, (int)Keys.Right);
+        }
+        log.Add("right=" + raised + "|" + (tv.SelectedNode == reserved.Nodes[0]));
     }
 
     /// <summary>Where the form is: the type of its window, whether that window and the form show.</summary>
@@ -121,6 +131,7 @@ public class WindowsJobTests
         Assert.Contains("port=0|True", log);
         Assert.Contains("collapse=0|True", log);
         Assert.Contains("keys=1", log);
+        Assert.Contains("right=1|True", log);
     }
 
     [Fact]
