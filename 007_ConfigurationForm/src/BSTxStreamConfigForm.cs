@@ -77,7 +77,13 @@ namespace ConfigurationForm
         /// </summary>
         private bool use_stream_group = true;
         private bool group_view = true;
-        public bool Enabled_DSCP = true;
+        private bool enabled_dscp_ = true;
+        /// <summary>Whether the TOS column is a DiffServ code point; the grid follows a change.</summary>
+        public bool Enabled_DSCP
+        {
+            get { return enabled_dscp_; }
+            set { enabled_dscp_ = value; RefreshAll(); }
+        }
 
         private bool update_toolbar = true;
         private bool update_group = true;
@@ -258,12 +264,17 @@ namespace ConfigurationForm
             }
         }
 
+        /// <summary>A new link speed works the port's rates out again, as the controller does for the stored ones.</summary>
         public void SetSpeed(ushort cid, byte bid, byte pid, uint speed)
         {
             Port pt = FindPort(cid, bid, pid);
             if (pt != null)
             {
                 pt.speed = speed;
+                if (pt.config != null)
+                {
+                    pt.config.ReCalStream(speed, pt.property, pt.port_cfg);
+                }
                 RefreshAll();
             }
         }
@@ -915,6 +926,7 @@ namespace ConfigurationForm
             SheetView sheet = cFpSpread_tx_stream_Sheet1;
             spread.RemoveRowRange(0, sheet.RowCount);
             sheet.RowCount = 0;
+            sheet.ColumnHeader.Cells[0, GetColIndex_TxStream(TxStreamConfig.ColType.TOS)].Text = LanguageManage.L(Enabled_DSCP ? "DSCP" : "TOS");
             stream_rows_.Clear();
             foreach (Port pt in sel_ports_.Values)
             {
@@ -942,7 +954,7 @@ namespace ConfigurationForm
                     continue;
                 }
                 TxEntry entry = pt.config[stream_rows_[row].Value];
-                TxStreamGrid.ShowEntry(sheet, row, entry, pt.speed, tx_stream_cols_index_);
+                TxStreamGrid.ShowEntry(sheet, row, entry, pt.speed, Enabled_DSCP, tx_stream_cols_index_);
                 foreach (KeyValuePair<TxStreamConfig.ColType, int> kv in tx_stream_cols_index_)
                 {
                     if (!entry.IsEditable(kv.Key, pt.config, pt.property, pt.port_cfg))

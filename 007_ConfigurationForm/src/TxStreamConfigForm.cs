@@ -953,9 +953,14 @@ namespace ConfigurationForm
             }
         }
 
+        /// <summary>A new link speed works the rates of the streams out again, as the controller does for the stored ones.</summary>
         public void SetSpeed(uint speed)
         {
             speed_ = speed;
+            if (config_ != null)
+            {
+                config_.ReCalStream(speed_, property_, port_cfg_);
+            }
             RefreshAll();
         }
 
@@ -1110,9 +1115,10 @@ namespace ConfigurationForm
         private void ShowStreamGrid()
         {
             fpSpread1_Sheet1.RowCount = config_.Count;
+            fpSpread1_Sheet1.ColumnHeader.Cells[0, GetColIndex(TxStreamConfig.ColType.TOS)].Text = LanguageManage.L(dscp_ ? "DSCP" : "TOS");
             for (int row = 0; row < config_.Count; row++)
             {
-                TxStreamGrid.ShowEntry(fpSpread1_Sheet1, row, config_[row], speed_, cols_index_);
+                TxStreamGrid.ShowEntry(fpSpread1_Sheet1, row, config_[row], speed_, dscp_, cols_index_);
                 ChangeUI_PerRow(row);
             }
             foreach (KeyValuePair<TxStreamConfig.ColType, int> kv in cols_index_)

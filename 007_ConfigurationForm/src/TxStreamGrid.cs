@@ -53,16 +53,19 @@ namespace ConfigurationForm
             }
         }
 
-        /// <summary>Writes every column of the entry into the given row.</summary>
-        public static void ShowEntry(SheetView sheet, int row, TxEntry entry, uint speed, Dictionary<TxStreamConfig.ColType, int> cols_index)
+        /// <summary>
+        /// Writes every column of the entry into the given row; with dscp the TOS column shows the
+        /// DiffServ code point that the frame carries.
+        /// </summary>
+        public static void ShowEntry(SheetView sheet, int row, TxEntry entry, uint speed, bool dscp, Dictionary<TxStreamConfig.ColType, int> cols_index)
         {
             foreach (KeyValuePair<TxStreamConfig.ColType, int> kv in cols_index)
             {
-                sheet.Cells[row, kv.Value].Value = GetValue(entry, kv.Key, speed);
+                sheet.Cells[row, kv.Value].Value = GetValue(entry, kv.Key, speed, dscp);
             }
         }
 
-        public static object GetValue(TxEntry e, TxStreamConfig.ColType type, uint speed)
+        public static object GetValue(TxEntry e, TxStreamConfig.ColType type, uint speed, bool dscp = false)
         {
             switch (type)
             {
@@ -108,7 +111,7 @@ namespace ConfigurationForm
                 case TxStreamConfig.ColType.SIPv4: return Helper_IP.IPByteArrayToString(e.sipv4);
                 case TxStreamConfig.ColType.HVMode_SIP: return e.sip_vary_mode;
                 case TxStreamConfig.ColType.HVRange_SIP: return e.sip_vary_limit;
-                case TxStreamConfig.ColType.TOS: return e.tos;
+                case TxStreamConfig.ColType.TOS: return dscp ? (byte)(e.tos & 0x3F) : e.tos;
                 case TxStreamConfig.ColType.EnableIPv6: return e.enable_ipv6;
                 case TxStreamConfig.ColType.DIPv6: return Helper_IP.IPv6ByteArrayToString(e.dipv6);
                 case TxStreamConfig.ColType.SIPv6: return Helper_IP.IPv6ByteArrayToString(e.sipv6);

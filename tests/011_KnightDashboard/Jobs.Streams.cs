@@ -127,8 +127,14 @@ public static partial class Jobs
         timer.Start();
         int row = Enumerable.Range(0, 99).First(r => StreamsCall(form, "GetConfigEntryByGridRowIndex", r) != null);
         var col = (int)StreamsCall(form, "GetColIndex_TxStream", TxStreamConfig.ColType.FrameData);
+        // The stream's TOS cell set to 184; the column's header and value before each toggle.
+        var sheet = (FarPoint.Win.Spread.SheetView)StreamsGet(form, "cFpSpread_tx_stream_Sheet1");
+        var tos = (int)StreamsCall(form, "GetColIndex_TxStream", TxStreamConfig.ColType.TOS);
+        sheet.Cells[row, tos].Value = 184;
+        StreamsCall(form, "cFpSpread_tx_stream_Change", null, new FarPoint.Win.Spread.ChangeEventArgs(null, row, tos));
         for (int i = 0; i < 2; i++)
         {
+            log.Add("bs tos" + i + "=" + sheet.ColumnHeader.Cells[0, tos].Text + "|" + sheet.Cells[row, tos].Value);
             StreamsCall(form, "cFpSpread_tx_stream_CellClick", null, new FarPoint.Win.Spread.CellClickEventArgs(null, row, col, 0, 0, MouseButtons.Left, false, false));
             StreamsCall(main, "menuStrip1_Item_Click", StreamsGet(main, "ToolStripMenuItem_diffserv_of_ipv4"), EventArgs.Empty);
         }
@@ -272,14 +278,16 @@ public class StreamsJobTests
     }
 
     [Fact]
-    public void BatchStreamGenerationAppliesTheStreamAddedToEveryPortAndItsFrameEditorFollowsDiffServ()
+    public void BatchStreamGenerationAppliesTheStreamAddedToEveryPortAndItsFrameEditorAndTOSColumnFollowDiffServ()
     {
         var get = Run("StreamsBatch");
         Assert.Equal(new[] { "0" }, get("batch before").Split('|').Distinct());
         Assert.Equal(new[] { "1" }, get("batch applied").Split('|').Distinct());
-        // Browse Setup's frame editor follows DiffServ as the per-port one does.
+        // Browse Setup's frame editor and TOS column follow DiffServ as the per-port ones do:
+        // under DiffServ the column shows the code point that the frame carries (184 << 2 leaves 56).
         string before = Assert.Single(get("bs dscp0").Split('|').Distinct());
         Assert.Equal(new[] { (!bool.Parse(before)).ToString() }, get("bs dscp1").Split('|').Distinct());
+        Assert.Equal(bool.Parse(before) ? "DSCP|56 TOS|184" : "TOS|184 DSCP|56", get("bs tos0") + " " + get("bs tos1"));
     }
 
     [Fact]
