@@ -505,13 +505,25 @@ namespace Knight_Dashboard
 
         /// <summary>
         /// What made the coming selection, as BeforeSelect tells it: Mono's AfterSelect reports a
-        /// selection made with the keys as Unknown.
+        /// selection made with the keys as Unknown, and its BeforeSelect too when Right moves to the
+        /// first child, so a key between PreviewKeyDown and KeyDown (the tree moves in between) counts.
         /// </summary>
         private TreeViewAction select_action_;
+        private bool key_moving_;
 
         private void treeView1_BeforeSelect(object sender, TreeViewCancelEventArgs e)
         {
-            select_action_ = e.Action;
+            select_action_ = key_moving_ ? TreeViewAction.ByKeyboard : e.Action;
+        }
+
+        private void treeView1_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            key_moving_ = true;
+        }
+
+        private void treeView1_KeyDown(object sender, KeyEventArgs e)
+        {
+            key_moving_ = false;
         }
 
         /// <summary>
@@ -537,7 +549,8 @@ namespace Knight_Dashboard
         /// <summary>
         /// Each click raises the event once, here, whether or not the node was selected: the
         /// selection a click makes (which Mono raises after this handler, even when the node is
-        /// already selected) raises nothing in AfterSelect.
+        /// already selected) raises nothing in AfterSelect. A click on the +/- box only expands or
+        /// collapses the node: it neither selects the node nor raises the event.
         /// </summary>
         private void treeView1_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
@@ -548,7 +561,7 @@ namespace Knight_Dashboard
                 node_tag.index_in_nodes = e.Node.Parent.Nodes.IndexOf(e.Node);
             }
 
-            if (node_tag != null && TreeSelEventHandler != null)
+            if (node_tag != null && TreeSelEventHandler != null && treeView1.HitTest(e.Location).Location != TreeViewHitTestLocations.PlusMinus)
             {
                 treeView1.SelectedNode = e.Node;
                 TreeSelEventHandler(this, node_tag);

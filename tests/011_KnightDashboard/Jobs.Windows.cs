@@ -39,17 +39,31 @@ public static partial class Jobs
     }
 
     /// <summary>
-    /// One click on the unselected "Reserved Ports" node; a click on a port, then the tree's Collapse All,
+    /// Two clicks on the +/- box of the unselected "Reserved Ports" node, which collapse and expand it;
+    /// one click on its label; a click on a port, then the tree's Collapse All,
     /// which moves the selection to "Reserved Ports"; then Up and Down keys back onto it.
     /// </summary>
     public static void WindowsTreeClicks(Form main, List<string> log)
     {
         TreeView tv = FilesTreeView(main);
         TreeNode reserved = tv.Nodes.Cast<TreeNode>().First(n => n.Text == "Reserved Ports"), port = reserved.Nodes[0];
+        bool shut = false;
+        log.Add("box=" + WindowsReserveDialogs(() => { WindowsClick(tv, tv.Indent / 2, reserved.Bounds.Y + 8); shut = !reserved.IsExpanded; WindowsClick(tv, tv.Indent / 2, reserved.Bounds.Y + 8); })
+            + "|" + (tv.SelectedNode == reserved) + "|" + shut + "|" + reserved.IsExpanded);
         log.Add("click=" + WindowsReserveDialogs(() => WindowsClick(tv, reserved.Bounds.X + 5, reserved.Bounds.Y + 5)));
         log.Add("port=" + WindowsReserveDialogs(() => WindowsClick(tv, port.Bounds.X + 5, port.Bounds.Y + 5)) + "|" + (tv.SelectedNode == port));
         log.Add("collapse=" + WindowsReserveDialogs(() => WindowsButton(tv.FindForm(), "toolStripButton_CollapseAll")) + "|" + (tv.SelectedNode == reserved));
         log.Add("keys=" + WindowsReserveDialogs(() => { WindowsSend(tv, 0x100, (int)Keys.Up); WindowsSend(tv, 0x100, (int)Keys.Down); }));
+        // Right opens the node, then steps to its first child: a key press, as the form's message loop hands it on.
+        int raised = 0;
+        ((Knight_Dashboard.MainTreeForm)tv.FindForm()).TreeSelEventHandler += (s, t) => raised++;
+        for (int i = 0; i < 2; i++)
+        {
+            Message m = Message.Create(tv.Handle, 0x100, (IntPtr)Keys.Right, IntPtr.Zero);
+            tv.PreProcessControlMessage(ref m);
+            WindowsSend(tv, 0x100, (int)Keys.Right);
+        }
+        log.Add("right=" + raised + "|" + (tv.SelectedNode == reserved.Nodes[0]));
     }
 
     /// <summary>Where the form is: the type of its window, whether that window and the form show.</summary>
@@ -112,10 +126,12 @@ public class WindowsJobTests
     public void EachClickOrKeyOnTheFunctionViewOpensItsDialogOnceAndTheTreesOwnSelectionNone()
     {
         string[] log = Run("WindowsTreeClicks");
+        Assert.Contains("box=0|False|True|True", log);
         Assert.Contains("click=1", log);
         Assert.Contains("port=0|True", log);
         Assert.Contains("collapse=0|True", log);
         Assert.Contains("keys=1", log);
+        Assert.Contains("right=1|True", log);
     }
 
     [Fact]
