@@ -246,10 +246,12 @@ namespace CounterForm
                 }
             }
             // The rate axis on the left (with room above the highest rate) and the time axis
-            // below, each in five steps.
+            // below, each in five steps; under them the legend, in as many columns as the width
+            // holds, takes its rows from the plot.
             max_value *= 1.1;
             Rectangle r = panel_chart.ClientRectangle;
-            Rectangle plot = Rectangle.FromLTRB(r.Left + 60, r.Top + 25, r.Right - 15, r.Bottom - 40);
+            int columns = Math.Max(1, (r.Width - 60) / 230);
+            Rectangle plot = Rectangle.FromLTRB(r.Left + 60, r.Top + 25, r.Right - 15, r.Bottom - 40 - 16 * ((items.Count + columns - 1) / columns));
             if (plot.Width <= 0 || plot.Height <= 0)
             {
                 return;
@@ -275,9 +277,8 @@ namespace CounterForm
                 using (Brush brush = new SolidBrush(color))
                 {
                     e.Graphics.DrawLines(pen, points);
-                    // The legend, at the top right of the plot.
-                    e.Graphics.FillRectangle(brush, plot.Right - 230, plot.Top + 6 + 16 * i, 12, 12);
-                    e.Graphics.DrawString(items[i].ToString(), Font, Brushes.Black, plot.Right - 214, plot.Top + 4 + 16 * i);
+                    e.Graphics.FillRectangle(brush, plot.Left + 230 * (i % columns), plot.Bottom + 38 + 16 * (i / columns), 12, 12);
+                    e.Graphics.DrawString(items[i].ToString(), Font, Brushes.Black, plot.Left + 16 + 230 * (i % columns), plot.Bottom + 36 + 16 * (i / columns));
                 }
             }
         }

@@ -120,7 +120,7 @@ namespace CounterForm
             var tabpage = new TabPage();
             tabpage.Hide();
             tabpage.TabIndex = tabControl1.Controls.Count;
-            tabpage.Text = port_name;
+            tabpage.Text = string.Format("{0} {1} {2}", LanguageManage.L("Slot"), bid, port_name);
             // RemovePage, tab selection and the Selecting handler all read the uid back from Tag;
             // AddPage finds the tab by Name, the uid too, since boards repeat their port names.
             tabpage.Tag = PortBase.encodeUid(cid, bid, pid);

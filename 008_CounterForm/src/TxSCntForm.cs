@@ -135,7 +135,7 @@ namespace CounterForm
             page.Hide();
 
             page.TabIndex = tabControl1.Controls.Count;
-            page.Text = port_name;
+            page.Text = string.Format("{0} {1} {2}", LanguageManage.L("Slot"), bid, port_name);
             // Name is the uid, the key that AddPage looks up: boards repeat their port names.
             page.Tag = PortBase.encodeUid(cid, bid, pid);
             page.Name = page.Tag.ToString();

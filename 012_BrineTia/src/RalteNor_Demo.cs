@@ -57,6 +57,20 @@ namespace BrineTia
 
             public GenericPktCaptured last_cap;
             public int cap_number;
+            public RMModule_RXOP_T cap_cfg;
+            // RxGoodpkt when the capture started; once it stops, the packets it captured.
+            public ulong cap_rx;
+            // The captured packets already posted.
+            public int cap_sent;
+
+            public uint CapMax { get { return Property.Capture.GetMaxCapPacketNumber(cap_cfg.jumbo_mode); } }
+
+            /// <summary>The packets received since the capture started, as many as its buffer mode holds.</summary>
+            public uint CapCount()
+            {
+                ulong rx = demo_cnt.counter.RxGoodpkt;
+                return (uint)Math.Min(cap_state == CapState.Start ? rx - Math.Min(cap_rx, rx) : cap_rx, CapMax);
+            }
   
 
             public ulong Speed;
@@ -67,6 +81,7 @@ namespace BrineTia
             public LrpgCounterState lrpg_counter_state;
             public StreamCounterState stream_count_state;
             public bool report_vcxo;
+            public bool report_cap_num;
             public bool report_ping_ipv4;
             public bool report_ping_ipv6;
 
@@ -379,6 +394,11 @@ namespace BrineTia
                     handleCommand_Read_VCXO(port.cid, port.bid, port.pid);
                     port.report_vcxo = false;
                 }
+                if (port.report_cap_num)
+                {
+                    port.report_cap_num = false;
+                    handleCommand_DBG_Read_CapNum(port.cid, port.bid, port.pid);
+                }
                 if (port.cap_number > 0)
                 {
                     uint cap_number = (uint)port.cap_number;
@@ -492,7 +512,7 @@ namespace BrineTia
             {
                 foreach (Port port in ports.Values)
                 {
-                    if (port.report_vcxo || port.report_ping_ipv4 || port.report_ping_ipv6 || port.cap_number > 0)
+                    if (port.report_vcxo || port.report_ping_ipv4 || port.report_ping_ipv6 || port.cap_number > 0 || port.report_cap_num)
                     {
                         return true;
                     }
@@ -983,6 +1003,10 @@ namespace BrineTia
 
                         RMModule_RXOP_T cfg = (RMModule_RXOP_T)config;
                         PostAck(cid, bid, pid, (ushort)port.CardType, ReportID.RMModule_STARTRXCAP_ACK_ID);
+                        port.cap_cfg = cfg;
+                        port.cap_state = Port.CapState.Start;
+                        port.cap_rx = port.demo_cnt.counter.RxGoodpkt;
+                        port.cap_sent = 0;
                         break;
                     }
                 case CmdID.RX_CAP_STOP:
@@ -993,6 +1017,8 @@ namespace BrineTia
                             return false;
                         }
                         PostAck(port.cid, port.bid, port.pid, (ushort)port.CardType, ReportID.RMModule_STOPRXCAP_ACK_ID);
+                        port.cap_rx = port.CapCount();
+                        port.cap_state = Port.CapState.Stop;
                         break;
                     }
                 case CmdID.RX_CAP_STOP_NEXT:
@@ -1272,7 +1298,10 @@ namespace BrineTia
                             return false;
                         }
                         PostAck(cid, bid, pid, (ushort)port.CardType, ReportID.RMModule_DBGREAD_ACK_ID);
-                        handleCommand_DBG_Read_CapNum(cid, bid, pid);
+                        // The count is answered on the next timer tick: a reader that asks again
+                        // on each answer would otherwise nest without end.
+                        port.report_cap_num = true;
+                        StartTimer();
                         break;
                     }
               
@@ -1976,7 +2005,9 @@ namespace BrineTia
                 read_result.boardid = bid;
                 read_result.portid = pid;
 
-                read_result.data = Helper_Endian.SwapUInt32(1);
+                // A converted count holds the buffer's free places in its high 16 bits.
+                uint count = port.CapCount();
+                read_result.data = Helper_Endian.SwapUInt32(property.Capture.dbp_data_to_cap_cnt_must_be_converted ? (port.CapMax - count) << 16 : count);
                 read_result.addr = Helper_Endian.SwapUInt32(address);
 
                 IntPtr config_ptr = new IntPtr(buff_intptr_.ToInt64() + 20);
@@ -2307,8 +2338,12 @@ namespace BrineTia
             }
 
              RMModule_PKTCAPTURED_T cap = new RMModule_PKTCAPTURED_T();
+            // The frames received are those of the streams that the partner port sends, in turn.
+            Port src = GetPairModeSrcPort(port.uid, GetMyLockPorts());
+            List<RMModule_FILLTXPKT_ADDENTRY_EX_T> frames = src == null ? new List<RMModule_FILLTXPKT_ADDENTRY_EX_T>() : src.demo_cnt.entries_cfg.Values.Where(n => n.null_entry == 0
+                && n.entry_index >= src.demo_cnt.start_tx.begin_entry_index && n.entry_index <= src.demo_cnt.start_tx.end_entry_index).ToList();
             // One report for each packet asked for; remaining_capture counts down to 1 on the last.
-            for (uint remaining = pkt_num; remaining > 0; remaining--)
+            for (uint remaining = pkt_num; remaining > 0 && frames.Count > 0; remaining--)
             {
                 #region An header to both the device info report and the link status report
                 NU_SYS_PKT_FORMAT_T header = new NU_SYS_PKT_FORMAT_T();
@@ -2327,12 +2362,14 @@ namespace BrineTia
                 cap.chasid = Helper_Endian.SwapUInt16(cid);
                 cap.boardid = bid;
                 cap.portid = pid;
-                cap.frame_len = Helper_Endian.SwapUInt16(64);
+                RMModule_FILLTXPKT_ADDENTRY_EX_T frame = frames[port.cap_sent++ % frames.Count];
+                cap.frame_len = Helper_Endian.SwapUInt16(frame.packet_len);
                 cap.remaining_capture = Helper_Endian.SwapUInt16((ushort)remaining);
                 cap.capture_type = 0;
                 cap.preamble_cnt = 0;
                 cap.rx_timestamp = 0;
                 cap.captured = new byte[16 * 1024];
+                Array.Copy(frame.user_pad_patn, cap.captured, Math.Min(frame.packet_len, frame.user_pad_patn.Length));
 
                 IntPtr config_ptr = new IntPtr(buff_intptr_.ToInt64() + 20);
                 Utility.StructureToIntPtr<RMModule_PKTCAPTURED_T>(cap, config_ptr, 0, Marshal.SizeOf(cap));

@@ -110,7 +110,7 @@ namespace TaskForm
             TabPage tpn = new TabPage();
             tpn.Hide();
             tpn.TabIndex = tabControl1.Controls.Count;
-            tpn.Text = port_name;
+            tpn.Text = string.Format("{0} {1} {2}", CommonUse.Language.LanguageManage.L("Slot"), bid, port_name);
             // Holds the uid as a uint; RemovePage and tabControl1_SelectedIndexChanged read it
             // back with Convert.ToUInt32. AddPage finds existing tabs by Name, the uid as well,
             // since boards repeat their port names.

@@ -186,7 +186,7 @@ public static partial class Jobs
         StatMenu(main, "ToolStripMenuItem_rx_scnt");
         Form rxf = (Form)StatGet(controller, "rx_scnt_form_");
         StatSelectPorts(rxf);
-        log.Add("pages=" + txtabs.TabPages.Count + "|" + StatShowPage(rxf, rx).TabPages.Count + "|" + ports.Length);
+        log.Add("pages=" + txtabs.TabPages.Count + "|" + StatShowPage(rxf, rx).TabPages.Count + "|" + ports.Length + "|" + txtabs.SelectedTab.Text);
         log.Add("rx=" + StatPageCell(rxf, rx, 2, 2) + "|" + device.GetRxStreamCounter(rx.cid, rx.bid, rx.pid, 0).cnt.rx_general_stream_cnt.RxPkt);
     }
 
@@ -254,13 +254,15 @@ public static partial class Jobs
     }
 
     /// <summary>
-    /// Toolbar Capture Buffer, port map, Start then Stop on the second board's Port B: the demo
-    /// device reports its captured packets, which the page lists and saves as a pcap file.
+    /// Toolbar Capture Buffer, port map, Start then Stop on the second board's Port B while its
+    /// partner Port A sends a stream: the demo device reports the packets received, which the page
+    /// lists and saves as a pcap file.
     /// </summary>
     public static void StatCapture(Form main, List<string> log)
     {
         object controller = StatGet(main, "controller_");
-        CommonUse.PortBase port = StatDevice(main).GetMyLockPorts()[5];
+        CommonUse.PortBase port = StatDevice(main).GetMyLockPorts()[5], tx = StatDevice(main).GetMyLockPorts()[4];
+        StatAddStream(main, tx);
         StatClick(main, "toolStripButton_capture_buff");
         Form capture = (Form)StatGet(controller, "capture_buffer_form_");
         StatSelectPorts(capture);
@@ -269,6 +271,9 @@ public static partial class Jobs
         StatClick(capture, "toolStripButton_start");
         Pump(1500);
         log.Add("started=" + StatCall(page, "IsStart") + "|" + StatCall(controller, "GetCapState", port.cid, port.bid, port.pid));
+        Pump(3000);
+        log.Add("before sending=" + ((ToolStripLabel)StatGet(page, "toolStripLabel_count")).Text);
+        StatTransmit(main);
         StatClick(capture, "toolStripButton_stop");
         Pump(12000);
         log.Add("stopped=" + StatCall(page, "IsStart") + "|" + StatCall(controller, "GetCapState", port.cid, port.bid, port.pid));
@@ -284,6 +289,10 @@ public static partial class Jobs
             int packets = 0;
             for (int at = 24; at + 16 <= pcap.Length; at += 16 + BitConverter.ToInt32(pcap, at + 8)) packets++;
             log.Add("pcap=" + BitConverter.ToUInt32(pcap, 0).ToString("x") + "|" + packets);
+            var entry = ((Configuration.PerPortConfig)StatCall(StatGet(controller, "config"), "GetPerPortConfig", tx.cid, tx.bid, tx.pid)).TxStream.Entries[0];
+            int header_len;
+            log.Add("frame=" + BitConverter.ToString(pcap, 40, BitConverter.ToInt32(pcap, 32)) + "|"
+                + BitConverter.ToString(entry.BuildFrame(entry.packet_len, (bool)StatGet(controller, "Enabled_DSCP"), out header_len)));
         }
         finally { File.Delete(file); }
     }
@@ -346,6 +355,7 @@ public class StatisticsJobTests
         string[] log = Run("StatStreamCounters");
         Assert.Equal(Get(log, "pages")[2], Get(log, "pages")[0]);
         Assert.Equal(Get(log, "pages")[2], Get(log, "pages")[1]);
+        Assert.Equal("Slot 3 Port A", Get(log, "pages")[3]);
         foreach (string key in new[] { "summary while sending", "tx", "rx" })
         {
             string[] shown = Get(log, key);
@@ -378,10 +388,13 @@ public class StatisticsJobTests
         string[] log = Run("StatCapture");
         Assert.Equal(new[] { "True", "Start" }, Get(log, "started"));
         Assert.Equal(new[] { "False", "Stop" }, Get(log, "stopped"));
+        Assert.Equal("Packets: 0", Get(log, "before sending")[0]);
         string count = Get(log, "captured")[1];
         Assert.NotEqual("0", count);
         Assert.Equal("Packets: " + count, Get(log, "captured")[0]);
         Assert.Equal(new[] { "a1b2c3d4", count }, Get(log, "pcap"));
+        Assert.Contains(Get(log, "frame")[0].Split('-'), b => b != "00");
+        Assert.Equal(Get(log, "frame")[1], Get(log, "frame")[0]);
     }
 
     [Fact]
