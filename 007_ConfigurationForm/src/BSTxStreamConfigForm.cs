@@ -809,7 +809,7 @@ namespace ConfigurationForm
                 return;
             }
             SaveFileDialog dlg = new SaveFileDialog();
-            dlg.Filter = "XML (*.xml)|*.xml";
+            dlg.Filter = "(*.sgk)|*.sgk";
             if (dlg.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -820,11 +820,11 @@ namespace ConfigurationForm
             }
         }
 
-        /// <summary>Reads a file written by ExportStream; its configs go to the selected ports in order.</summary>
+        /// <summary>Reads a file written by ExportStream (or a port's stream file); its configs go to the selected ports in order.</summary>
         private void ImportStream()
         {
             OpenFileDialog dlg = new OpenFileDialog();
-            dlg.Filter = "XML (*.xml)|*.xml";
+            dlg.Filter = "(*.sgk)|*.sgk";
             if (dlg.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -834,7 +834,9 @@ namespace ConfigurationForm
             {
                 using (FileStream fs = new FileStream(dlg.FileName, FileMode.Open))
                 {
-                    configs = (TxStreamConfig[])new BinaryFormatter().Deserialize(fs);
+                    // A port's own stream file (one config) goes to the first selected port.
+                    object read = new BinaryFormatter().Deserialize(fs);
+                    configs = read as TxStreamConfig[] ?? new[] { (TxStreamConfig)read };
                 }
             }
             catch (Exception ex) when (ex is SerializationException || ex is InvalidCastException)

@@ -139,6 +139,19 @@ public static partial class Jobs
             StreamsCall(main, "menuStrip1_Item_Click", StreamsGet(main, "ToolStripMenuItem_diffserv_of_ipv4"), EventArgs.Empty);
         }
         timer.Dispose();
+        // Export Stream, a TOS of 7, then Import Stream: the exported streams come back.
+        string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "bs_" + Guid.NewGuid().ToString("N") + ".sgk");
+        Action<string> menu = item => { StatAnswer("DialogForm", f => StatFileDialog(f, file)); StreamsCall(form, "contextMenuStrip_ItemClicked", null, new ToolStripItemClickedEventArgs((ToolStripItem)StreamsGet(form, item))); Pump(500); };
+        try
+        {
+            menu("toolStripMenuItem_export_stream");
+            sheet.Cells[row, tos].Value = 7;
+            StreamsCall(form, "cFpSpread_tx_stream_Change", null, new FarPoint.Win.Spread.ChangeEventArgs(null, row, tos));
+            log.Add("bs file=" + sheet.Cells[row, tos].Value);
+            menu("toolStripMenuItem_import_stream");
+            log.Add("bs imported=" + sheet.Cells[row, tos].Value);
+        }
+        finally { System.IO.File.Delete(file); }
     }
 
     /// <summary>
@@ -296,7 +309,7 @@ public class StreamsJobTests
     }
 
     [Fact]
-    public void BatchStreamGenerationAppliesTheStreamAddedToEveryPortAndItsFrameEditorAndTOSColumnFollowDiffServ()
+    public void BatchStreamGenerationAppliesTheStreamAddedToEveryPortItsFrameEditorAndTOSColumnFollowDiffServAndItsStreamsExportAndImport()
     {
         var get = Run("StreamsBatch");
         Assert.Equal(new[] { "0" }, get("batch before").Split('|').Distinct());
@@ -306,6 +319,8 @@ public class StreamsJobTests
         string before = Assert.Single(get("bs dscp0").Split('|').Distinct());
         Assert.Equal(new[] { (!bool.Parse(before)).ToString() }, get("bs dscp1").Split('|').Distinct());
         Assert.Equal(bool.Parse(before) ? "DSCP|56 TOS|184" : "TOS|184 DSCP|56", get("bs tos0") + " " + get("bs tos1"));
+        Assert.Equal("7", get("bs file"));
+        Assert.Equal(bool.Parse(before) ? "56" : "184", get("bs imported"));
     }
 
     [Fact]
