@@ -41,7 +41,8 @@ public static partial class Jobs
     /// <summary>
     /// Two clicks on the +/- box of the unselected "Reserved Ports" node, which collapse and expand it;
     /// one click on its label; a click on a port, then the tree's Collapse All,
-    /// which moves the selection to "Reserved Ports"; then Up and Down keys back onto it.
+    /// which moves the selection to "Reserved Ports"; then Up and Down keys back onto it, and Right twice
+    /// (open it, then step into its first port).
     /// </summary>
     public static void WindowsTreeClicks(Form main, List<string> log)
     {
