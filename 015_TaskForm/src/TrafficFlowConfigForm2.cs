@@ -139,6 +139,11 @@ namespace TaskForm
         /// </summary>
         void TrafficFlowConfigForm_Load(object sender, EventArgs e)
         {
+            // Mono's ShowDialog disables every form already shown, the port map in panel_port_map too.
+            foreach (Control c in panel_port_map.Controls)
+            {
+                c.Enabled = true;
+            }
             TransferDataToWindow();
             LanguageManage.ChangeLanguage(LanguageManage.LanguageType.SimpleEnglish, LanguageManage.CurrentLanguageType, this);
             ChangeLanguage(LanguageManage.LanguageType.SimpleEnglish, LanguageManage.CurrentLanguageType);
