@@ -170,6 +170,7 @@ namespace CommonUse.Forms
             this.listBox_member.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
             this.listBox_member.Size = new System.Drawing.Size(149, 335);
             this.listBox_member.TabIndex = 2;
+            this.listBox_member.SelectedIndexChanged += new System.EventHandler(this.OnChangeUI);
             this.listBox_member.DoubleClick += new System.EventHandler(this.button_sel_member_to_left_Click);
             // 
             // label_member_ports
@@ -199,6 +200,7 @@ namespace CommonUse.Forms
             this.listBox_root.Name = "listBox_root";
             this.listBox_root.Size = new System.Drawing.Size(149, 18);
             this.listBox_root.TabIndex = 4;
+            this.listBox_root.SelectedIndexChanged += new System.EventHandler(this.OnChangeUI);
             this.listBox_root.DoubleClick += new System.EventHandler(this.button_root_to_left_Click);
             // 
             // panel_left
@@ -222,6 +224,7 @@ namespace CommonUse.Forms
             this.listBox_left.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
             this.listBox_left.Size = new System.Drawing.Size(149, 407);
             this.listBox_left.TabIndex = 1;
+            this.listBox_left.SelectedIndexChanged += new System.EventHandler(this.OnChangeUI);
             this.listBox_left.DoubleClick += new System.EventHandler(this.listBox_left_DoubleClick);
             // 
             // label11

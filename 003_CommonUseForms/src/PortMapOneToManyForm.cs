@@ -163,6 +163,10 @@ namespace CommonUse.Forms
             if (bs_member != null) bs_member.ResetBindings(true);
             if (bs_pairs != null) bs_pairs.ResetBindings(true);
         }
+        void OnChangeUI(object sender, EventArgs e)
+        {
+            ChangeUI();
+        }
         void ChangeUI()
         {
             // A port can go to the root only when exactly one port is selected on the left.
