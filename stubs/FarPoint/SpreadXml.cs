@@ -3,7 +3,9 @@
 using System;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Linq;
 
 namespace FarPoint.Win.Spread
@@ -16,6 +18,8 @@ namespace FarPoint.Win.Spread
             if (v == null) return null;
             var t = v.GetType();
             if (v is Color c) return new XElement(name, new XAttribute("type", "Color"), c.ToArgb().ToString(Inv));
+            if (Type.GetTypeCode(t) == TypeCode.Object && t.IsSerializable)
+                using (var m = new MemoryStream()) { new BinaryFormatter().Serialize(m, v); return new XElement(name, new XAttribute("type", t.AssemblyQualifiedName), Convert.ToBase64String(m.ToArray())); }
             if (!(v is IConvertible) || Type.GetTypeCode(t) == TypeCode.Object || v is DBNull) return null;
             return new XElement(name, new XAttribute("type", t.FullName), Convert.ToString(v, Inv));
         }
@@ -25,6 +29,7 @@ namespace FarPoint.Win.Spread
             string type = (string)e.Attribute("type");
             if (type == "Color") return Color.FromArgb(int.Parse(e.Value, Inv));
             var t = Type.GetType(type);
+            if (t != null && Type.GetTypeCode(t) == TypeCode.Object) return new BinaryFormatter().Deserialize(new MemoryStream(Convert.FromBase64String(e.Value)));
             return t == null ? e.Value : t.IsEnum ? Enum.Parse(t, e.Value) : Convert.ChangeType(e.Value, t, Inv);
         }
         static XElement Style(StyleInfo s)

@@ -190,7 +190,11 @@ public static partial class Jobs
         log.Add("rx=" + StatPageCell(rxf, rx, 2, 2) + "|" + device.GetRxStreamCounter(rx.cid, rx.bid, rx.pid, 0).cnt.rx_general_stream_cnt.RxPkt);
     }
 
-    /// <summary>Statistics → Custom Counter: a cell bound to a port's Tx Packets shows the count; the layout saved as .cnt and loaded back.</summary>
+    /// <summary>
+    /// Statistics → Custom Counter: a cell bound to a port's Tx Packets shows the count; the layout saved as .cnt and loaded back.
+    /// A click on the cell names its binding after that load, after the tab is closed and reopened from the tree and after
+    /// File → Load Configurations; clear then drops the binding.
+    /// </summary>
     public static void StatCustomCounter(Form main, List<string> log)
     {
         object controller = StatGet(main, "controller_");
@@ -207,6 +211,18 @@ public static partial class Jobs
             ((Button)StatGet(f, "button_ok")).PerformClick();
         });
         StatCall(cc, "button_set_counter_cell_Click", null, EventArgs.Empty);
+        // A click on the bound cell names its binding in the Data bar.
+        Func<string> shown = () =>
+        {
+            var spread = (FarPoint.Win.Spread.FpSpread)StatGet(cc, "fpSpread1");
+            Rectangle r = spread.GetRootWorkbook().GetCellRectangle(0, 0, 2, 1);
+            var at = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            StatCall(spread, "OnMouseDown", at);
+            StatCall(spread, "OnMouseUp", at);
+            Pump(500);
+            return ((TextBox)StatGet(cc, "textBox_counter")).Text;
+        };
+        string bound = shown();
         StatTransmit(main);
         string sent = device.GetCounter(tx.cid, tx.bid, tx.pid).cnt.TxPkt.ToString();
         log.Add("cell=" + cell() + "|" + sent);
@@ -223,8 +239,24 @@ public static partial class Jobs
             StatClick(cc, "toolStripButton_load");
             Pump(1500);
             log.Add("loaded=" + cell() + "|" + sent);
+            log.Add("bound=" + bound + "|" + shown());
+            // The tab closed and opened again from the tree, then File → Save and Load Configurations.
+            StatCall(StatGet(main, "c1DockingTab_right"), "ClosePage", cc.Parent);
+            StatCall(StatGet(controller, "main_tree_"), "treeView1_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(
+                StatNodes(((TreeView)StatGet(StatGet(controller, "main_tree_"), "treeView1")).Nodes).First(n => n.Text == "Custom Counter"), MouseButtons.Left, 1, 0, 0));
+            Pump(500);
+            cc = (Form)StatGet(controller, "custom_counter_form");
+            log.Add("reopened=" + bound + "|" + shown());
+            file = Path.ChangeExtension(file, ".kdc");
+            StatAnswer("DialogForm", f => StatFileDialog(f, file));
+            StatMenu(main, "ToolStripMenuItem_saveConfigurations");
+            StatAnswer("DialogForm", f => StatFileDialog(f, file));
+            StatMenu(main, "ToolStripMenuItem_loadConfigurations");
+            log.Add("configurations loaded=" + bound + "|" + shown());
+            StatCall(cc, "button_clear_counter_cell_Click", null, EventArgs.Empty);
+            log.Add("unbound=" + ((Configuration.CustomCounterConfig)StatGet(cc, "custom_cnt_config_")).counter_cells.Count);
         }
-        finally { File.Delete(file); }
+        finally { File.Delete(file); File.Delete(Path.ChangeExtension(file, ".cnt")); }
     }
 
     /// <summary>Toolbar Main Counter, its Save: the counters go to an xls file, with the About sheet.</summary>
@@ -372,6 +404,12 @@ public class StatisticsJobTests
         Assert.Equal(Get(log, "cell")[1], Get(log, "cell")[0]);
         Assert.Equal("", Get(log, "cleared")[0]);
         Assert.Equal(Get(log, "loaded")[1], Get(log, "loaded")[0]);
+        foreach (string key in new[] { "bound", "reopened", "configurations loaded" })
+        {
+            Assert.StartsWith("Port A - Tx Main Counter - ", Get(log, key)[0]);
+            Assert.Equal(Get(log, key)[0], Get(log, key)[1]);
+        }
+        Assert.Equal("0", Get(log, "unbound")[0]);
     }
 
     [Fact]
