@@ -1246,7 +1246,8 @@ namespace ConfigurationForm
 
         /// <summary>
         /// A left click on a stream's Frame Data cell opens the frame editor. A right click on a port's
-        /// own row opens that port's menu; on a stream row, the stream menu.
+        /// own row opens that port's menu; on a stream row, the stream menu, which acts on the selection:
+        /// a cell outside it becomes the only selected and active cell first.
         /// </summary>
         private void cFpSpread_tx_stream_CellClick(object sender, CellClickEventArgs e)
         {
@@ -1268,6 +1269,12 @@ namespace ConfigurationForm
                 toolStripMenuItem_port_name.Tag = pt.uid;
                 contextMenuStrip_perport_group_config.Show(Cursor.Position);
                 return;
+            }
+            if (!SpGridHelper.IsCellSelected(cFpSpread_tx_stream_Sheet1, e.Row, e.Column))
+            {
+                cFpSpread_tx_stream_Sheet1.ClearSelection();
+                cFpSpread_tx_stream_Sheet1.AddSelection(e.Row, e.Column, 1, 1);
+                cFpSpread_tx_stream_Sheet1.SetActiveCell(e.Row, e.Column);
             }
             contextMenuStrip_row_tx_stream.Show(Cursor.Position);
         }

@@ -152,6 +152,24 @@ public static partial class Jobs
             log.Add("bs imported=" + sheet.Cells[row, tos].Value);
         }
         finally { System.IO.File.Delete(file); }
+        // A click on the third port's stream, then a right click on the second port's stream and
+        // Delete from its menu: the right-clicked stream goes.
+        var spread = (FarPoint.Win.Spread.FpSpread)StreamsGet(form, "cFpSpread_tx_stream");
+        var length = (int)StreamsCall(form, "GetColIndex_TxStream", TxStreamConfig.ColType.Length);
+        Action<CommonUse.PortBase, MouseButtons> click = (p, button) =>
+        {
+            int r = Enumerable.Range(0, 99).First(i => StreamsCall(form, "GetConfigEntryByGridRowIndex", i) != null
+                && StreamsGet(StreamsCall(form, "GetPortByGridRowIndex_TxStream", i), "uid").Equals(p.uid));
+            var cell = spread.GetRootWorkbook().GetCellRectangle(0, 0, r, length);
+            var at = new MouseEventArgs(button, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            StreamsCall(spread, "OnMouseDown", at);
+            StreamsCall(spread, "OnMouseUp", at);
+        };
+        click(ports[2], MouseButtons.Left);
+        click(ports[1], MouseButtons.Right);
+        StreamsCall(form, "contextMenuStrip_ItemClicked", null, new ToolStripItemClickedEventArgs((ToolStripItem)StreamsGet(form, "toolStripMenuItem_del_stream")));
+        ((ContextMenuStrip)StreamsGet(form, "contextMenuStrip_row_tx_stream")).Close();
+        log.Add("batch deleted=" + string.Join("|", ports.Select(p => ((ConfigurationForm.BSTxStreamConfigForm)form).sel_ports_[p.uid].config.Count)));
     }
 
     /// <summary>
@@ -309,7 +327,7 @@ public class StreamsJobTests
     }
 
     [Fact]
-    public void BatchStreamGenerationAppliesTheStreamAddedToEveryPortItsFrameEditorAndTOSColumnFollowDiffServAndItsStreamsExportAndImport()
+    public void BatchStreamGenerationAppliesTheStreamAddedToEveryPortItsFrameEditorAndTOSColumnFollowDiffServAndItsStreamsExportAndImportAndItsMenuDeletesTheRightClickedStream()
     {
         var get = Run("StreamsBatch");
         Assert.Equal(new[] { "0" }, get("batch before").Split('|').Distinct());
@@ -321,6 +339,8 @@ public class StreamsJobTests
         Assert.Equal(bool.Parse(before) ? "DSCP|56 TOS|184" : "TOS|184 DSCP|56", get("bs tos0") + " " + get("bs tos1"));
         Assert.Equal("7", get("bs file"));
         Assert.Equal(bool.Parse(before) ? "56" : "184", get("bs imported"));
+        string[] deleted = get("batch deleted").Split('|');
+        Assert.Equal(new[] { "1", "0", "1" }, deleted.Take(2).Concat(deleted.Skip(2).Distinct()));
     }
 
     [Fact]
