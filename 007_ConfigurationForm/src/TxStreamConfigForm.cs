@@ -1154,6 +1154,7 @@ namespace ConfigurationForm
         private static void SetNumeric(NumericUpDown ctrl, double value)
         {
             ctrl.Value = Math.Min(Math.Max((decimal)value, ctrl.Minimum), ctrl.Maximum);
+            ctrl.Tag = ctrl.Value;
         }
 
         private void ShowPayload()
@@ -1673,9 +1674,10 @@ namespace ConfigurationForm
             else if (sender == numericUpDown_total_pps) numericUpDown_total_pps_ValueChanged(sender, e);
         }
 
-        private void CommitTxCtrl(Action<TxStreamConfig> set)
+        /// <summary>Commits a box's value; leaving a box still holding the value shown (its Tag) is no edit.</summary>
+        private void CommitTxCtrl(NumericUpDown box, Action<TxStreamConfig> set)
         {
-            if (config_ == null || transfering_)
+            if (config_ == null || transfering_ || box.Value.Equals(box.Tag))
             {
                 return;
             }
@@ -1686,27 +1688,27 @@ namespace ConfigurationForm
 
         private void numericUpDown_packets_ValueChanged(object sender, EventArgs e)
         {
-            CommitTxCtrl(c => c.SetTxPacket((ulong)numericUpDown_packets.Value, property_));
+            CommitTxCtrl(numericUpDown_packets, c => c.SetTxPacket((ulong)numericUpDown_packets.Value, property_));
         }
 
         private void numericUpDown_second_ValueChanged(object sender, EventArgs e)
         {
-            CommitTxCtrl(c => c.SetTxTime((int)numericUpDown_second.Value, property_));
+            CommitTxCtrl(numericUpDown_second, c => c.SetTxTime((int)numericUpDown_second.Value, property_));
         }
 
         private void numericUpDown_total_line_rate_ValueChanged(object sender, EventArgs e)
         {
-            CommitTxCtrl(c => c.SetTotalLineRate((double)numericUpDown_total_line_rate.Value, speed_, property_, port_cfg_));
+            CommitTxCtrl(numericUpDown_total_line_rate, c => c.SetTotalLineRate((double)numericUpDown_total_line_rate.Value, speed_, property_, port_cfg_));
         }
 
         private void numericUpDown_total_uti_ValueChanged(object sender, EventArgs e)
         {
-            CommitTxCtrl(c => c.SetTotalUtilization((double)numericUpDown_total_uti.Value, speed_, property_, port_cfg_));
+            CommitTxCtrl(numericUpDown_total_uti, c => c.SetTotalUtilization((double)numericUpDown_total_uti.Value, speed_, property_, port_cfg_));
         }
 
         private void numericUpDown_total_pps_ValueChanged(object sender, EventArgs e)
         {
-            CommitTxCtrl(c => c.SetTotalPPS((ulong)numericUpDown_total_pps.Value, speed_, property_, port_cfg_));
+            CommitTxCtrl(numericUpDown_total_pps, c => c.SetTotalPPS((ulong)numericUpDown_total_pps.Value, speed_, property_, port_cfg_));
         }
 
         private void fpSpread1_SelectionChanged(object sender, SelectionChangedEventArgs e)

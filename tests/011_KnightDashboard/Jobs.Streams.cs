@@ -44,11 +44,8 @@ public static partial class Jobs
         return sheet.Cells[7, col].Value + "/" + sheet.Cells[14, col].Value;
     }
 
-    /// <summary>
-    /// Tree port → Stream Generation: adds a stream, sets its length to 128 in the grid (then the
-    /// editor is handed to edited, if given) and applies.
-    /// </summary>
-    static Form StreamsConfigure(Form main, CommonUse.PortBase tx, List<string> log, Action<Form> edited = null)
+    /// <summary>Tree port → Stream Generation: the port's stream editor.</summary>
+    static Form StreamsOpen(Form main, CommonUse.PortBase tx)
     {
         object controller = StreamsGet(main, "controller_");
         object tree = StreamsGet(controller, "main_tree_");
@@ -56,7 +53,17 @@ public static partial class Jobs
             && StreamsGet(n.Tag, "bid").Equals(tx.bid) && StreamsGet(n.Tag, "pid").Equals(tx.pid));
         StreamsCall(tree, "treeView1_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
         Pump(300);
-        var form = (Form)StreamsGet(StreamsCall(controller, "GetPort", tx.cid, tx.bid, tx.pid), "tx_stream_config_form_");
+        return (Form)StreamsGet(StreamsCall(controller, "GetPort", tx.cid, tx.bid, tx.pid), "tx_stream_config_form_");
+    }
+
+    /// <summary>
+    /// Tree port → Stream Generation: adds a stream, sets its length to 128 in the grid (then the
+    /// editor is handed to edited, if given) and applies.
+    /// </summary>
+    static Form StreamsConfigure(Form main, CommonUse.PortBase tx, List<string> log, Action<Form> edited = null)
+    {
+        object controller = StreamsGet(main, "controller_");
+        Form form = StreamsOpen(main, tx);
         StreamsClick(form, "toolStripButton_add_stream");
         int col = ((Dictionary<TxStreamConfig.ColType, int>)StreamsGet(form, "cols_index_"))[TxStreamConfig.ColType.Length];
         ((FarPoint.Win.Spread.SheetView)StreamsGet(form, "fpSpread1_Sheet1")).Cells[0, col].Value = 128;
@@ -156,7 +163,9 @@ public static partial class Jobs
 
     /// <summary>
     /// The stream editor after the length edit: line rate, packets a second and frames of the
-    /// one-second loop of the stream; after apply, a second stream added: both line rates.
+    /// one-second loop of the stream; after apply, the page closed and opened again (its first box
+    /// holds the focus) and the stream's row header clicked: Apply and the page's changed mark;
+    /// then a second stream added: both line rates.
     /// </summary>
     public static void StreamsLengthRate(Form main, List<string> log)
     {
@@ -164,6 +173,15 @@ public static partial class Jobs
             ((FarPoint.Win.Spread.SheetView)StreamsGet(f, "fpSpread1_Sheet1")).Cells[row, ((Dictionary<TxStreamConfig.ColType, int>)StreamsGet(f, "cols_index_"))[c]].Text;
         Form form = StreamsConfigure(main, StreamsPorts(main)[0], log, f => log.Add("rate=" + string.Join("/",
             new[] { TxStreamConfig.ColType.LineRate, TxStreamConfig.ColType.PPS, TxStreamConfig.ColType.Frames }.Select(c => cell(f, 0, c)))));
+        StreamsCall(form.Parent.Parent, "ClosePage", form.Parent);
+        form = StreamsOpen(main, StreamsPorts(main)[0]);
+        var spread = (FarPoint.Win.Spread.FpSpread)StreamsGet(form, "fpSpread1");
+        System.Drawing.Rectangle r = spread.GetRootWorkbook().GetRowHeaderCellRectangle(0, 0, 0);
+        var at = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+        StreamsCall(spread, "OnMouseDown", at);
+        StreamsCall(spread, "OnMouseUp", at);
+        Pump(300);
+        log.Add("header clicked=" + ((ToolStripItem)StreamsGet(form, "toolStripButton_apply")).Enabled + "|" + ((TxStreamConfig)StreamsGet(form, "config_")).dirty);
         StreamsClick(form, "toolStripButton_add_stream");
         log.Add("line rates=" + cell(form, 0, TxStreamConfig.ColType.LineRate) + "|" + cell(form, 1, TxStreamConfig.ColType.LineRate));
     }
@@ -324,10 +342,11 @@ public class StreamsJobTests
     }
 
     [Fact]
-    public void LengthEditedInTheGridWorksTheStreamsRatesOutAgain()
+    public void LengthEditedInTheGridWorksTheStreamsRatesOutAgainAndARowHeaderClickLeavesTheAppliedPageUnchanged()
     {
         var get = Run("StreamsLengthRate");
         Assert.Equal("1000/822368/822368", get("rate"));
+        Assert.Equal("False|False", get("header clicked"));
         Assert.Equal("1000|0", get("line rates"));
     }
 
