@@ -16,6 +16,8 @@ rm -f "$out/results.xml"
 set +e
 # A copy of the runner of its own: code that tests call in the runner writes beside Application.StartupPath, the runner's folder.
 rm -rf "$out/runner" && cp -r "$runner" "$out/runner"
+# A home of its own, fresh for each run: what tests do in the runner reaches neither a later run nor the machine's home.
+export HOME="$PWD/$out/home" && unset XDG_CONFIG_HOME XDG_DATA_HOME XDG_CACHE_HOME && rm -rf "$HOME" && mkdir -p "$HOME"
 timeout 2700 xvfb-run -a mono "$out/runner/xunit.console.exe" "$out/KnightDashboard.Tests.exe" -noshadow -parallel none -xml "$out/results.xml"
 rc=$?
 set -e

@@ -40,6 +40,10 @@ public class ProgramStartTests
         var info = new ProcessStartInfo("mono", "\"" + host + "\" \"" + file + "\" " + job) { WorkingDirectory = home, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
         info.EnvironmentVariables.Remove("KD_CHASSIS_SERVER");
         if (server != null) info.EnvironmentVariables["KD_CHASSIS_SERVER"] = server;
+        // A home of its own, so that no start meets what another start or the machine left (Mono's file
+        // dialog reopens its last folder, kept in $HOME/.mono) and none writes into the machine's home.
+        info.EnvironmentVariables["HOME"] = Directory.CreateDirectory(Path.Combine(root, "home")).FullName;
+        foreach (string v in new[] { "XDG_CONFIG_HOME", "XDG_DATA_HOME", "XDG_CACHE_HOME" }) info.EnvironmentVariables.Remove(v);
         var output = new StringBuilder();
         try
         {
