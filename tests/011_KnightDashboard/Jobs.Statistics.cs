@@ -215,10 +215,7 @@ public static partial class Jobs
         Func<string> shown = () =>
         {
             var spread = (FarPoint.Win.Spread.FpSpread)StatGet(cc, "fpSpread1");
-            Rectangle r = spread.GetRootWorkbook().GetCellRectangle(0, 0, 2, 1);
-            var at = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
-            StatCall(spread, "OnMouseDown", at);
-            StatCall(spread, "OnMouseUp", at);
+            ClickAt(spread, spread.GetRootWorkbook().GetCellRectangle(0, 0, 2, 1));
             Pump(500);
             return ((TextBox)StatGet(cc, "textBox_counter")).Text;
         };
@@ -345,11 +342,8 @@ public static partial class Jobs
         foreach (int[] click in new[] { new[] { 2, 1 }, new[] { 2, 2 }, new[] { 2, 0 }, new[] { 3, 1 }, new[] { 3, 0 } })
         {
             var cell = (CommonUse.Spread9.MultiButtonCellType)spread.ActiveSheet.Cells[click[0], 1].CellType;
-            Rectangle r = cell.GetButtonRect(spread.GetRootWorkbook().GetCellRectangle(0, 0, click[0], 1), click[1]);
-            var at = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
             StatAnswer("MessageBoxForm", f => StatControls(f).OfType<Button>().First(x => x.Visible && x.Text.StartsWith("Yes")).PerformClick());
-            StatCall(spread, "OnMouseDown", at);
-            StatCall(spread, "OnMouseUp", at);
+            ClickAt(spread, cell.GetButtonRect(spread.GetRootWorkbook().GetCellRectangle(0, 0, click[0], 1), click[1]));
             Pump(2000);
             log.Add(cell.GetButtonTooltip(click[1]) + "=" + device.GetTxState(port.cid, port.bid, port.pid) + "|" + device.GetCapState(port.cid, port.bid, port.pid)
                 + "|" + device.GetTxState(other.cid, other.bid, other.pid) + "|" + device.GetCapState(other.cid, other.bid, other.pid));

@@ -167,10 +167,7 @@ public static partial class Jobs
         {
             int r = Enumerable.Range(0, 99).First(i => StreamsCall(form, "GetConfigEntryByGridRowIndex", i) != null
                 && StreamsGet(StreamsCall(form, "GetPortByGridRowIndex_TxStream", i), "uid").Equals(p.uid));
-            var cell = spread.GetRootWorkbook().GetCellRectangle(0, 0, r, length);
-            var at = new MouseEventArgs(button, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
-            StreamsCall(spread, "OnMouseDown", at);
-            StreamsCall(spread, "OnMouseUp", at);
+            ClickAt(spread, spread.GetRootWorkbook().GetCellRectangle(0, 0, r, length), button);
         };
         click(ports[2], MouseButtons.Left);
         click(ports[1], MouseButtons.Right);
@@ -194,10 +191,7 @@ public static partial class Jobs
         StreamsCall(form.Parent.Parent, "ClosePage", form.Parent);
         form = StreamsOpen(main, StreamsPorts(main)[0]);
         var spread = (FarPoint.Win.Spread.FpSpread)StreamsGet(form, "fpSpread1");
-        System.Drawing.Rectangle r = spread.GetRootWorkbook().GetRowHeaderCellRectangle(0, 0, 0);
-        var at = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
-        StreamsCall(spread, "OnMouseDown", at);
-        StreamsCall(spread, "OnMouseUp", at);
+        ClickAt(spread, spread.GetRootWorkbook().GetRowHeaderCellRectangle(0, 0, 0));
         Pump(300);
         log.Add("header clicked=" + ((ToolStripItem)StreamsGet(form, "toolStripButton_apply")).Enabled + "|" + ((TxStreamConfig)StreamsGet(form, "config_")).dirty);
         StreamsClick(form, "toolStripButton_add_stream");

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 /// <summary>
@@ -18,5 +20,13 @@ public static partial class Jobs
             Application.DoEvents();
             System.Threading.Thread.Sleep(10);
         }
+    }
+
+    /// <summary>A mouse click in the middle of a rectangle of a control, through the control's own mouse handling.</summary>
+    public static void ClickAt(Control control, Rectangle r, MouseButtons button = MouseButtons.Left)
+    {
+        var at = new MouseEventArgs(button, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+        foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { at });
     }
 }
