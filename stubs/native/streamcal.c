@@ -104,29 +104,25 @@ double RalteNor_CalTotalLineRate(uint32_t speed, streams_t *s)
 /*
  * Works out burst_cnt, ifg and ibg so that each stream gets the line rate asked in its
  * line_rate field, then writes back the rates actually reached. In one loop each stream sends
- * its rate times loop_s seconds of packets (at least one); loop_s = 0 interleaves the streams as
- * finely as possible, the slowest stream sending one packet per loop. Gaps are at least
+ * its rate times loop_s seconds of packets (at least one); the balanced and capped controls take
+ * Auto mode's default loop of one second, so each reaches its rate. Gaps are at least
  * 96 bit times and multiples of min_gap_interval ns; the ibg takes up what the ifg step leaves.
  * A total above the port speed is scaled down to it.
  */
 static void generate(uint32_t speed, uint32_t min_gap_interval, streams_t *s, double loop_s)
 {
     int n = s->stream_number > 512 ? 512 : s->stream_number;
-    double pps[512], min_pps = 0, sum = 0, packets = 0, busy = 0, loop_ns, g, ifg;
+    double pps[512], sum = 0, packets = 0, busy = 0, loop_ns, g, ifg;
     double step = min_gap_interval ? min_gap_interval : 1, min_gap;
     if (speed == 0 || n == 0)
         return;
     min_gap = step * ceil(MIN_GAP_BITS * 1000.0 / speed / step);
     for (int i = 0; i < n; i++) {
         pps[i] = fmax(0, s->stream[i].line_rate) * 1e6 / ((s->stream[i].pkt_len + OVERHEAD) * 8.0);
-        if (pps[i] > 0 && (min_pps == 0 || pps[i] < min_pps))
-            min_pps = pps[i];
         sum += pps[i];
     }
     if (sum == 0)
         return;
-    if (loop_s <= 0)
-        loop_s = 1 / min_pps;
     for (int i = 0; i < n; i++) {
         s->stream[i].burst_cnt = (uint32_t)fmax(1, llround(pps[i] * loop_s));
         packets += s->stream[i].burst_cnt;
@@ -149,9 +145,26 @@ void RalteNor_AutoGenerateTxRateLoopTime(uint32_t speed, uint32_t min_gap_interv
     generate(speed, min_gap_interval, s, loop_time > 0 ? loop_time : 1);
 }
 
+/* Balanced: a total above the speed is cut from the fastest streams, down to an even share of
+ * what the slower ones leave, so that the streams at or below it keep their rates. */
 void RalteNor_AutoGenerateBalanceTxRate(uint32_t speed, uint32_t min_gap_interval, streams_t *s)
 {
-    generate(speed, min_gap_interval, s, 0);
+    int n = s->stream_number > 512 ? 512 : s->stream_number, above = n;
+    double share = n ? (double)speed / n : 0, left;
+    for (int k = 0; k < n && above; k++) {
+        left = speed;
+        above = 0;
+        for (int i = 0; i < n; i++)
+            if (s->stream[i].line_rate < share)
+                left -= fmax(0, s->stream[i].line_rate);
+            else
+                above++;
+        if (above)
+            share = left / above;
+    }
+    for (int i = 0; i < n && above; i++)
+        s->stream[i].line_rate = fmin(s->stream[i].line_rate, share);
+    generate(speed, min_gap_interval, s, 1);
 }
 
 /* Shares a total line rate (capped at the speed) among the streams in proportion to their
@@ -165,7 +178,7 @@ void RalteNor_CappedBalanceTxRateByLineRate(uint32_t speed, uint32_t min_gap_int
         sum += fmax(0, s->stream[i].line_rate);
     for (int i = 0; i < n; i++)
         s->stream[i].line_rate = sum > 0 ? fmax(0, s->stream[i].line_rate) * total / sum : total / n;
-    generate(speed, min_gap_interval, s, 0);
+    generate(speed, min_gap_interval, s, 1);
     *total_line_rate = RalteNor_CalTotalLineRate(speed, s);
 }
 
@@ -186,6 +199,6 @@ void RalteNor_CappedBalanceTxRateByPPS(uint32_t speed, uint32_t min_gap_interval
     }
     for (int i = 0; i < n && line > speed; i++)
         s->stream[i].line_rate *= speed / line;
-    generate(speed, min_gap_interval, s, 0);
+    generate(speed, min_gap_interval, s, 1);
     *total_pps = RalteNor_CalTotalPPS(speed, s);
 }
