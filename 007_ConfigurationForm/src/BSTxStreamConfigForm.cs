@@ -1329,7 +1329,8 @@ namespace ConfigurationForm
 
         private void BSTxStreamConfigForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (e.CloseReason == CloseReason.UserClosing && !CloseCheck())
+            // A hidden form closes without asking: the tab page's close has asked already.
+            if (e.CloseReason == CloseReason.UserClosing && Visible && !CloseCheck())
             {
                 e.Cancel = true;
             }

@@ -1353,7 +1353,8 @@ namespace ConfigurationForm
 
         private void TxStreamConfigForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (e.CloseReason == CloseReason.UserClosing && !CloseCheck())
+            // A hidden form closes without asking: the tab page's close has asked already.
+            if (e.CloseReason == CloseReason.UserClosing && Visible && !CloseCheck())
             {
                 e.Cancel = true;
             }

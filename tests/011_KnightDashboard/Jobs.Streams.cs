@@ -180,7 +180,8 @@ public static partial class Jobs
     /// The stream editor after the length edit: line rate, packets a second and frames of the
     /// one-second loop of the stream; after apply, the page closed and opened again (its first box
     /// holds the focus) and the stream's row header clicked: Apply and the page's changed mark;
-    /// then a second stream added: both line rates.
+    /// then a second stream added: both line rates; that changed page closed from its tab, answered
+    /// No, then Yes: the questions and what stays; then the page opened again: its streams.
     /// </summary>
     public static void StreamsLengthRate(Form main, List<string> log)
     {
@@ -196,6 +197,25 @@ public static partial class Jobs
         log.Add("header clicked=" + ((ToolStripItem)StreamsGet(form, "toolStripButton_apply")).Enabled + "|" + ((TxStreamConfig)StreamsGet(form, "config_")).dirty);
         StreamsClick(form, "toolStripButton_add_stream");
         log.Add("line rates=" + cell(form, 0, TxStreamConfig.ColType.LineRate) + "|" + cell(form, 1, TxStreamConfig.ColType.LineRate));
+        Control tab = form.Parent.Parent, page = form.Parent;
+        foreach (string answer in new[] { "No", "Yes" })
+        {
+            int asked = 0;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToArray())
+                {
+                    asked++;
+                    StartDriver.AllControls(f).OfType<Button>().First(b => b.Visible && b.Text.StartsWith(answer)).PerformClick();
+                }
+            };
+            timer.Start();
+            StreamsCall(tab, "ClosePage", page);
+            timer.Dispose();
+            log.Add("closed " + answer + "=" + asked + "|" + (page.Parent == tab ? ((TxStreamConfig)StreamsGet(form, "config_")).Count.ToString() : "closed"));
+        }
+        log.Add("reopened=" + ((TxStreamConfig)StreamsGet(StreamsOpen(main, StreamsPorts(main)[0]), "config_")).Count);
     }
 
     /// <summary>A stream on the first port, then the main counter's learning.</summary>
@@ -362,6 +382,9 @@ public class StreamsJobTests
         Assert.Equal("1000/822368/822368", get("rate"));
         Assert.Equal("False|False", get("header clicked"));
         Assert.Equal("1000|0", get("line rates"));
+        Assert.Equal("1|2", get("closed No"));
+        Assert.Equal("1|closed", get("closed Yes"));
+        Assert.Equal("1", get("reopened"));
     }
 
     [Fact]
