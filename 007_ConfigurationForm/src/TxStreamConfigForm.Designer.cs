@@ -464,7 +464,7 @@ namespace ConfigurationForm
             0,
             0});
             this.numericUpDown_second.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
-            this.numericUpDown_second.KeyUp += new System.Windows.Forms.KeyEventHandler(this.numericUpDown_KeyUp);
+            this.numericUpDown_second.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numericUpDown_KeyPress);
             this.numericUpDown_second.Leave += new System.EventHandler(this.numericUpDown_second_ValueChanged);
             // 
             // label_tx_packets
@@ -500,7 +500,7 @@ namespace ConfigurationForm
             0,
             0});
             this.numericUpDown_packets.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
-            this.numericUpDown_packets.KeyUp += new System.Windows.Forms.KeyEventHandler(this.numericUpDown_KeyUp);
+            this.numericUpDown_packets.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numericUpDown_KeyPress);
             this.numericUpDown_packets.Leave += new System.EventHandler(this.numericUpDown_packets_ValueChanged);
             // 
             // flowLayoutPanel1
@@ -548,7 +548,7 @@ namespace ConfigurationForm
             0,
             131072});
             this.numericUpDown_total_line_rate.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
-            this.numericUpDown_total_line_rate.KeyUp += new System.Windows.Forms.KeyEventHandler(this.numericUpDown_KeyUp);
+            this.numericUpDown_total_line_rate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numericUpDown_KeyPress);
             this.numericUpDown_total_line_rate.Leave += new System.EventHandler(this.numericUpDown_total_line_rate_ValueChanged);
             // 
             // label2
@@ -575,7 +575,7 @@ namespace ConfigurationForm
             this.numericUpDown_total_uti.Size = new System.Drawing.Size(97, 22);
             this.numericUpDown_total_uti.TabIndex = 6;
             this.numericUpDown_total_uti.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
-            this.numericUpDown_total_uti.KeyUp += new System.Windows.Forms.KeyEventHandler(this.numericUpDown_KeyUp);
+            this.numericUpDown_total_uti.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numericUpDown_KeyPress);
             this.numericUpDown_total_uti.Leave += new System.EventHandler(this.numericUpDown_total_uti_ValueChanged);
             // 
             // label9
@@ -601,7 +601,7 @@ namespace ConfigurationForm
             this.numericUpDown_total_pps.Size = new System.Drawing.Size(97, 22);
             this.numericUpDown_total_pps.TabIndex = 6;
             this.numericUpDown_total_pps.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
-            this.numericUpDown_total_pps.KeyUp += new System.Windows.Forms.KeyEventHandler(this.numericUpDown_KeyUp);
+            this.numericUpDown_total_pps.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numericUpDown_KeyPress);
             this.numericUpDown_total_pps.Leave += new System.EventHandler(this.numericUpDown_total_pps_ValueChanged);
             // 
             // label8

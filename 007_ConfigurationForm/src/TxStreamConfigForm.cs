@@ -1660,10 +1660,10 @@ namespace ConfigurationForm
             }
         }
 
-        /// <summary>Enter commits the value as leaving the box does.</summary>
-        private void numericUpDown_KeyUp(object sender, KeyEventArgs e)
+        /// <summary>Enter commits the value as leaving the box does (Mono hands the box its text's KeyDown and KeyPress, no KeyUp; KeyPress comes once Enter has parsed the text).</summary>
+        private void numericUpDown_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyCode != Keys.Enter)
+            if (e.KeyChar != '\r')
             {
                 return;
             }

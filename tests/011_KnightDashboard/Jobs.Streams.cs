@@ -196,6 +196,15 @@ public static partial class Jobs
         log.Add("header clicked=" + ((ToolStripItem)StreamsGet(form, "toolStripButton_apply")).Enabled + "|" + ((TxStreamConfig)StreamsGet(form, "config_")).dirty);
         StreamsClick(form, "toolStripButton_add_stream");
         log.Add("line rates=" + cell(form, 0, TxStreamConfig.ColType.LineRate) + "|" + cell(form, 1, TxStreamConfig.ColType.LineRate));
+        // 500 typed in Total Line Rate and Enter pressed, each key as the message loop hands it to the box.
+        TextBox box = ((Control)StreamsGet(form, "numericUpDown_total_line_rate")).Controls.OfType<TextBox>().First();
+        box.SelectAll();
+        foreach (int[] k in "500".Select(c => new[] { 0x102, c }).Concat(new[] { new[] { 0x100, 13 }, new[] { 0x102, 13 }, new[] { 0x101, 13 } }))
+        {
+            Message m = Message.Create(box.Handle, k[0], (IntPtr)k[1], IntPtr.Zero);
+            if (box.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed) WindowsSend(box, k[0], k[1]);
+        }
+        log.Add("enter=" + ((Control)StreamsGet(form, "numericUpDown_total_uti")).Text + "|" + ((Control)StreamsGet(form, "numericUpDown_total_pps")).Text + "|" + cell(form, 0, TxStreamConfig.ColType.LineRate));
     }
 
     /// <summary>A stream on the first port, then the main counter's learning.</summary>
@@ -362,6 +371,7 @@ public class StreamsJobTests
         Assert.Equal("1000/822368/822368", get("rate"));
         Assert.Equal("False|False", get("header clicked"));
         Assert.Equal("1000|0", get("line rates"));
+        Assert.Equal("50.00|411183|500", get("enter"));
     }
 
     [Fact]
