@@ -327,8 +327,9 @@ namespace Configuration
 
         /// <summary>
         /// Columns a port cannot use are NA; the header fields of a null stream and the fields of a
-        /// disabled header (VLAN, IP, TCP/UDP) are read-only; rates are read-only outside manual
-        /// rate control, and the length steps only apply to step length control.
+        /// disabled header (VLAN, IP, TCP/UDP) are read-only; in manual rate control the gaps and
+        /// frames are set and the rates read-only, in the other modes the other way round; the
+        /// length steps only apply to step length control.
         /// </summary>
         public Edit_State GetEditState(TxStreamConfig.ColType type, TxStreamConfig config, PortProperty property, PortConfig port_cfg)
         {
@@ -377,6 +378,7 @@ namespace Configuration
                 case TxStreamConfig.ColType.Length:
                     return port_cfg.enable_random_len ? Edit_State.ReadOnlyAndGrayText : Edit_State.Editable;
                 case TxStreamConfig.ColType.LineRate: case TxStreamConfig.ColType.Utilization: case TxStreamConfig.ColType.PPS:
+                    return manual ? Edit_State.ReadOnlyAndGrayText : Edit_State.Editable;
                 case TxStreamConfig.ColType.IFG: case TxStreamConfig.ColType.IBG: case TxStreamConfig.ColType.Frames:
                     return manual ? Edit_State.Editable : Edit_State.ReadOnlyAndGrayText;
                 default:

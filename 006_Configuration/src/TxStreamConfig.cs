@@ -212,12 +212,13 @@ namespace Configuration
             return s;
         }
 
-        private void FromStreams(Streams s)
+        private void FromStreams(Streams s, bool rates = true)
         {
             List<TxEntry> sel = Entries.Where(e => e.select).ToList();
             for (int i = 0; i < s.stream_number; i++)
             {
-                sel[i].line_rate = s.stream[i].line_rate;
+                if (rates)
+                    sel[i].line_rate = s.stream[i].line_rate;
                 sel[i].ifg = s.stream[i].ifg;
                 sel[i].ibg = s.stream[i].ibg;
                 sel[i].loop_cnt = (int)Math.Max(1, s.stream[i].burst_cnt);
@@ -225,8 +226,10 @@ namespace Configuration
         }
 
         /// <summary>
-        /// Works the gaps and burst sizes (or, in manual mode, the rates) of the selected streams
-        /// out again for the port speed, by the rate-control mode.
+        /// Works the gaps and burst sizes of the selected streams out again for the port speed, by
+        /// the rate-control mode. The automatic and cluster balanced modes keep the rates as set
+        /// (Apply refuses a total above the speed); manual mode works the rates out from the gaps,
+        /// capped mode shares Total Line Rate out among them.
         /// </summary>
         public void ReCalStream(uint speed, PortProperty property, PortConfig port_cfg)
         {
@@ -249,7 +252,7 @@ namespace Configuration
                     RalteNor_StreamCal.RalteNor_AutoGenerateBalanceTxRate(speed, min_gap, ref s);
                     break;
             }
-            FromStreams(s);
+            FromStreams(s, TxRateCtrl == (byte)TxRateControl.ManualMode || TxRateCtrl == (byte)TxRateControl.CappedMode);
         }
 
         /// <summary>Rates above the port speed are cut down, then the stream is worked out again.</summary>

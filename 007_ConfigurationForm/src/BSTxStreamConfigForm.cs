@@ -266,7 +266,7 @@ namespace ConfigurationForm
             }
         }
 
-        /// <summary>A new link speed works the port's rates out again, as the controller does for the stored ones.</summary>
+        /// <summary>A new link speed cuts the port's rates to it and works them out again, as the controller does for the stored ones.</summary>
         public void SetSpeed(ushort cid, byte bid, byte pid, uint speed)
         {
             Port pt = FindPort(cid, bid, pid);
@@ -275,7 +275,7 @@ namespace ConfigurationForm
                 pt.speed = speed;
                 if (pt.config != null)
                 {
-                    pt.config.ReCalStream(speed, pt.property, pt.port_cfg);
+                    pt.config.CorrectConfig(speed, pt.property, pt.port_cfg);
                 }
                 RefreshAll();
             }

@@ -955,13 +955,13 @@ namespace ConfigurationForm
             }
         }
 
-        /// <summary>A new link speed works the rates of the streams out again, as the controller does for the stored ones.</summary>
+        /// <summary>A new link speed cuts the rates of the streams to it and works them out again, as the controller does for the stored ones.</summary>
         public void SetSpeed(uint speed)
         {
             speed_ = speed;
             if (config_ != null)
             {
-                config_.ReCalStream(speed_, property_, port_cfg_);
+                config_.CorrectConfig(speed_, property_, port_cfg_);
             }
             RefreshAll();
         }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using CommonUse;
+using CommonUse.APIDeclare;
 using CommonUse.Language;
 using Configuration;
 using BrineTia;
@@ -152,8 +153,8 @@ namespace ConfigurationForm
 
         /// <summary>
         /// Writes a cell's value into the entry. A value that does not parse leaves the entry
-        /// as it was, and so does a column that only shows a value. A new length works the rates
-        /// of the streams out again.
+        /// as it was, and so does a column that only shows a value. A new length, rate, gap or
+        /// frame count works the streams out again by the rate-control mode.
         /// </summary>
         public static void SetValue(TxEntry e, TxStreamConfig.ColType type, object value, TxStreamConfig config, uint speed, PortProperty property, PortConfig port_cfg)
         {
@@ -171,6 +172,7 @@ namespace ConfigurationForm
                     case TxStreamConfig.ColType.Payload: e.payload = (TxEntry.PayloadType)Enum.Parse(typeof(TxEntry.PayloadType), s); break;
                     case TxStreamConfig.ColType.LineRate: e.SetLineRate(Convert.ToDouble(value), config, speed, port_cfg); break;
                     case TxStreamConfig.ColType.Utilization: e.SetLineRate(Convert.ToDouble(value) * speed / 100, config, speed, port_cfg); break;
+                    case TxStreamConfig.ColType.PPS: e.SetLineRate(RalteNor_StreamCal.RalteNor_CalLineRatebyPPS(Convert.ToUInt64(value), (uint)e.get_calc_rate_length(config, port_cfg)), config, speed, port_cfg); break;
                     case TxStreamConfig.ColType.IFG: e.ifg = Convert.ToUInt64(value); break;
                     case TxStreamConfig.ColType.IBG: e.ibg = Convert.ToUInt64(value); break;
                     case TxStreamConfig.ColType.Frames: e.loop_cnt = Convert.ToInt32(value); break;
@@ -200,6 +202,8 @@ namespace ConfigurationForm
                     case TxStreamConfig.ColType.UDPDP: e.SetUDPDport(Convert.ToUInt16(value)); break;
                     case TxStreamConfig.ColType.UDPSP: e.SetUDPSport(Convert.ToUInt16(value)); break;
                 }
+                if (type >= TxStreamConfig.ColType.LineRate && type <= TxStreamConfig.ColType.Frames)
+                    config.ReCalStream(speed, property, port_cfg);
             }
             catch (FormatException) { }
             catch (OverflowException) { }

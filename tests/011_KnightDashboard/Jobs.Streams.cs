@@ -182,7 +182,10 @@ public static partial class Jobs
     /// holds the focus) and the stream's row header clicked: Apply and the page's changed mark;
     /// then a second stream added: both line rates; 500 typed in Total Line Rate and Enter pressed:
     /// what the page shows; that changed page closed from its tab, answered No, then Yes: the
-    /// questions and what stays; then the page opened again: its streams.
+    /// questions and what stays; then the page opened again: its streams, and a second stream whose
+    /// rates are typed in the grid (Auto): 600 and 600, Apply (its message), 300 and 500, Apply and
+    /// Start All: the page and Port A's Tx Line Rate on the main counter; then Manual Input Rate and
+    /// IFG 10000 typed on stream 0: the page, and after Apply the main counter.
     /// </summary>
     public static void StreamsLengthRate(Form main, List<string> log)
     {
@@ -225,7 +228,39 @@ public static partial class Jobs
             timer.Dispose();
             log.Add("closed " + answer + "=" + asked + "|" + (page.Parent == tab ? ((TxStreamConfig)StreamsGet(form, "config_")).Count.ToString() : "closed"));
         }
-        log.Add("reopened=" + ((TxStreamConfig)StreamsGet(StreamsOpen(main, StreamsPorts(main)[0]), "config_")).Count);
+        form = StreamsOpen(main, StreamsPorts(main)[0]);
+        log.Add("reopened=" + ((TxStreamConfig)StreamsGet(form, "config_")).Count);
+        StreamsClick(form, "toolStripButton_add_stream");
+        // Each value typed as a user does: the cell's edit mode (none on a read-only cell), its editor's text, Enter.
+        Action<string, TxStreamConfig.ColType, string[]> type = (key, c, values) =>
+        {
+            spread = (FarPoint.Win.Spread.FpSpread)StreamsGet(form, "fpSpread1");
+            for (int row = 0; row < values.Length; row++)
+            {
+                spread.ActiveSheet.SetActiveCell(row, ((Dictionary<TxStreamConfig.ColType, int>)StreamsGet(form, "cols_index_"))[c]);
+                spread.EditMode = true;
+                spread.Controls.OfType<TextBox>().Single().Text = values[row];
+                spread.EditMode = false;
+            }
+            log.Add(key + "=" + cell(form, 0, TxStreamConfig.ColType.LineRate) + "|" + cell(form, 1, TxStreamConfig.ColType.LineRate) + "|" + ((Control)StreamsGet(form, "numericUpDown_total_line_rate")).Text);
+            if (key == "over") StatAnswer("MessageBoxForm", f => { log.Add("refused=" + string.Join(" ", f.Controls.Cast<Control>().Select(x => x.Text))); StartDriver.AllControls(f).OfType<Button>().First(b => b.Visible).PerformClick(); });
+            StreamsClick(form, "toolStripButton_apply");
+            Pump(1000);
+        };
+        Func<string> sent = () =>
+        {
+            Pump(2500);
+            object counter = StreamsCounter(main);
+            return ((FarPoint.Win.Spread.SheetView)StreamsGet(counter, "cFpSpread1_Sheet1")).Cells[12, (int)StreamsCall(counter, "PortColIndex", StreamsPorts(main)[0].uid)].Text;
+        };
+        type("over", TxStreamConfig.ColType.LineRate, new[] { "600", "600" });
+        type("auto", TxStreamConfig.ColType.LineRate, new[] { "300", "500" });
+        StreamsClick(main, "toolStrip_start_tx_all");
+        StreamsClick(main, "toolStrip_main_counter");
+        log.Add("auto sent=" + sent());
+        ((ComboBox)StreamsGet(form, "comboBox_txrateControl")).SelectedIndex = (int)TxRateControl.ManualMode;
+        type("manual", TxStreamConfig.ColType.IFG, new[] { "10000" });
+        log.Add("manual sent=" + sent());
     }
 
     /// <summary>A stream on the first port, then the main counter's learning.</summary>
@@ -386,16 +421,24 @@ public class StreamsJobTests
     }
 
     [Fact]
-    public void LengthEditedInTheGridWorksTheStreamsRatesOutAgainAndARowHeaderClickLeavesTheAppliedPageUnchanged()
+    public void LengthEditedInTheGridWorksTheStreamsRatesOutAgainARowHeaderClickLeavesTheAppliedPageUnchangedRatesTypedInAutoAndAGapTypedInManualAreSentAsThePageShowsAndApplyRefusesATotalOverTheSpeed()
     {
         var get = Run("StreamsLengthRate");
         Assert.Equal("1000/822368/822368", get("rate"));
         Assert.Equal("False|False", get("header clicked"));
         Assert.Equal("1000|0", get("line rates"));
-        Assert.Equal("50.00|411183|500", get("enter"));
+        Assert.Equal("50.00|411184|500", get("enter"));
         Assert.Equal("1|2", get("closed No"));
         Assert.Equal("1|closed", get("closed Yes"));
         Assert.Equal("1", get("reopened"));
+        // Rates typed in Auto are kept, an over-speed total too, which Apply refuses; a gap typed in
+        // Manual works the rates out as the port sends them.
+        Assert.Equal("600|600|1200.00", get("over"));
+        Assert.Contains("The total line rate can't over 1000 Mbps.", get("refused"));
+        Assert.Equal("300|500|800.00", get("auto"));
+        Assert.Equal("800.00", get("auto sent"));
+        Assert.Equal("88.39|147.32|235.71", get("manual"));
+        Assert.Equal("235.71", get("manual sent"));
     }
 
     [Fact]
