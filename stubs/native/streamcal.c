@@ -145,25 +145,8 @@ void RalteNor_AutoGenerateTxRateLoopTime(uint32_t speed, uint32_t min_gap_interv
     generate(speed, min_gap_interval, s, loop_time > 0 ? loop_time : 1);
 }
 
-/* Balanced: a total above the speed is cut from the fastest streams, down to an even share of
- * what the slower ones leave, so that the streams at or below it keep their rates. */
 void RalteNor_AutoGenerateBalanceTxRate(uint32_t speed, uint32_t min_gap_interval, streams_t *s)
 {
-    int n = s->stream_number > 512 ? 512 : s->stream_number, above = n;
-    double share = n ? (double)speed / n : 0, left;
-    for (int k = 0; k < n && above; k++) {
-        left = speed;
-        above = 0;
-        for (int i = 0; i < n; i++)
-            if (s->stream[i].line_rate < share)
-                left -= fmax(0, s->stream[i].line_rate);
-            else
-                above++;
-        if (above)
-            share = left / above;
-    }
-    for (int i = 0; i < n && above; i++)
-        s->stream[i].line_rate = fmin(s->stream[i].line_rate, share);
     generate(speed, min_gap_interval, s, 1);
 }
 
