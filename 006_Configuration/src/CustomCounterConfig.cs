@@ -184,7 +184,7 @@ namespace Configuration
             RxMainCounter,
             TxScnt,
             RxScnt,
-            TX_PORT = TxMainCounter, TX = TxMainCounter, CNT_TX_PORT = TxMainCounter, RX_PORT = RxMainCounter, RX = RxMainCounter, CNT_RX_PORT = RxMainCounter,
+            TX_PORT = TxScnt, TX = TxMainCounter, CNT_TX_PORT = TxMainCounter, RX_PORT = RxScnt, RX = RxMainCounter, CNT_RX_PORT = RxMainCounter,
             TX_SCNT = TxScnt, TxStream = TxScnt, CNT_TX_STREAM = TxScnt, RX_SCNT = RxScnt, CNT_RX_STREAM = RxScnt,
         }
 
@@ -282,11 +282,7 @@ namespace Configuration
             Tx_Total_Frames, Tx_Total_Bytes, Tx_Bit_Rate, Tx_Frame_Rate, Tx_Avg_Bit_Rate, Rx_Total_Frames,
             Rx_Total_Bytes, Rx_Bit_Rate, Rx_Frame_Rate, Rx_Avg_Bit_Rate, Rx_Error_Frames, Rx_Error_Bytes,
             Rx_Error_bps, Rx_Latency, Rx_Min_Latency, Rx_Max_Latency, Rx_Avg_Latency, Loss_Rate,
-            Disorder, Misinsert, Loss, Rx_Error_fps, COUNTER_TX_PORT_NAME, UID,
-            COUNTER_TX_PORT_MAC, TX_PACKET_UPPER_32BIT, TX_PACKET_LOWER_32BIT, COUNTER_RX_PORT_NAME, COUNTER_RX_PORT_MAC, RX_PACKET_UPPER_32BIT,
-            RX_PACKET_LOWER_32BIT, RX_PPS, T64_PACKET, T127_PACKET, T255_PACKET, LATENCY_MIN,
-            LATENCY_MAX, LATENCY_AVERAGE, SEQ_ERR_PACKET, T511_PACKET, T1023_PACKET, T1518_PACKET,
-            T1519_PACKET, LATENCY_JITTER,
+            Disorder, Misinsert, Loss, Rx_Error_fps,
             Item_1725021021157506, Item_1725013903000009, Item_1725021021000214, Item_1725021021157000,
             Item_1725021021157002, Item_1725013903000001, Item_1725020626350100, Item_1726084646000100,
             Item_1726084646000101, Item_1726084646000109, Item_1726084646000300, Item_1726084646000301,
@@ -335,6 +331,13 @@ namespace Configuration
             CNT_RX_PORT_MIN_LATENCY = Rx_Scnt_Latency_min, CNT_RX_PORT_MAX_LATENCY = Rx_Scnt_Latency_max, CNT_RX_PORT_AVG_LATENCY = Rx_Scnt_Latency_avg,
             CNT_RX_PORT_RX_BROADCAST = Rx_Scnt_Broadcast, CNT_RX_PORT_RX_MULTICAST = Rx_Scnt_Multicast, CNT_RX_PORT_CRC = Rx_Scnt_CRCError,
             CNT_RX_PORT_LOSS_PKT = Rx_Scnt_LossPackets, CNT_RX_PORT_LOSS_RATE = Rx_Scnt_LossPacketsRate,
+            // The traffic flow wizard's names for the stream items: its Tx and Rx cases, in order, stand for the items above, in order.
+            COUNTER_TX_PORT_NAME = TxPort, UID = StreamAlias, COUNTER_TX_PORT_MAC = TxScntCondition, TX_PACKET_UPPER_32BIT = Tx_Scnt_Packet,
+            TX_PACKET_LOWER_32BIT = Tx_Scnt_Byte, COUNTER_RX_PORT_NAME = RxPort, COUNTER_RX_PORT_MAC = RxScntCondition, RX_PACKET_UPPER_32BIT = Rx_Scnt_Packet,
+            RX_PACKET_LOWER_32BIT = Rx_Scnt_Byte, RX_PPS = Rx_Scnt_LineRate, T64_PACKET = Rx_Scnt_LossEvent, T127_PACKET = Rx_Scnt_IPCSError,
+            T255_PACKET = Rx_Scnt_SNMiss, LATENCY_MIN = Rx_Scnt_Latency_cur, LATENCY_MAX = Rx_Scnt_Latency_min, LATENCY_AVERAGE = Rx_Scnt_Latency_max,
+            SEQ_ERR_PACKET = Rx_Scnt_Latency_avg, T511_PACKET = Rx_Scnt_Broadcast, T1023_PACKET = Rx_Scnt_Multicast, T1518_PACKET = Rx_Scnt_CRCError,
+            T1519_PACKET = Rx_Scnt_LossPackets, LATENCY_JITTER = Rx_Scnt_LossPacketsRate,
         }
 
         public List<CounterCell> counter_cells = new List<CounterCell>();

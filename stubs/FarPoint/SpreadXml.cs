@@ -110,7 +110,7 @@ namespace FarPoint.Win.Spread
                         new XAttribute("activeRow", s.ActiveRowIndex), new XAttribute("activeColumn", s.ActiveColumnIndex),
                         new XAttribute("columnHeaderRows", s.ColumnHeader.RowCount), new XAttribute("rowHeaderColumns", s.RowHeader.ColumnCount),
                         Axis("Rows", s.Rows), Axis("Columns", s.Columns),
-                        (options & SaveXMLOptions.NamesOnly) != 0 ? null : Area("Data", s.DataArea, (options & SaveXMLOptions.Formulas) != 0),
+                        Area("Data", s.DataArea, (options & SaveXMLOptions.Formulas) != 0),
                         Area("ColumnHeader", s.ColumnHeader.area, false), Area("RowHeader", s.RowHeader.area, false)));
                 root.Save(file);
                 return true;
