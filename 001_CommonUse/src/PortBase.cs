@@ -55,10 +55,13 @@ namespace CommonUse
             this.PortName = port_name;
         }
 
-        /// <summary>A copy of the same (possibly derived) type with the same field values.</summary>
+        /// <summary>
+        /// A copy with the same field values, of the same type when that type is serialisable (a
+        /// PortAddress stays one), else a PortBase, so a saved configuration can hold it.
+        /// </summary>
         public PortBase Clone()
         {
-            return (PortBase)MemberwiseClone();
+            return GetType().IsSerializable ? (PortBase)MemberwiseClone() : new PortBase(cid, bid, pid, CardType, CardName, pidName, PortTag, PortName);
         }
 
         /// <summary>cid in bits 16..31, bid in bits 8..15, pid in bits 0..7, so uids sort by chassis, board, port.</summary>

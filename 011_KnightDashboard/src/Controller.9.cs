@@ -181,7 +181,7 @@ namespace Knight_Dashboard
                                 // deciding whether to push it. The stored configuration therefore
                                 // follows the new speed even when it is not re-applied to the
                                 // device.
-                                per_port_config.TxStream.ReCalStream(speed, property, per_port_config.PortConfig);
+                                per_port_config.TxStream.CorrectConfig(speed, property, per_port_config.PortConfig);
 
                                 bool is_recalc = false;
                                 // Only TxRateCtrl values 0 and 2 lead to a re-apply. Under any
