@@ -44,7 +44,8 @@ namespace Configuration
         public enum Edit_State { Editable, NA, ReadOnlyGeneral, ReadOnlyAndGrayText, ReadOnlyAndGrayBack }
 
         public byte entry_index;
-        public int stream_id;
+        /// <summary>The stream's X-ID under the name the counters, the flow wizard and the device read.</summary>
+        public int stream_id { get { return xid; } set { xid = value; } }
         public uint to_uid;
         public string alias = string.Empty;
         public bool select = true;

@@ -643,7 +643,6 @@ namespace Configuration
                 r.null_entry = (ushort)(e.null_entry ? 1 : 0);
                 r.stream_id = (ushort)e.stream_id;
                 r.enable_Xtag = (ushort)(e.enable_xtag ? 1 : 0);
-                r.Xtag_orient_SN = (ushort)e.xid;
                 r.add_crc = (ushort)(e.append_crc ? 1 : 0);
                 r.add_error_crc = (ushort)(e.error_mode == TxEntry.Error_Mode.CRCError ? 1 : 0);
                 r.random_len = (ushort)(e.length_mode == TxEntry.LengthMode.Random || port_cfg.enable_random_len ? 1 : 0);

@@ -70,7 +70,7 @@ namespace ConfigurationForm
         {
             switch (type)
             {
-                case TxStreamConfig.ColType.StreamID: return e.stream_id;
+                case TxStreamConfig.ColType.StreamID: return e.entry_index;
                 case TxStreamConfig.ColType.Enable: return e.select;
                 case TxStreamConfig.ColType.Group: return e.group;
                 case TxStreamConfig.ColType.Alias: return e.alias;

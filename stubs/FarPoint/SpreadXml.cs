@@ -7,6 +7,8 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Linq;
+using FarPoint.Win.Spread.CellType;
+using GrapeCity.Win.Spread.InputMan.CellType;
 
 namespace FarPoint.Win.Spread
 {
@@ -39,7 +41,29 @@ namespace FarPoint.Win.Spread
             if (s.locked.HasValue) x.SetAttributeValue("locked", s.locked); if (s.back.HasValue) x.SetAttributeValue("back", s.back.Value.ToArgb());
             if (s.fore.HasValue) x.SetAttributeValue("fore", s.fore.Value.ToArgb()); if (s.indent.HasValue) x.SetAttributeValue("indent", s.indent);
             if (s.font != null) x.SetAttributeValue("font", new FontConverter().ConvertToInvariantString(s.font));
-            return x.HasAttributes ? x : null;
+            x.Add(CellType(s.cellType));
+            return x.HasAttributes || x.HasElements ? x : null;
+        }
+        // A cell type as one of the stand-in's own (general, number, integer number) with the settings its text is made with.
+        static XElement CellType(ICellType t)
+        {
+            var n = t as NumberCellType; var g = t as GcNumberCellType;
+            if (n == null && g == null && !(t is GeneralCellType)) return null;
+            var x = new XElement("CellType", new XAttribute("kind", n != null ? "Number" : g != null ? "GcNumber" : "General"));
+            x.SetAttributeValue("nullDisplay", ((EditBaseCellType)t).NullDisplay);
+            if (n != null) { x.SetAttributeValue("decimalPlaces", n.DecimalPlaces); x.SetAttributeValue("separator", n.ShowSeparator); }
+            if (g != null) { x.SetAttributeValue("displayNull", g.AlternateText.DisplayNull.Text); x.SetAttributeValue("minDigits", g.Fields.IntegerPart.MinDigits); x.SetAttributeValue("negative", g.Fields.SignSuffix.NegativePattern); }
+            return x;
+        }
+        static ICellType CellType(XElement x)
+        {
+            if (x == null) return null;
+            string kind = (string)x.Attribute("kind");
+            var t = kind == "Number" ? new NumberCellType { DecimalPlaces = (int)x.Attribute("decimalPlaces"), ShowSeparator = (bool)x.Attribute("separator") }
+                : kind == "GcNumber" ? new GcNumberCellType() : (EditBaseCellType)new GeneralCellType();
+            t.NullDisplay = (string)x.Attribute("nullDisplay");
+            if (t is GcNumberCellType g) { g.AlternateText.DisplayNull.Text = (string)x.Attribute("displayNull"); g.Fields.IntegerPart.MinDigits = (int)x.Attribute("minDigits"); g.Fields.SignSuffix.NegativePattern = (string)x.Attribute("negative"); }
+            return t;
         }
         static void Style(StyleInfo s, XElement x)
         {
@@ -49,6 +73,7 @@ namespace FarPoint.Win.Spread
             s.locked = A("locked", bool.Parse); s.back = A("back", v => Color.FromArgb(int.Parse(v, Inv))); s.fore = A("fore", v => Color.FromArgb(int.Parse(v, Inv)));
             s.indent = A("indent", v => int.Parse(v, Inv));
             if (x.Attribute("font") != null) try { s.font = (Font)new FontConverter().ConvertFromInvariantString(x.Attribute("font").Value); } catch (Exception) { }
+            s.cellType = CellType(x.Element("CellType"));
         }
         static XElement Area(string name, SheetArea a, bool formulas)
         {
