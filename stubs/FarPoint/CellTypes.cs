@@ -377,7 +377,7 @@ namespace GrapeCity.Win.Spread.InputMan.CellType
             if (value == null || value is DBNull) return AlternateText.DisplayNull.Text ?? "";
             if (!(value is IConvertible) || value is string s && !decimal.TryParse(s, out _)) return Convert.ToString(value);
             decimal d = Convert.ToDecimal(value, CultureInfo.CurrentCulture);
-            string digits = decimal.Truncate(Math.Abs(d)).ToString(new string('0', Math.Max(1, Fields.IntegerPart.MinDigits)), CultureInfo.CurrentCulture);
+            string digits = decimal.Truncate(Math.Abs(d)).ToString("#," + new string('0', Math.Max(1, Fields.IntegerPart.MinDigits)), CultureInfo.CurrentCulture);
             decimal frac = Math.Abs(d) - decimal.Truncate(Math.Abs(d));
             if (frac != 0) digits += frac.ToString(CultureInfo.CurrentCulture).Substring(1);
             return d < 0 ? "-" + digits + (Fields.SignSuffix.NegativePattern == "-" ? "" : Fields.SignSuffix.NegativePattern) : digits;
