@@ -321,8 +321,7 @@ namespace CommonUse
 
         public static byte[] UInt16Arr_to_ByteArr(ushort uint16_value)
         {
-            Helper_Endian.SwapUInt16(uint16_value);
-            return BitConverter.GetBytes(uint16_value);
+            return BitConverter.GetBytes(Helper_Endian.SwapUInt16(uint16_value));
         }
 
         /// <summary>
