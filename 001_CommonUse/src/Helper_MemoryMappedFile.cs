@@ -47,7 +47,7 @@ namespace CommonUse
             mapped_file_path_ = file_path_name;
 
             // newly created map with capacity
-            mapped_file = MemoryMappedFile.CreateFromFile(mapped_file_path_, System.IO.FileMode.OpenOrCreate, "abc123", capacity);
+            mapped_file = MemoryMappedFile.CreateFromFile(mapped_file_path_, System.IO.FileMode.OpenOrCreate, null, capacity);
             // OpenOrCreate reuses an existing file or makes a new one, and CreateFromFile grows it
             // to capacity if it is smaller.
             if (mapped_file == null)
