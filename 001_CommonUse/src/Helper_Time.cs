@@ -25,19 +25,19 @@ namespace CommonUse
 
         public static Double ConvertToMillisecondsSince1970(DateTime date)
         {
-            // Shifting the epoch by the local offset hour turns a local DateTime into time since
+            // Converting the local DateTime to UTC and subtracting the UTC epoch gives time since
             // the UTC epoch: in UTC+8, 08:00 local on the epoch day gives 0.
-            DateTime baseDate = new DateTime(1970, 1, 1, TimeZoneOffsetHour(), 0, 0, 0);
+            DateTime baseDate = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
-            TimeSpan diff = date - baseDate;
+            TimeSpan diff = date.ToUniversalTime() - baseDate;
 
             return diff.TotalMilliseconds;// Convert to ms			
         }
         public static Double ConvertToNanosecondSince1970(DateTime date)
         {
-            DateTime baseDate = new DateTime(1970, 1, 1, TimeZoneOffsetHour(), 0, 0, 0);
+            DateTime baseDate = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
-            TimeSpan diff = date - baseDate;
+            TimeSpan diff = date.ToUniversalTime() - baseDate;
 
             return diff.TotalSeconds * 1000000000; // Convert to nanoseconds
         }
@@ -45,9 +45,9 @@ namespace CommonUse
         // 返回此時間格式 1970-01-01 xx:xx:xx
         public static DateTime ConvertSecondsFrom1970ToDatetime(UInt64 seconds)
         {
-            DateTime baseDate = new DateTime(1970, 1, 1, TimeZoneOffsetHour(), 0, 0, 0);
+            DateTime baseDate = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
-            DateTime datetime = baseDate.AddSeconds(seconds);
+            DateTime datetime = baseDate.AddSeconds(seconds).ToLocalTime();
 
             return datetime;
         }
@@ -55,9 +55,9 @@ namespace CommonUse
         // 返回此時間格式 1970-01-01 xx:xx:xx
         public static DateTime ConvertNanosecondFrom1970ToDatetime(UInt64 nanoseconds)
         {
-            DateTime baseDate = new DateTime(1970, 1, 1, TimeZoneOffsetHour(), 0, 0, 0);
+            DateTime baseDate = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
-            DateTime datetime = baseDate.AddSeconds(NanosecondsToSeconds(nanoseconds));
+            DateTime datetime = baseDate.AddSeconds(NanosecondsToSeconds(nanoseconds)).ToLocalTime();
 
             return datetime;
         }
@@ -99,9 +99,9 @@ namespace CommonUse
 
         public static DateTime WpcapTimeStampToDateTime(UInt32 ts_s, UInt32 ts_us)
         {
-            DateTime dt = new DateTime(1970, 1, 1, TimeZoneOffsetHour(), 0, 0, 0);
+            DateTime dt = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
-            DateTime retDt = dt.AddSeconds((Double)ts_s);
+            DateTime retDt = dt.AddSeconds((Double)ts_s).ToLocalTime();
 
             // 先判斷微秒是否超過 100萬limit，然後再換算成 .NET要求得格式
             if (ts_us < 1000000)
