@@ -254,9 +254,14 @@ namespace CommonUse
 
 			try
 			{
-				formatter.Serialize(view_stream, data);									// $$$ 파일 쓰기, 에러나면 그냥 넘어간다.
+				formatter.Serialize(view_stream, data);									// $$$ 파일 쓰기, 에러나면 저장 안 하고 넘어간다.
 			}
-			catch (Exception) { }
+			catch (Exception)
+			{
+				view_stream.Position = last_append_offset;
+				data_count_--;
+				return;
+			}
 
 			view_accessor.Write(ptr_offset + sizeof(Int64), view_stream.Position - last_append_offset);		// update data length
 
