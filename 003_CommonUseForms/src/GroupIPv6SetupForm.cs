@@ -37,7 +37,7 @@ namespace CommonUse.Forms
         private FlowLayoutPanel flowLayoutPanel2;
         private FlowLayoutPanel flowLayoutPanel1;
 
-        List<byte[]> ips_ = null;
+        List<byte[]> ips_ = new List<byte[]>();
         /// <summary>
         /// Must be a valid row index of IPs when From Cursor Position is chosen, since rows are
         /// replaced starting at this index.
