@@ -295,7 +295,11 @@ namespace CommonUse.Forms
             int nUnitIndex;//单位索引
             nUnitIndex = comboBox_unit.SelectedIndex;
             str = comboBox_rate.Text;
-            value_convert = System.Convert.ToDouble(str);
+            if (!double.TryParse(str, out value_convert))
+            {
+                comboBox_rate.Text = vUnit[nUnitIndex].value;
+                return;
+            }
 
 
             //先做范围判断,然后再转成IFG
@@ -314,6 +318,7 @@ namespace CommonUse.Forms
                         ulong max_packets = IFG2Packet(value_speed, (ulong)value_pkt_len, 96);
                         if (value_convert > max_packets)
                         {
+                            value_convert = max_packets;
                             comboBox_rate.Text = max_packets.ToString();
                         }
                     }
@@ -345,6 +350,25 @@ namespace CommonUse.Forms
                         }
                     }
                     break;
+                case 6://DataBits/sec
+                case 7://FrameBits/sec
+                case 8://TotalBits/sec
+                    if (value_convert < 1)
+                    {
+                        value_convert = 1;
+                        comboBox_rate.Text = "1";
+                    }
+                    {
+                        ulong max_bits = nUnitIndex == 6 ? IFG2DataBits(value_speed, (ulong)value_pkt_len, 96)
+                            : nUnitIndex == 7 ? IFG2FrameBits(value_speed, (ulong)value_pkt_len, 96)
+                            : IFG2TotalBits(value_speed, (ulong)value_pkt_len, 96);
+                        if (value_convert > max_bits)
+                        {
+                            value_convert = max_bits;
+                            comboBox_rate.Text = max_bits.ToString();
+                        }
+                    }
+                    break;
                 case 9://bit time
                     if (value_convert < 96)
                     {
@@ -357,6 +381,11 @@ namespace CommonUse.Forms
                     {
                         value_convert = 0.01;
                         comboBox_rate.Text = "0.01";
+                    }
+                    if (value_convert > value_speed)
+                    {
+                        value_convert = value_speed;
+                        comboBox_rate.Text = value_speed.ToString();
                     }
                     break;
                 default:
