@@ -103,7 +103,7 @@ namespace CommonUse.Forms
             maxwidth = Math.Max(maxwidth, text_min_width);
 
             // The height is measured again at the clamped width, then clamped to 50..425.
-            int maxheight = TextRenderer.MeasureText(label1.Text, label1.Font, new System.Drawing.Size(maxwidth, text_max_height)).Height;
+            int maxheight = TextRenderer.MeasureText(label1.Text, label1.Font, new System.Drawing.Size(maxwidth, text_max_height), TextFormatFlags.WordBreak).Height;
             maxheight = Math.Min(maxheight, text_max_height);
             maxheight = Math.Max(maxheight, text_min_height);
 
