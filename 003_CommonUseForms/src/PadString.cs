@@ -40,9 +40,8 @@ namespace CommonUse.Forms
 
         private float StringWidth(string str)
         {
-            // Measures with its own Courier New 9 font, not with this.Font, so results follow that
-            // font whatever the constructor was given.
-            SizeF stringSize = this.Graphics.MeasureString(str, new Font("Courier New", 9));
+            // Measures with this.Font, so results follow the font the constructor was given.
+            SizeF stringSize = this.Graphics.MeasureString(str, this.Font);
             return stringSize.Width;
         }
 
