@@ -625,7 +625,7 @@ namespace CommonUse.Forms
             for (int i = 0; i < pair_ports.Count; i ++)
             {
                 Pair p = pair_ports[i];
-                if (listBox_pair.FindString(p.ToString()) != -1)
+                if (listBox_pair.FindStringExact(p.ToString()) != -1)
                     continue;
 
                 // Inserting at i keeps the list box in the same order as pair_ports.
@@ -865,7 +865,20 @@ namespace CommonUse.Forms
             List<PortBase> p_ports = AddAllPortsToOneList(false);
 
             if (p_ports.Count < 2)
+            {
+                foreach (PortBase port in p_ports)
+                {
+                    AddToLeftPortsList(port);
+                    AddToRightPortsList(port);
+                }
+
+                update_left_ports = true;
+                update_right_ports = true;
+                update_pair_ports = true;
+                update_ui = true;
+                TransferDataToWindow();
                 return;
+            }
 
             // Each port points to the next, and the last wraps round to the first: [A,B,C] gives
             // A->B, B->C and C->A.
