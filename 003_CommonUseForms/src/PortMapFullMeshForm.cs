@@ -219,9 +219,9 @@ namespace CommonUse.Forms
 
             // 上下
             int selindex_start = listBox_right.SelectedIndex;
-            // This assumes a contiguous selection, taking the end as first plus count minus one.
+            // The end is the last selected row, whether or not the selection is contiguous.
             // For example, rows 2, 3 and 4 give a start of 2 and an end of 4.
-            int selindex_start_endindex = listBox_right.SelectedIndex + listBox_right.SelectedIndices.Count - 1;
+            int selindex_start_endindex = listBox_right.SelectedIndices.Count > 0 ? listBox_right.SelectedIndices[listBox_right.SelectedIndices.Count - 1] : -1;
             button_up.Enabled   = ((selindex_start) > 0);
             // Down is enabled only when the last selected row is above the final row.
             button_down.Enabled = (selindex_start >= 0 && selindex_start_endindex < listBox_right.Items.Count - 1);
