@@ -114,6 +114,7 @@ namespace CommonUse.Forms
             if (!all_ports_.ContainsKey(uid))
                 return;
             all_ports_[uid].SetAddressConfig(address);
+            GeneratePortListBeforeShowConfig();
             update_config = true;
             update_ui = true;
             TransferDataToWindow();
@@ -244,10 +245,10 @@ namespace CommonUse.Forms
             button_remove_all.Enabled = listBox_pairs.Items.Count != 0;
 
             int sel = listBox_pairs.SelectedIndex;
-            // Treats the selection as one block from the first selected index. For example, with
+            // sel_end is the last selected index. For example, with
             // 2, 3 and 4 selected: sel = 2, Count = 3, sel_end = 4. Down is enabled only while
             // sel_end is below the last index.
-            int sel_end = listBox_pairs.SelectedIndex + listBox_pairs.SelectedIndices.Count - 1;// 选择的范围上下限
+            int sel_end = listBox_pairs.SelectedIndices.Count > 0 ? listBox_pairs.SelectedIndices[listBox_pairs.SelectedIndices.Count - 1] : -1;// 选择的范围上下限
             button_up.Enabled = sel > 0;
             button_down.Enabled = sel >= 0 && sel_end < listBox_pairs.Items.Count - 1;
         }
