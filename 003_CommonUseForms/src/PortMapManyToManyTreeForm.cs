@@ -144,6 +144,7 @@ namespace CommonUse.Forms
             
             // Pairs that used the removed port disappear from the displayed list.
             GeneratePairsBeforeShowConfig();
+            update_pair = true;
 
             update_port = true;
             update_ui = true;
