@@ -222,7 +222,7 @@ namespace CommonUse.Forms
             // The selection is treated as one contiguous block starting at SelectedIndex:
             // selecting 2, 3 and 4 gives first 2 and last 4.
             int first_sel_index = listBox_right.SelectedIndex;
-            int last_sel_index = listBox_right.SelectedIndex + listBox_right.SelectedIndices.Count - 1;
+            int last_sel_index = listBox_right.SelectedIndices.Count > 0 ? listBox_right.SelectedIndices[listBox_right.SelectedIndices.Count - 1] : -1;
 
             button_up.Enabled = first_sel_index > 0;
             button_down.Enabled = first_sel_index >= 0 && last_sel_index < listBox_right.Items.Count - 1;
