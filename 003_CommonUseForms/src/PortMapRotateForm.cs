@@ -211,12 +211,13 @@ namespace CommonUse.Forms
             button_sel_to_left.Enabled = listBox_right.SelectedIndices.Count != 0;
             button_all_to_left.Enabled = listBox_right.Items.Count != 0;
 
-            // The selection is treated as one block that starts at SelectedIndex, the lowest
-            // selected row. The up and down handlers assume the same shape.
+            // The up and down handlers assume the selection is one block that starts at
+            // SelectedIndex, the lowest selected row, so they are enabled only for that shape.
             int st = listBox_right.SelectedIndex;
-            int en = listBox_right.SelectedIndex + listBox_right.SelectedIndices.Count - 1;
-            button_up.Enabled = st > 0;
-            button_down.Enabled = st >= 0 && en < listBox_right.Items.Count - 1;
+            int en = listBox_right.SelectedIndices.Count > 0 ? listBox_right.SelectedIndices[listBox_right.SelectedIndices.Count - 1] : -1;
+            bool block = en - st + 1 == listBox_right.SelectedIndices.Count;
+            button_up.Enabled = block && st > 0;
+            button_down.Enabled = block && st >= 0 && en < listBox_right.Items.Count - 1;
         }
 
         private void TransferDataToWindow()
