@@ -60,12 +60,12 @@ namespace CommonUse.Language
                 temp.Add("English");
                 return null;
             }
-            // With HDR=Yes this is the first data row under the names, so its cell values are
-            // returned, not the column names.
+            // With HDR=Yes the sheet's first row supplies the column names, so those names are
+            // returned.
             DataRow dr = dset.Tables[0].Rows[0];
             for (int i = 0; i < dset.Tables[0].Columns.Count; i++)
             {
-                string header_str = dr[i].ToString();
+                string header_str = dset.Tables[0].Columns[i].ColumnName;
                 temp.Add(header_str);
             }
             return temp.ToArray();
