@@ -309,9 +309,9 @@ namespace CommonUse.Language
                     case "System.Windows.Forms.RadioButton":
                         RadioButton rb = obj as RadioButton;
                         if (rb == null) break;
-                        // A RadioButton with a Tag ends the whole pass over this collection, not
-                        // just this control, so later siblings and their children are skipped.
-                        if (rb.Tag != null) return;
+                        // A RadioButton with a Tag keeps its text; later siblings and their
+                        // children are still visited.
+                        if (rb.Tag != null) break;
                         rb.Text = ChangeLanguage(old_lng, new_lng, rb.Text);
                         break;
                     case "System.Windows.Forms.ComboBox":
