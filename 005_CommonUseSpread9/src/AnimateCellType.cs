@@ -150,16 +150,19 @@ namespace CommonUse.Spread9
         /// </summary>
         private void OnFrameChanged(object sender, EventArgs e)
         {
-            // The image can be stopped and set to null between this check and the lock.
-            if (this.currentImage == null) return;
-            lock (currentImage)
+            // The image can be stopped and set to null at any time, so a local copy is checked,
+            // locked and checked again.
+            Image image = this.currentImage;
+            if (image == null) return;
+            lock (image)
             {
-                ImageAnimator.UpdateFrames(this.currentImage);
+                if (image != this.currentImage) return;
+                ImageAnimator.UpdateFrames(image);
             }
 
             int rowCount = this.sheet.FpSpread.GetRowViewportCount();
             int colCount = this.sheet.FpSpread.GetColumnViewportCount();
-            Rectangle frameRect = this.sheet.FpSpread.Bounds;
+            Rectangle frameRect = this.sheet.FpSpread.ClientRectangle;
             bool invalidated = false;
             // Index -1 is passed as well as every viewport index; the first viewport that shows
             // the cell within the grid's bounds is invalidated, and then the loops stop.
