@@ -263,6 +263,7 @@ namespace CommonUse.Spread9
                 }
                 else
                 {
+                    row.is_expanded = true;
                     if (!Sheets[0].Rows[i].Visible)
                         Sheets[0].Rows[i].Visible = true;
                 }
