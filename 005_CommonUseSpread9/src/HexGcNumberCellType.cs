@@ -40,10 +40,11 @@ namespace CommonUse.Spread9
                     return;
                 }
 
-                // Convert.ToUInt64 throws for negative or fractional-overflow values; 255 gives
+                // Negative values show their 64-bit two's complement in hex; 255 gives
                 // "255" and "0xFF".
-                ulong num = Convert.ToUInt64(value);
-                string dec_str = num.ToString("N0");
+                bool negative = Convert.ToDouble(value) < 0;
+                ulong num = negative ? unchecked((ulong)Convert.ToInt64(value)) : Convert.ToUInt64(value);
+                string dec_str = negative ? Convert.ToInt64(value).ToString("N0") : num.ToString("N0");
                 string hex_str = string.Format("0x{0:X}", num);
 
                 // text alignment
