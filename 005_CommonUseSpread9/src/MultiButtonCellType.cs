@@ -325,6 +325,8 @@ namespace CommonUse.Spread9
                 return false;
             FarPoint.Win.Spread.Model.CellRange cr = null;
             Cells cells = null;
+            int row_count = fpSpread.ActiveSheet.RowCount;
+            int column_count = fpSpread.ActiveSheet.ColumnCount;
             SpreadView view = fpSpread.GetRootWorkbook();
             switch (this.button_pos)
             {
@@ -335,10 +337,12 @@ namespace CommonUse.Spread9
                 case ButtonPos.RowHeader:
                     cr = view.GetRowHeaderCellFromPixel(X, Y);
                     cells = fpSpread.ActiveSheet.RowHeader.Cells;
+                    column_count = fpSpread.ActiveSheet.RowHeader.ColumnCount;
                     break;
                 case ButtonPos.ColumnHeader:
                     cr = view.GetColumnHeaderCellFromPixel(X, Y);
                     cells = fpSpread.ActiveSheet.ColumnHeader.Cells;
+                    row_count = fpSpread.ActiveSheet.ColumnHeader.RowCount;
                     break;
             }
            
@@ -348,12 +352,11 @@ namespace CommonUse.Spread9
             if (cells == null)
                 return false;
 
-            // Header modes are checked against the sheet's row and column counts, not the header's
-            // own counts.
-            if (cr.Row < 0 || cr.Row > fpSpread.ActiveSheet.RowCount - 1)
+            // Header modes are checked against the header's own count in the header direction.
+            if (cr.Row < 0 || cr.Row > row_count - 1)
                 return false;
 
-            if (cr.Column < 0 || cr.Column > fpSpread.ActiveSheet.ColumnCount - 1)
+            if (cr.Column < 0 || cr.Column > column_count - 1)
                 return false;
 
             // Only events over this instance's own cell count. Other cells that share the same
@@ -395,7 +398,7 @@ namespace CommonUse.Spread9
                 return;
 
             // Marks every enabled button under the pointer as pressed. The pressed flag stays set
-            // until a mouse up inside this cell, even if the pointer leaves first.
+            // until the next left mouse up, even if the pointer leaves first.
             foreach(ButtonInfo one in buttons)
             {
                 if (one.enable == false)
@@ -423,7 +426,11 @@ namespace CommonUse.Spread9
                 return;
 
             if (!IsInTheCell(e.X, e.Y))
+            {
+                foreach (ButtonInfo one in buttons)
+                    one.pressed = false;
                 return;
+            }
             
             foreach (ButtonInfo one in buttons)
             {
@@ -437,12 +444,12 @@ namespace CommonUse.Spread9
                 else
                 {
                     one.state = PushButtonState.Normal;
+                    one.pressed = false;
                 }
             }
 
-            // The click goes to the first enabled button still flagged pressed. It does not depend
-            // on where the mouse was released, so pressing one button and releasing over another
-            // button in the cell reports the first. Only one flag is cleared per release.
+            // The click goes to the enabled button that was pressed and is still under the
+            // pointer at release.
             int index = -1;
             foreach (ButtonInfo one in buttons)
             {
