@@ -350,6 +350,7 @@ namespace CommonUse.Spread9
                 else
                 {
                     one.state = PushButtonState.Normal;
+                    one.pressed = false;
                 }
             }
             RefreshCell();
