@@ -11,6 +11,7 @@ namespace CommonUse.Spread9
     public class PopupCellType : GeneralCellType
     {
         LableButtonCellCtrl control = new LableButtonCellCtrl();
+        object editorValue;
 
         /// <summary>
         /// Handlers are discarded, so subscribers are never called.
@@ -31,14 +32,15 @@ namespace CommonUse.Spread9
 
         public override void SetEditorValue(object value)
         {
+            editorValue = value;
         }
 
         /// <summary>
-        /// Always null, so editing never changes the cell value.
+        /// Returns the value handed in by SetEditorValue, so editing never changes the cell value.
         /// </summary>
         public override object GetEditorValue()
         {
-            return null;
+            return editorValue;
         }
     }
 }
