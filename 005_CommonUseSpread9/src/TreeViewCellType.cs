@@ -220,6 +220,14 @@ namespace CommonUse.Spread9
             }
         }
 
+        //从列表中删除节点及其全部子孙
+        private void RemoveFromList(TreeNode node)
+        {
+            TreeNodeList.Remove(node);
+            foreach (TreeNode sub_node in node.Nodes)
+                RemoveFromList(sub_node);
+        }
+
         //用行号查找节点
         private TreeNode FindNode(int row)
         {
@@ -419,12 +427,12 @@ namespace CommonUse.Spread9
             foreach (TreeNode node in match_nodes)
             {
                 //统计张数
-                del_count += 1 + node.Nodes.Count;
+                del_count += 1 + node.GetNodeCount(true);
                 //删除列表
                 TreeNodeList.Remove(node);
                 foreach (TreeNode sub_node in node.Nodes)
                 {
-                    TreeNodeList.Remove(sub_node);
+                    RemoveFromList(sub_node);
                 }
                 node.Remove();                  //删除树***注意从父亲删还是原始树删
             }
