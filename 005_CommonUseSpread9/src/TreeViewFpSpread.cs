@@ -233,13 +233,12 @@ namespace CommonUse.Spread9
             {
                 if (node.Nodes.Count == 0)
                     continue;
-                // Each parent collapses its children but the parent row itself is forced visible,
-                // even if it is a hidden child of another parent; the later iteration over its own
-                // parent hides it again only if that parent comes after it.
+                // Each parent collapses its children; only a top-level parent row is forced visible,
+                // nested parent rows keep the visibility set by their own parent.
                 node.Collapse();
                 int row_index = tvct.TreeNodeList.IndexOf(node);
                 //显示
-                if (!this.Sheets[0].Rows[row_index].Visible)
+                if (node.Parent == null && !this.Sheets[0].Rows[row_index].Visible)
                     this.Sheets[0].Rows[row_index].Visible = true;
                 this.CollapseNodes(node, tvct);
 
