@@ -15,6 +15,7 @@ namespace CommonUse.Spread9
         private SheetView sheet;
         private CellRange range;
         private object[,] oldvalues;
+        private string[,] oldformulas;
 
         #region 构造函数
         public ClearRangeUndoAction()
@@ -54,6 +55,13 @@ namespace CommonUse.Spread9
         {
             if (sheet != null && range != null)
                 oldvalues = sheet.GetArray(range.Row, range.Column, range.RowCount, range.ColumnCount);
+            if (oldvalues != null)
+            {
+                oldformulas = new string[oldvalues.GetLength(0), oldvalues.GetLength(1)];
+                for (int r = 0; r < oldvalues.GetLength(0); r++)
+                    for (int c = 0; c < oldvalues.GetLength(1); c++)
+                        oldformulas[r, c] = sheet.Cells[range.Row + r, range.Column + c].Formula;
+            }
             return oldvalues != null;
         }
 
@@ -63,6 +71,11 @@ namespace CommonUse.Spread9
             {
                 // Restores values only; formatting cleared with the range is not put back.
                 sheet.SetArray(range.Row, range.Column, oldvalues);
+                if (oldformulas != null)
+                    for (int r = 0; r < oldformulas.GetLength(0); r++)
+                        for (int c = 0; c < oldformulas.GetLength(1); c++)
+                            if (!string.IsNullOrEmpty(oldformulas[r, c]))
+                                sheet.Cells[range.Row + r, range.Column + c].Formula = oldformulas[r, c];
                 return true;
             }
             return false;
