@@ -283,7 +283,7 @@ namespace Configuration
 
             temp_locked_ports.AddRange(locked_ports);
             temp_locked_ports.AddRange(can_be_lock_ports);
-            foreach (PerPortConfig per_port_cfg in pert_port_config)
+            foreach (PerPortConfig per_port_cfg in ports_config.Values)
             {
                 if (temp_locked_ports.Exists(delegate(PortBase n) { return (n.uid == per_port_cfg.uid && n.CardType == per_port_cfg.CardType); }))
                     continue;
@@ -308,7 +308,7 @@ namespace Configuration
             List<PortBase> should_be_shift_ports = new List<PortBase>(); // ports which can not be lock should be shift, so we must find out which ports can be shift
             should_be_shift_ports.AddRange(this.GetCanNotBeLockPorts(locked_ports, can_be_lock_ports));
             //some present shift ports ,we need delete it first.
-            foreach (PerPortConfig per_port_cfg in pert_port_config )
+            foreach (PerPortConfig per_port_cfg in ports_config.Values)
             {
                  temp_locked_ports.RemoveAll(delegate(PortBase n) { return (n.uid == per_port_cfg.uid && n.CardType == per_port_cfg.CardType); });
             }
