@@ -427,7 +427,7 @@ namespace Configuration
         public CommonUse.PortBase[] CheckOutAllTxPorts(CommonUse.PortBase[] locked_ports)
         {
             List<CommonUse.PortBase> ret = new List<CommonUse.PortBase>();
-            CommonUse.PortBase[] all_tx_ports = this.AllTxPorts();
+            CommonUse.PortBase[] all_tx_ports = (TxFlowMode.Pair == this.network_flow) ? this.LockedPairPorts(locked_ports) : this.AllTxPorts();
             for (int i = 0; i < all_tx_ports.Length; i++)
             {
                 CommonUse.PortBase tx_port = all_tx_ports[i];
@@ -441,7 +441,7 @@ namespace Configuration
         public CommonUse.PortBase[] CheckOutAllRxPorts(CommonUse.PortBase[] locked_ports)
         {
             List<CommonUse.PortBase> ret = new List<CommonUse.PortBase>();
-            CommonUse.PortBase[] all_rx_ports = this.AllRxPorts();
+            CommonUse.PortBase[] all_rx_ports = (TxFlowMode.Pair == this.network_flow) ? this.LockedPairPorts(locked_ports) : this.AllRxPorts();
             for (int i = 0; i < all_rx_ports.Length; i++)
             {
                 CommonUse.PortBase rx_port = all_rx_ports[i];
@@ -451,6 +451,12 @@ namespace Configuration
                 }
             }
             return ret.ToArray();
+        }
+
+        private CommonUse.PortBase[] LockedPairPorts(CommonUse.PortBase[] locked_ports)
+        {
+            CommonUse.PortBase[] ports = CheckOutLockedPorts(this.pair_ports.ToArray(), locked_ports);
+            return ports.Take(ports.Length - ports.Length % 2).ToArray();
         }
 
         public void ResetPorts()
@@ -778,12 +784,11 @@ namespace Configuration
                         // ************************************************************************
                         // 2010-01-11
                         // Fix entry Alias to pair alias, for regenerate only when active mode changed!!
-                        if (!gen_new_stream_alias)
+                        if (!gen_new_stream_alias && null != left_ports_data.tx_stream_cfg && left_tx_stream_config.Count < left_ports_data.tx_stream_cfg.Count)
                         {
                             // Keeps the alias the user already sees. It is read from the port's
-                            // previous stream config at the position the new entry will take, so
-                            // it relies on the old config having at least as many entries in the
-                            // same order.
+                            // previous stream config at the position the new entry will take,
+                            // when the old config has an entry there.
                             left_tx_entry.alias = left_ports_data.tx_stream_cfg[left_tx_stream_config.Count].alias;
                         }
                         left_tx_stream_config.Append(left_tx_entry, left_ports_data.speed, left_ports_data.property, left_ports_data.port_cfg);
@@ -798,7 +803,7 @@ namespace Configuration
                             // ************************************************************************
                             // 2010-01-11
                             // Fix entry Alias to pair alias, for regenerate only when active mode changed!!
-                            if (!gen_new_stream_alias)
+                            if (!gen_new_stream_alias && null != left_ports_data.tx_stream_cfg && left_tx_stream_config.Count < left_ports_data.tx_stream_cfg.Count)
                             {
                                 // Same alias reuse for the reverse direction of a two-way pair,
                                 // indexed by the right port's current entry count.
