@@ -1531,8 +1531,8 @@ namespace Configuration
             // Backup:
             CaptureConfig backup = Clone();
 
-            // Set true by an active length rule here or by any flag below. If it stays false, the
-            // copy is undone.
+            // Set true by an active length rule here or by any flag below. If it stays false and
+            // the earlier settings had a rule, the copy is undone.
             bool supported = false;
 
             // SDFR Settings:
@@ -1824,7 +1824,7 @@ namespace Configuration
             }
 
             // -- Restore backup when no rule is selected
-            if (!supported)
+            if (!supported && backup.IsRuleOK(property))
             {
                 // Copying the backup back rolls the flag, length, buffer, count, range and switch
                 // changes back to their earlier values.
