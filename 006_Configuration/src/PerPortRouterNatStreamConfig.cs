@@ -81,8 +81,8 @@ namespace Configuration
                 entry.length_mode = this.length_mode;
                 entry.packet_len = this.packet_len;
                 entry.line_rate = this.line_rate;
-                // This line shares the array, and the next line replaces it with a copy;
-                // length_step is not copied.
+                entry.length_step = this.length_step;
+                // This line shares the array, and the next line replaces it with a copy.
                 entry.lengthStep = this.lengthStep;
 
                 entry.lengthStep = (ushort[])lengthStep.Clone();
