@@ -53,8 +53,7 @@ namespace Configuration
 
         /// <summary>
         /// Arrays and DUT configs are copied, so changes to the clone do not reach this instance;
-        /// wan_pkt_len, wan_line_rate, lan_pkt_len and lan_line_rate are not copied and stay at
-        /// their initial values.
+        /// wan_pkt_len, wan_line_rate, lan_pkt_len and lan_line_rate are copied as well.
         /// </summary>
         public RouterNatConfig Clone()
         {
@@ -84,6 +83,10 @@ namespace Configuration
             cfg.dut_lan = this.dut_lan.Clone();
             cfg.keep_alive = keep_alive;
             cfg.wan_first = wan_first;
+            cfg.wan_pkt_len = this.wan_pkt_len;
+            cfg.wan_line_rate = this.wan_line_rate;
+            cfg.lan_pkt_len = this.lan_pkt_len;
+            cfg.lan_line_rate = this.lan_line_rate;
 
             return cfg;
         }
