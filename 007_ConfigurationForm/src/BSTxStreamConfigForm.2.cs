@@ -1099,11 +1099,14 @@ namespace ConfigurationForm
                         {
                             if (pt.config != null && pt.config.Count != 0)
                             {
-                                // This loop takes one element of da_list for every entry of the
-                                // port, in entry order.
+                                // This loop takes one element of da_list for every editable entry
+                                // of the port, in entry order.
                                 foreach (var t in pt.config.Entries)
                                 {
-                                    t.SetDA(da_list[i++], pt.property);
+                                    if (t.IsEditable(TxStreamConfig.ColType.DA, pt.config, pt.property, pt.port_cfg))
+                                    {
+                                        t.SetDA(da_list[i++], pt.property);
+                                    }
                                 }
 
                                 pt.config.dirty = true;
@@ -1144,12 +1147,14 @@ namespace ConfigurationForm
                         for(row = rows.First();row <= rows.Last(); row++)
                         {
                             TxEntry entry = GetConfigEntryByGridRowIndex(row);
-                            // The port is looked up from the row only to pass its property to
-                            // SetDA.
+                            // The port is looked up from the row to pass its property to SetDA
+                            // and to mark it changed.
                             Port pt = GetPortByGridRowIndex_TxStream(row);
                             if (entry != null)
                             {
                                 entry.SetDA(mac_list[index++], pt.property);
+                                pt.config.dirty = true;
+                                pt.update_stream_config_to_ui = true;
                                 if (index == mac_list.Count)
                                     index = 0;
                             }
@@ -1228,7 +1233,10 @@ namespace ConfigurationForm
                             {
                                 foreach (var t in pt.config.Entries)
                                 {
-                                    t.SetSA(sa_list[i++], pt.property);
+                                    if (t.IsEditable(TxStreamConfig.ColType.SA, pt.config, pt.property, pt.port_cfg))
+                                    {
+                                        t.SetSA(sa_list[i++], pt.property);
+                                    }
                                 }
 
                                 pt.config.dirty = true;
@@ -1268,6 +1276,8 @@ namespace ConfigurationForm
                             if (entry != null)
                             {
                                 entry.SetSA(mac_list[index++],pt.property);
+                                pt.config.dirty = true;
+                                pt.update_stream_config_to_ui = true;
                                 if (index == mac_list.Count)
                                     index = 0;
                             }
@@ -1792,7 +1802,7 @@ namespace ConfigurationForm
                 case "toolStripMenuItem_pastedipv6":
                     {
                         int col_index = GetColIndex_TxStream(TxStreamConfig.ColType.DIPv6);
-                        List<byte[]> mac_list = Helper_IP.IPv4StringArrToByteList(CommonUse.Clipboard.GetDataAsStringArr(CommonUse.Clipboard.DataType.IPv6));
+                        List<byte[]> mac_list = Helper_IP.IPv6StringArrToByteList(CommonUse.Clipboard.GetDataAsStringArr(CommonUse.Clipboard.DataType.IPv6));
                         int[] rows = SpGridHelper.GetSelectedRows(this.cFpSpread_tx_stream_Sheet1);
                         if (rows == null || rows.Length == 0)
                             break;
@@ -1914,7 +1924,7 @@ namespace ConfigurationForm
                 case "toolStripMenuItem_pastesipv6":
                     {
                         int col_index = GetColIndex_TxStream(TxStreamConfig.ColType.SIPv6);
-                        List<byte[]> mac_list = Helper_IP.IPv4StringArrToByteList(CommonUse.Clipboard.GetDataAsStringArr(CommonUse.Clipboard.DataType.IPv6));
+                        List<byte[]> mac_list = Helper_IP.IPv6StringArrToByteList(CommonUse.Clipboard.GetDataAsStringArr(CommonUse.Clipboard.DataType.IPv6));
                         int[] rows = SpGridHelper.GetSelectedRows(this.cFpSpread_tx_stream_Sheet1);
                         if (rows == null || rows.Length == 0)
                             break;
