@@ -536,6 +536,7 @@ namespace ConfigurationForm
                 return;
             }
 
+            this.cfg_cid = Convert.ToUInt16(this.numericUpDown_chassis_id.Value);
             RalteNor_Demo.SetDemoBoards(GetDemoBoards());
 
             this.DialogResult = DialogResult.OK;
