@@ -267,6 +267,7 @@ namespace ConfigurationForm
             {
                 foreach (Configuration.OSCClockConfig val in vals)
                 {
+                    if (val == null) continue;
                     val.Set_ppm(Convert.ToInt32(fpSpread1_Sheet1.Cells[e.Row, e.Column].Value));
                     val.dirty = true;
                 }
