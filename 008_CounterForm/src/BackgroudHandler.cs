@@ -231,8 +231,8 @@ namespace CounterForm
         // フォント
         public void ChangeFont()
         {
-            // Throws if no font is selected. Passing style Regular with isToogle false replaces
-            // bold, italic and underline with Regular.
+            // Throws if no font is selected. Passing style Regular with isToogle false keeps the
+            // cell's bold, italic and underline.
             string fontFamilyName = toolStripComboBox_font.SelectedItem.ToString();
             ChangeFont(fontFamilyName, 0, FontStyle.Regular, false, false);
         }
@@ -241,7 +241,7 @@ namespace CounterForm
         public void ChangeFontSize()
         {
             float size = 0.0f;
-            // Size only; the style is also reset to Regular because isToogle is false.
+            // Size only; the cell's existing style is kept.
             if (float.TryParse(toolStripComboBox_font_size.SelectedItem.ToString(), out size))
             {
                 ChangeFont(string.Empty, size, FontStyle.Regular, false, false);
@@ -609,7 +609,7 @@ namespace CounterForm
                             (isToogle ?
                                 (toogled ? (selectedFont.Style | style) :
                                     ((selectedFont.Style & ~style))
-                                ) : style),
+                                ) : (selectedFont.Style | style)),
                             selectedFont.Unit);
                         // Runs after the new font is built from selectedFont's name, size and
                         // unit.
