@@ -1296,7 +1296,7 @@ namespace CounterForm
                     // 粘贴结果并更新config
                     cells = CommonUse.Spread9.SpGridHelper.GetAllSelectedCells(fpSpread1.ActiveSheet);
 
-                    byte sheet = 0;
+                    byte sheet = (byte)fpSpread1.ActiveSheetIndex;
                     for (int index = 0; index < cells.Length; index++)
                     {
                         Cell cell = cells[index];
