@@ -224,7 +224,7 @@ namespace CounterForm
                 case CustomCounterConfig.CounterItem.Item_1703000100166200:// "Call Blocking Rate":
                 case CustomCounterConfig.CounterItem.Item_1703000100166300:// "PS Blocking Rate":
                     {
-                        fpSheet.Cells[row, col].CellType = cell_type_UInt64;
+                        fpSheet.Cells[row, col].CellType = cell_type_rate;
                         fpSheet.Cells[row, col].HorizontalAlignment = CellHorizontalAlignment.Right;
                         fpSheet.Cells[row, col].VerticalAlignment = CellVerticalAlignment.Center;
                     }
