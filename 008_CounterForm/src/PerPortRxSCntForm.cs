@@ -1168,7 +1168,7 @@ namespace CounterForm
                 col_index = this.GetColIndex_General(type);
                 // Only types already present as keys in ColShow are updated. New keys are never
                 // added here.
-                if (col_index != -1 && col_index <= this.fpSpread1_Sheet1.Columns.Count - 1 && this.port_.rx_scnt_general.ColShow.ContainsKey(type))
+                if (col_index != -1 && col_index <= this.fpSpread1_Sheet1.Columns.Count - 1 && this.port_.rx_scnt_general != null && this.port_.rx_scnt_general.ColShow.ContainsKey(type))
                 {
                     this.port_.rx_scnt_general.ColShow[type] = this.fpSpread1_Sheet1.Columns[col_index].Visible;
                 }
@@ -1261,9 +1261,9 @@ namespace CounterForm
         {
             // The timer is stopped first so no refresh tick runs while the form is closing.
             this.timer1.Stop();
-            // The handler is cleared before the Close event is posted below.
-            this.EventHandler = null;
+            // The handler is cleared after the Close event is posted below.
             CommonUseEventArgs.PostEvent(this, this.EventHandler, (int)PerPortRxSCntForm.EventType.Close, port_.cid, port_.bid, port_.pid, null, null);
+            this.EventHandler = null;
         }
 
         private void btnFormulaSet_Click(object sender, EventArgs e)
@@ -1298,7 +1298,7 @@ namespace CounterForm
 
         public void ChangeLanguage(LanguageManage.LanguageType old_lng, LanguageManage.LanguageType new_lng)
         {
-            if (this.port_ == null)
+            if (this.port_.scnt_config == null)
                 return;
 
             // General layout translates columns 0..7. XTAG translates columns 1..13.
