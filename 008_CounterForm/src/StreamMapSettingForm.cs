@@ -70,7 +70,7 @@ namespace CounterForm
             public void SetAllRxCheck(bool check)
             {
                 this.rx_check = check;
-                foreach (Stream stream in this.rx_scnt) stream.check = check;
+                foreach (Stream stream in this.rx_scnt) stream.check = check && stream.visible;
             }
             public void SetAllTxVisible(bool check)
             {
@@ -326,6 +326,17 @@ namespace CounterForm
             {
                 return;
             }
+            Port port = this.ports[uid];
+            TreeNode node = this.FindNode(this.treeView_left.Nodes, port);
+            if (node != null) this.treeView_left.Nodes.Remove(node);
+            node = this.FindNode(this.treeView_right.Nodes, port);
+            if (node != null) this.treeView_right.Nodes.Remove(node);
+            this.ports.Remove(uid);
+            foreach (Pair pair in this.pairs.FindAll(n => n.tx_stream.uid == uid || n.rx_stream.uid == uid))
+            {
+                if (this.ports.ContainsKey(pair.rx_stream.uid)) this.ports[pair.rx_stream.uid].SetRxVisible(pair.rx_stream.index, true);
+            }
+            this.pairs.RemoveAll(n => n.tx_stream.uid == uid || n.rx_stream.uid == uid);
             this.update_tx_stream = true;
             this.update_rx_stream = true;
             this.update_pairs = true;
@@ -845,7 +856,8 @@ namespace CounterForm
                     this.pairs.RemoveAt(i);
                     i--;
 
-                    this.ports[pair.rx_stream.uid].SetRxVisible(pair.rx_stream.index, true);
+                    if (this.ports.ContainsKey(pair.rx_stream.uid))
+                        this.ports[pair.rx_stream.uid].SetRxVisible(pair.rx_stream.index, true);
                 }
             }
         }
@@ -1032,7 +1044,7 @@ namespace CounterForm
         private void listBox_pair_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Selection flags are rebuilt from the list box each time. Items are matched by
-            // PairID, so only the low 16 bits of uids and indexes decide the match.
+            // reference, or else by their text.
             foreach (Pair pair in this.pairs)
             {
                 pair.selected = false;
@@ -1042,7 +1054,7 @@ namespace CounterForm
                 Pair item_pair = item as Pair;
                 if (item_pair != null)
                 {
-                    Pair pair = this.pairs.FindLast( n => n.PairID() == item_pair.PairID());
+                    Pair pair = this.pairs.Find(n => ReferenceEquals(n, item_pair)) ?? this.pairs.FindLast( n => n.ToString() == item_pair.ToString());
                     if (pair != null)
                     {
                         pair.selected = true;
