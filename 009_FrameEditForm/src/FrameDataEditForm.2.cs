@@ -238,6 +238,11 @@ namespace FrameEditForm
             // numericUpDown_ipv4_fragment_offset
             // 
             this.numericUpDown_ipv4_fragment_offset.Location = new System.Drawing.Point(141, 84);
+            this.numericUpDown_ipv4_fragment_offset.Maximum = new decimal(new int[] {
+            8191,
+            0,
+            0,
+            0});
             this.numericUpDown_ipv4_fragment_offset.Name = "numericUpDown_ipv4_fragment_offset";
             this.numericUpDown_ipv4_fragment_offset.Size = new System.Drawing.Size(115, 22);
             this.numericUpDown_ipv4_fragment_offset.TabIndex = 7;
