@@ -126,7 +126,7 @@ namespace FrameEditForm
             }
             for (int rowIndex = 0, j = 0; j < _head.tlvs.Count && j < 20; ++rowIndex, ++j)
             {
-                cFpSpread_tags_Sheet1.Cells[rowIndex, 0].Value = _head.tlvs[j].type;
+                cFpSpread_tags_Sheet1.Cells[rowIndex, 0].Value = _head.tlvs[j].type.ToString();
                 cFpSpread_tags_Sheet1.Cells[rowIndex, 1].Value = _head.tlvs[j].length;
                 cFpSpread_tags_Sheet1.Cells[rowIndex, 2].Value = _head.tlvs[j].getValueString();
             }
