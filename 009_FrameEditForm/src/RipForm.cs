@@ -270,6 +270,7 @@ namespace FrameEditForm
 
         private void comboBox_version_SelectedIndexChanged(object sender, EventArgs e)
         {
+            GetConfig(ref heads_, ref head_);
             ChangeUI();
         }
 
