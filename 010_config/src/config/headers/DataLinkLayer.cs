@@ -128,13 +128,13 @@ namespace config.headers
             Array.Copy(data, 0, da, 0, 6);
             Array.Copy(data, 6, sa, 0, 6);
 
-            // A value that differs from the bytes after the 14-byte MAC header is taken as an
-            // EtherType. Example: a 60-byte frame with 0x0800 gives 46, not 2048, so Ethernet II.
-            if (data.Length - 14 != length_or_eth_type)
+            // A value of 0x0600 or above is taken as an EtherType; 1500 or below is an 802.3
+            // length. Example: a frame with 0x0800 gives 2048, so Ethernet II.
+            if (length_or_eth_type >= 0x0600)
                 SetType(DataLinkLayerType.EthII, heads);
-            else if(data.Length - 14 == length_or_eth_type && dsap == 0xAA && ssap == 0xAA)
+            else if(length_or_eth_type <= 1500 && dsap == 0xAA && ssap == 0xAA)
                 SetType(DataLinkLayerType.EthSnap, heads);
-            else if (data.Length - 14 == length_or_eth_type && dsap != 0xAA && ssap != 0xAA)
+            else if (length_or_eth_type <= 1500 && dsap != 0xAA && ssap != 0xAA)
                 SetType(DataLinkLayerType.Eth8022, heads);
             else
                 SetType(DataLinkLayerType.UDF, heads);
