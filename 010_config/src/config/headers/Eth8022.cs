@@ -191,8 +191,9 @@ namespace config.headers
             offset++;
             ssap = data[offset];
             offset++;
-            // Parsing reads a single control byte, while ctrl_field_bytes is left as it was.
+            // Parsing reads a single control byte, and ctrl_field_bytes is set to hold just that byte.
             ctrl_field = data[offset];
+            ConvertControlField();
             offset++;
 
             // This must run before GetNextHead so that the head list holds the header type chosen
@@ -265,6 +266,9 @@ namespace config.headers
                 case "Xns":
                     dsap = 0x80;
                     break;
+                case "Arp":
+                    dsap = 0x98;
+                    break;
                 case "Ipx":
                     dsap = 0xE0;
                     break;
@@ -291,6 +295,7 @@ namespace config.headers
                 case "Ipv62":
                 case "Bpdu":
                 case "Xns":
+                case "Arp":
                 case "Ipx":
                 case "Isis":
                     return true;
