@@ -199,11 +199,11 @@ namespace config.headers
 
             byte maxRT = data[offset];
             offset += 1;
-            // A version 2 message with a zero max response time is treated as version 1, which is
+            // A 0x11 query with a zero max response time is treated as version 1, which is
             // how a 0x11 query from version 1 is told apart.
             if (versionNo_ == (int)Igmp.Version.Version2)
             {
-                if (maxRT == 0)
+                if (maxRT == 0 && ty == (byte)Igmp.V2_TYPE.Group_Membership_Query)
                     versionNo_ = (int)Igmp.Version.Version1;
                 else
                     maxRT_ = maxRT;
