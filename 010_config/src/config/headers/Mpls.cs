@@ -155,7 +155,7 @@ namespace config.headers
             for (int nIndex = 0; nIndex < count; nIndex++)
             {
                 if (tags_.Count == 1)
-                    return;
+                    break;
                 int m = tags_.Count - 1;
                 tags_.RemoveAt(m);
             }
