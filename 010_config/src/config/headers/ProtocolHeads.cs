@@ -1310,7 +1310,7 @@ namespace config.headers
             }
 
             if (this_header != null && heads.Count < MAX_HEAD_NUMBER)
-                heads.Insert(index, this_header);
+                heads.Insert(index + 1, this_header);
         }
 
         public void SetProtocolFlagByTheNextHead()
