@@ -269,6 +269,7 @@ namespace config.headers
                             data.AddRange(ip_address);
                             break;
                         default:
+                            data.AddRange(ip_address);
                             break;
                     }
                     data.AddRange(netmask);
@@ -290,6 +291,7 @@ namespace config.headers
                             data.AddRange(ip_address);
                             break;
                         default:
+                            data.AddRange(ip_address);
                             break;
                     }
                     for (int i = 0; i < 8; data.Add(0), i++) ;
