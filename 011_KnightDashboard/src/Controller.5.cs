@@ -774,6 +774,9 @@ namespace Knight_Dashboard
                 {
                     Port port = GetPort(p.cid, p.bid, p.pid);
                    
+                    if (port == null)
+                        continue;
+
                     PerPortConfig ppc = config.GetPerPortConfig(port.cid, port.bid, port.pid);
 
                     chart_form_.AddPort(p);
