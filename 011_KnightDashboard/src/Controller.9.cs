@@ -1742,9 +1742,9 @@ namespace Knight_Dashboard
 
                                     // 2012/01/12 更改Ping Ipv4中的ARP layer 从Global ARP 页面读取
                                     BrineTia.RMModule_STARTAUTOARPREPLY_NEW_T ns_config = per_port_config.ARP.ToNSConfig();
-                                    // e.cid, e.bid and e.pid, not the loop port, are passed here,
-                                    // so every iteration addresses the event's own port.
-                                    nu_device_.SetAutoARP(e.cid, e.bid, e.pid, ns_config);
+                                    // The loop port's address is passed here, so every
+                                    // iteration addresses its own port.
+                                    nu_device_.SetAutoARP(_port.cid, _port.bid, _port.pid, ns_config);
                                     SetConfigToAllForms(ping_ipv4_form_, per_port_config.ARP);                            
                                 }
                             }
@@ -1852,9 +1852,8 @@ namespace Knight_Dashboard
 
                                     // 2012/01/12 更改Ping Ipv6中的ARP layer 从Global ARP 页面读取
                                     BrineTia.RMModule_STARTAUTOARPREPLY_NEW_T ns_config = per_port_config.ARP.ToNSConfig();
-                                    // As in the IPv4 path, the event's own port address is used,
-                                    // not the loop port.
-                                    nu_device_.SetAutoARP(e.cid, e.bid, e.pid, ns_config);
+                                    // As in the IPv4 path, the loop port's own address is used.
+                                    nu_device_.SetAutoARP(_port.cid, _port.bid, _port.pid, ns_config);
                                     SetConfigToAllForms(ping_ipv6_form_, per_port_config.ARP);                            
                                 }
                             }
