@@ -775,8 +775,8 @@ namespace Knight_Dashboard
         }
 
         /// <summary>
-        /// Returns the single shared group ID form. Unlike the other forms, it does not check for a
-        /// null port or a null config before use, so every locked port must resolve here.
+        /// Returns the single shared group ID form. Like the other forms, it skips locked ports
+        /// that do not resolve to a Port or a PerPortConfig.
         /// </summary>
         public Form CreateForm_GroupSetup()
         {
@@ -792,7 +792,16 @@ namespace Knight_Dashboard
                 foreach (PortBase pb in port_bases)
                 {
                     Port port = GetPort(pb.cid, pb.bid, pb.pid);
+                    if (port == null)
+                    {
+                        continue;
+                    }
+
                     PerPortConfig ppc = config.GetPerPortConfig(port.cid, port.bid, port.pid);
+                    if (ppc == null)
+                    {
+                        continue;
+                    }
 
                     dlg.AddPort(pb);
                     dlg.SetConfig(pb.cid, pb.bid, pb.pid, ppc.Group);
