@@ -22,7 +22,15 @@ namespace Knight_Dashboard
 				foreach (CommonUse.PortBase port in locked_ports)
 				{
 					Controller.Port info = this.GetPort(port.cid, port.bid, port.pid);
+					if (info == null)
+					{
+						continue;
+					}
 					Configuration.PerPortConfig per_port_config = this.config.GetPerPortConfig(info.cid, info.bid, info.pid);
+					if (per_port_config == null)
+					{
+						continue;
+					}
 					BrineTia.PortProperty ref_prop = this.nu_device_.GetProperty(port.cid, port.bid, port.pid);
 					this.send_message_form_.AddPort(port);
 					this.send_message_form_.SetProperty(port.cid, port.bid, port.pid, ref_prop);
