@@ -308,7 +308,9 @@ namespace BrineTia
 
             int index = start_tx.begin_entry_index;
 
-            while (index <= start_tx.end_entry_index)
+            HashSet<int> visited = new HashSet<int>();
+
+            while (index <= start_tx.end_entry_index && visited.Add(index))
             {
                 if (entries_cfg.ContainsKey((UInt32)index))
                 {
@@ -324,7 +326,7 @@ namespace BrineTia
 
                     streams.stream_number++;
 
-                    // Both the self-link check and the end check stop a looping chain.
+                    // The self-link check, the end check and the visited set stop a looping chain.
                     if (index == start_tx.end_entry_index || index == entry.next_index)
                     {
                         break;
