@@ -276,7 +276,7 @@ namespace BrineTia
         }
 
         /// <summary>
-        /// Both branches write to the xtag counters, and Latency is set to the fixed value 13.
+        /// Latency on the xtag counters is set to the fixed value 13.
         /// </summary>
         public  void ZeroCounter()
         {
@@ -294,8 +294,8 @@ namespace BrineTia
             {
                 foreach (RxPerStream stream in rx_streams.Values)
                 {
-                    stream.rx_scnt.rx_xtag_stream_cnt.RxPkt = 0;
-                    stream.rx_scnt.rx_xtag_stream_cnt.RxByte = 0;
+                    stream.rx_scnt.rx_general_stream_cnt.RxPkt = 0;
+                    stream.rx_scnt.rx_general_stream_cnt.RxByte = 0;
                     stream.rx_scnt.rx_xtag_stream_cnt.Latency = 13;
                 }
             }
@@ -325,9 +325,9 @@ namespace BrineTia
                     {
                         stream.rx_scnt.rx_general_stream_cnt.RxPkt += pps;
 
-                        // Adds the cumulative packets times 64 on every tick, so RxByte grows
-                        // faster than RxPkt * 64.
-                        stream.rx_scnt.rx_general_stream_cnt.RxByte += stream.rx_scnt.rx_general_stream_cnt.RxPkt * 64;
+                        // Adds this tick's packets times 64, so RxByte stays equal to
+                        // RxPkt * 64.
+                        stream.rx_scnt.rx_general_stream_cnt.RxByte += pps * 64;
 
                         if (is_10G_Module)
                         {
@@ -346,7 +346,7 @@ namespace BrineTia
                     {
                         stream.rx_scnt.rx_xtag_stream_cnt.RxPkt += pps;
 
-                        stream.rx_scnt.rx_xtag_stream_cnt.RxByte += stream.rx_scnt.rx_xtag_stream_cnt.RxPkt * 64;
+                        stream.rx_scnt.rx_xtag_stream_cnt.RxByte += pps * 64;
 
                         stream.rx_scnt.rx_xtag_stream_cnt.Latency = 13;
 
