@@ -332,6 +332,11 @@ namespace BrineTia
                 {
                     RMModule_FILLTXPKT_ADDENTRY_EX_T entry = tx_streams[(UInt32)index].entry;
 
+                    if (indexs.Contains(entry.entry_index))
+                    {
+                        break;
+                    }
+
                     indexs.Add(entry.entry_index);
 
                     if (index == start_tx.end_entry_index || index == entry.next_index)
