@@ -346,7 +346,7 @@ namespace BrineTia
 				{
 					//---process min/max cache
 					rx_scnts_cache[index].Latency_Max = Math.Max(rx_scnts_cache[index].Latency_Max, latency);
-					rx_scnts_cache[index].Latency_Min = Math.Min(rx_scnts_cache[index].Latency_Min, latency);
+					rx_scnts_cache[index].Latency_Min = rx_scnts_cache[index].MinMax_Latency_Available ? Math.Min(rx_scnts_cache[index].Latency_Min, latency) : latency;
 					rx_scnts_cache[index].Latency_Count++;
 					rx_scnts_cache[index].Latency_Sum += latency;
 					// Running mean. After samples of 10 and 20 us the count is 2, the sum is 30,
