@@ -215,7 +215,9 @@ namespace BrineTia
             /* reset */
             sub_ports.Clear();
             control_ports.Clear();
+            self_clientid = 0xFFFF;
             /* variable initial */
+            IsDemoMode = false;
             IsConnected = false; //Normal 模式的联机代表和服务器取得联系而已
             FetchInfoFinished = false;
             Use_Same_Cid = -1;
@@ -696,12 +698,10 @@ namespace BrineTia
                             for (byte i = 0; i < ports_in_a_board; i++)
                             {
                                 Port port = GetPort(chasid, boardid, (byte)(portid + i));
-                                // my_port_property is reassigned in this loop. The Knight check
-                                // below therefore reads the property of the last port in the loop,
-                                // or null if that port is unknown.
-                                my_port_property = GetProperty(chasid, boardid, (byte)(portid + i));
+                                // The Knight check below reads the property of the reporting port.
+                                PortProperty board_port_property = GetProperty(chasid, boardid, (byte)(portid + i));
                                 if (port != null)
-                                    port.board_status_report.SetBoardStatus(board_status_report, my_port_property);
+                                    port.board_status_report.SetBoardStatus(board_status_report, board_port_property);
                             }
                         }
                         /* Knight 是通知各子板port */
@@ -848,6 +848,9 @@ namespace BrineTia
             foreach (PortBase port in ports)
             {
                 ushort cid = port.cid;
+                Port sub_port = GetSubPort(port.cid, port.bid, port.pid);
+                if (sub_port == null)
+                    continue;
                 List<Port> list;
                 if (dic.ContainsKey(cid) == false)
                 {
@@ -861,9 +864,9 @@ namespace BrineTia
                 if (list != null)
                 {
                     // Each cid group holds the cached Port for the given IDs, so state changes
-                    // made through the list reach the live objects. Entries are null for IDs that
-                    // have no sub port.
-                    list.Add(GetSubPort(port.cid, port.bid, port.pid));
+                    // made through the list reach the live objects. IDs that have no sub port are
+                    // skipped.
+                    list.Add(sub_port);
                 }
             }
             return dic;
@@ -2842,6 +2845,7 @@ namespace BrineTia
                         mediamode = 0;
                 }
             }
+            port.last_mediamode = mediamode;
             MediaType_Change_Config_T MediaChangeCfgTemp;
             MediaChangeCfgTemp = new MediaType_Change_Config_T { media = cfg, mediamode = mediamode };
             return Send(cid, bid, pid, CmdID.MEDIATYPE_CHANGE, false, MediaChangeCfgTemp);
