@@ -162,8 +162,8 @@ namespace BrineTia
                         break;
                     case 3:
                     case 4:
-                        property.Counter.Use_RxPkt = true;
-                        property.Counter.Use_RxPkt = true;
+                        property.Counter.Use_TxPkt = true;
+                        property.Counter.Use_RxPkt = false;
                         property.SCnt.EnableStreamCounter = false;
                         break;
                 }
