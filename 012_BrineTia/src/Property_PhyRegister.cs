@@ -519,7 +519,7 @@ namespace BrineTia
 
                 // A Reserved field wider than one bit is split into single-bit entries. They are
                 // added from the end bit down to keep the high-to-low order of the sheet. Each
-                // entry keeps the whole field's Default.
+                // entry keeps its own bit of the field's Default.
                 if (bit_param.Name == "Reserved" && bit_param.BitLength > 1)
                 {
                     if (bit_param.EditMode == RegBitEditMode.ComboBox ||
@@ -537,6 +537,7 @@ namespace BrineTia
                             RegBitParameter new_cloned_param = bit_param.Clone();
                             new_cloned_param.BeginBit = (byte)i;
                             new_cloned_param.EndBit = (byte)i;
+                            new_cloned_param.Default = (byte)((bit_param.Default >> (i - bit_param.BeginBit)) & 1);
 
                             if (bit_param.EditMode == RegBitEditMode.ComboBox)
                             {
@@ -598,8 +599,8 @@ namespace BrineTia
                     for (int i = 0; i < list_param.Count; i++)
                     {
                         RegBitParameter param= list_param[i];
-                        // With Reserved split into single bits, each clone still carries the whole
-                        // field default, so its value is written into just that one bit.
+                        // With Reserved split into single bits, each clone carries its own bit of
+                        // the field default, so its value is written into just that one bit.
                         value = Helper_Bit.SetBits_UInt32(value,param.Default, param.BeginBit, param.EndBit);
                     }
                     // Only the low 16 bits are kept, since PHY registers are one word wide.
