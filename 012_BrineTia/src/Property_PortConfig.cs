@@ -240,6 +240,7 @@ namespace BrineTia
                 if (p1.UseDeficitIdleCount == true) p.UseDeficitIdleCount = true;
                 if (p1.UseBert == true) p.UseBert = true;
                 if (p1.UseSFPNetworkDriverMode == true) p.UseSFPNetworkDriverMode = true;
+                if (p1.UseTxPacketAlignment == true) p.UseTxPacketAlignment = true;
 
                 if (p1.UseTxOffset_45Bytes == true) p.UseTxOffset_45Bytes = true;
                 if (p1.UseTxOffset_49Bytes == true) p.UseTxOffset_49Bytes = true;
