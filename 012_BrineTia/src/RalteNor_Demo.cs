@@ -1672,8 +1672,7 @@ namespace BrineTia
         /// <summary>
         /// Sends a start report, then num_of_ping reply reports, then a final report marked 255.
         /// All of them come from the same buffer, with only the status changed. The reply data
-        /// holds the address and gateway IP of the first ARP node, so arp_cfg must have been set
-        /// with at least one node.
+        /// holds the address and gateway IP of the first ARP node, when arp_cfg has one.
         /// </summary>
         private bool handleCommand_Ping(ushort cid, byte bid, byte pid)
         {
@@ -1707,15 +1706,18 @@ namespace BrineTia
                 ping_reply.report_index = 0;
                 // Bytes 0-5 hold the node address, bytes 6-7 are 0x0022, and bytes 8-11 hold the
                 // gateway IP.
-                arp_reply.node_config[0].SA.CopyTo(ping_reply.reply_data, 0);
-                ping_reply.reply_data[6] = 0;
-                ping_reply.reply_data[7] = 0x22;
-                byte[] ip = new byte[4];
-                arp_reply.node_config[0].gateway_IP.CopyTo(ip, 0);
-                ping_reply.reply_data[8] = ip[0];
-                ping_reply.reply_data[9] = ip[1];
-                ping_reply.reply_data[10] = ip[2];
-                ping_reply.reply_data[11] = ip[3];
+                if (arp_reply.node_config != null && arp_reply.node_config.Length > 0)
+                {
+                    arp_reply.node_config[0].SA.CopyTo(ping_reply.reply_data, 0);
+                    ping_reply.reply_data[6] = 0;
+                    ping_reply.reply_data[7] = 0x22;
+                    byte[] ip = new byte[4];
+                    arp_reply.node_config[0].gateway_IP.CopyTo(ip, 0);
+                    ping_reply.reply_data[8] = ip[0];
+                    ping_reply.reply_data[9] = ip[1];
+                    ping_reply.reply_data[10] = ip[2];
+                    ping_reply.reply_data[11] = ip[3];
+                }
 
                 IntPtr config_ptr = new IntPtr(buff_intptr_.ToInt64() + 20);
                 Utility.StructureToIntPtr<RMModule_PINGREPOR_T>(ping_reply, config_ptr, 0, Marshal.SizeOf(ping_reply));
@@ -1785,15 +1787,18 @@ namespace BrineTia
                 ping_reply.port_id = pid;
                 ping_reply.ping_status = Helper_Endian.SwapUInt16(4);
                 ping_reply.report_index = 0;
-                arp_reply.node_config[0].SA.CopyTo(ping_reply.reply_data, 0);
-                ping_reply.reply_data[6] = 0;
-                ping_reply.reply_data[7] = 0x22;
-                byte[] ip = new byte[4];
-                arp_reply.node_config[0].gateway_IP.CopyTo(ip, 0);
-                ping_reply.reply_data[8] = ip[0];
-                ping_reply.reply_data[9] = ip[1];
-                ping_reply.reply_data[10] = ip[2];
-                ping_reply.reply_data[11] = ip[3];
+                if (arp_reply.node_config != null && arp_reply.node_config.Length > 0)
+                {
+                    arp_reply.node_config[0].SA.CopyTo(ping_reply.reply_data, 0);
+                    ping_reply.reply_data[6] = 0;
+                    ping_reply.reply_data[7] = 0x22;
+                    byte[] ip = new byte[4];
+                    arp_reply.node_config[0].gateway_IP.CopyTo(ip, 0);
+                    ping_reply.reply_data[8] = ip[0];
+                    ping_reply.reply_data[9] = ip[1];
+                    ping_reply.reply_data[10] = ip[2];
+                    ping_reply.reply_data[11] = ip[3];
+                }
 
                 IntPtr config_ptr = new IntPtr(buff_intptr_.ToInt64() + 20);
                 Utility.StructureToIntPtr<RMModule_PINGREPOR_T>(ping_reply, config_ptr, 0, Marshal.SizeOf(ping_reply));
