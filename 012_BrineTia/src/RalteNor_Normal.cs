@@ -1040,9 +1040,9 @@ namespace BrineTia
         /// </summary>
         public override void Release()
         {
-            // IsCompleted becomes true only when the queue is closed and empty, so a second call
-            // finds it true and returns without waiting.
-            if (blocking_collection_cmds.IsCompleted == false)
+            // IsAddingCompleted becomes true once the queue is closed, so a second call finds it
+            // true and returns without waiting.
+            if (blocking_collection_cmds.IsAddingCompleted == false)
             {
                 blocking_collection_cmds.CompleteAdding();
                 thread_event.WaitOne();
