@@ -97,15 +97,17 @@ namespace BrineTia
         }
 
         /// <summary>
-        /// The converted entry is passed by ref to the Knight call. add_entry is never assigned in
-        /// this method, so the caller sees it as it was passed in.
+        /// The converted entry is passed by ref to the Knight call. The board's output is then
+        /// converted back into add_entry, so the caller receives the returned values.
         /// </summary>
         public override UInt16 Nu_RMModule_FillTxPkt_AddEntryEx(UInt16 chasid, byte boardid, byte portid, ref RMModule_FILLTXPKT_ADDENTRY_EX_T add_entry)
         {
             // The source and target types are the EX variants. They must stay layout-compatible
             // independently of the non-EX entry types.
             Knight_FILLTXPKT_ADDENTRY_EX_T knight_add_entry = CommonUse.Utility.StructureToStructure<RMModule_FILLTXPKT_ADDENTRY_EX_T, Knight_FILLTXPKT_ADDENTRY_EX_T>(add_entry);
-            return RalteNor_Knight.Nu_Knight_FillTxPkt_AddEntryEx(chasid, boardid, portid, ref knight_add_entry);
+            UInt16 ret = RalteNor_Knight.Nu_Knight_FillTxPkt_AddEntryEx(chasid, boardid, portid, ref knight_add_entry);
+            add_entry = CommonUse.Utility.StructureToStructure<Knight_FILLTXPKT_ADDENTRY_EX_T, RMModule_FILLTXPKT_ADDENTRY_EX_T>(knight_add_entry);
+            return ret;
         }
 
         public override UInt16 Nu_RMModule_FillTxPkt_TxConfig(UInt16 chasid, byte boardid, byte portid, RMModule_FILLTXPKT_TXCONFIG_T tx_config)
