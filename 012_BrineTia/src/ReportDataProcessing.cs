@@ -654,7 +654,7 @@ namespace BrineTia
             {
                 tmp = CounterReport.StopTxTime;
             }
-            CounterReport.TxDuration = tmp.Subtract(CounterReport.StartTxTime).Duration();
+            CounterReport.TxDuration = (CounterReport.StartTxTime.Ticks == 0) ? TimeSpan.Zero : tmp.Subtract(CounterReport.StartTxTime).Duration();
         }
 
         static public Report CalTotalReport(Report[] reports, UInt64 total_speed)
