@@ -528,10 +528,10 @@ namespace BrineTia {
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
         public Config_Chasid[] config_chasid0;
         /// <summary>
-        /// This field has no public modifier, so code outside the struct cannot set it, but it
-        /// still takes two bytes in the sequential layout between config_chasid0 and port_sel1.
+        /// This field takes two bytes in the sequential layout between config_chasid0 and
+        /// port_sel1.
         /// </summary>
-        UInt16 cascade_chasid1;
+        public UInt16 cascade_chasid1;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
         public Byte[] port_sel1;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
