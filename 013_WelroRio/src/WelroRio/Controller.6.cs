@@ -276,6 +276,7 @@ namespace WelroRio
 
             foreach (CommonUse.PortBase pb in ports)
             {
+                if (pb == null) continue;
                 Port port = GetPort(pb.cid, pb.bid, pb.pid);
                 if (port == null) continue;
 
@@ -524,10 +525,10 @@ namespace WelroRio
                 TxEntry _entry = new_tx_config.Entries[i];
                 
                 double length = _entry.get_calc_rate_length(new_tx_config, config.PortConfig);
-                // total_octet_need adds up over all entries processed so far and is never reset.
+                // total_octet_need holds the octets of the current entry only.
                 // For one entry with loop_cnt 1, length 64, ifg 96 and ibg 0, the total is 84 - 12
                 // + 0 = 72 octets.
-                total_octet_need += ( ( _entry.loop_cnt * ( overhead + length + /*crc len*/ _entry.ifg / 8.0) )  - (_entry.ifg / 8.0) + (_entry.ibg / 8.0) ) ;
+                total_octet_need = ( ( _entry.loop_cnt * ( overhead + length + /*crc len*/ _entry.ifg / 8.0) )  - (_entry.ifg / 8.0) + (_entry.ibg / 8.0) ) ;
                 
                 // The extra gap is in bits per loop. With the numbers above and a ratio of 10, it
                 // is (720 - 72) * 8 / 1 = 5184.
