@@ -568,11 +568,9 @@ namespace WelroRio
                         if (output == null)
                         {
                             output = cc.Clone();
-                            // Only the first port that has both a port and a per-port config is
-                            // ever cloned, because the loop breaks right after that clone. The
-                            // filter merge below never runs, so the result is that first port's
-                            // capture settings unchanged.
-                            break;
+                            // The first port that has both a port and a per-port config is
+                            // cloned, and its filter settings and those of later ports are
+                            // merged into it below.
                         }
 
 
