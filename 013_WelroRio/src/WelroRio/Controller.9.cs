@@ -120,7 +120,7 @@ namespace WelroRio
             for ( int i = 0; i < ports.Length; i++ )
             {
                 CommonUse.PortBase tuple = ports[i];
-                if ( ExistPort( tuple.cid, tuple.bid, tuple.pid ) == false )
+                if ( tuple == null || ExistPort( tuple.cid, tuple.bid, tuple.pid ) == false )
                 {
                     ret = false;
                     continue;
