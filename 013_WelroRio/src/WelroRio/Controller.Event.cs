@@ -1204,7 +1204,7 @@ namespace WelroRio
                                 // port's current ARP config converted by ToNSConfig.
                                 ppc.PingIpv4 = ping_config_array4[index].Clone();
                                 BrineTia.RMModule_STARTAUTOARPREPLY_NEW_T arp_setting = ppc.ARP.ToNSConfig();
-                                nu_device_.SetAutoARP(e.cid, e.bid, e.pid, arp_setting);
+                                nu_device_.SetAutoARP(pb.cid, pb.bid, pb.pid, arp_setting);
                                 SetConfigToAllForms(ping_ipv4_form_, ppc.ARP);
                                 index++;
                             }
@@ -1265,7 +1265,7 @@ namespace WelroRio
                                 if (ppc == null) break;
                                 ppc.PingIpv6 = ping_config_array6[index].Clone();
                                 BrineTia.RMModule_STARTAUTOARPREPLY_NEW_T arp_setting = ppc.ARP.ToNSConfig();
-                                nu_device_.SetAutoARP(e.cid, e.bid, e.pid, arp_setting);
+                                nu_device_.SetAutoARP(pb.cid, pb.bid, pb.pid, arp_setting);
                                 SetConfigToAllForms(ping_ipv6_form_, ppc.ARP);
                                 index++;
                             }
