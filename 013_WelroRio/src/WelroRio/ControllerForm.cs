@@ -749,7 +749,8 @@ namespace WelroRio
                 _not_tx_ports.AddRange(not_tx_ports) ;
           
                 _not_tx_ports.RemoveAll((n) => {
-                    return this.config.GetPerPortConfig(n.cid, n.bid, n.pid).TxStream.SelectedStreamCount == 0;
+                    var n_config = this.config.GetPerPortConfig(n.cid, n.bid, n.pid);
+                    return (n_config == null) || (n_config.TxStream == null) || (n_config.TxStream.SelectedStreamCount == 0);
                 }) ; 
                 not_tx_ports = _not_tx_ports.ToArray();
 
