@@ -260,6 +260,10 @@ namespace WelroRio
                 return;
             }
             MainCounterForm form = specific_counter_forms_[index];
+            if (form == null || form.IsDisposed)
+            {
+                return;
+            }
             if (form.FloatMode == true)
             {
                 CommonUseEventArgs.PostEvent(this, EventHandler, (int)MainEventType.CreateForm_DockForm, form);
