@@ -1140,11 +1140,11 @@ namespace Task
                 {
                     var packet = caped_packets_arr[index] as GenericPktCaptured;
 
-                    // A null packet ends the loop without closing the storage or setting
-                    // thread_event, which leaves Stop waiting.
+                    // A null packet is skipped, so the loop still ends by closing the storage
+                    // and setting thread_event for Stop.
                     if (packet == null)
                     {
-                        return;
+                        continue;
                     }
 
                     Helper_WinPcap.ColInfo col_info = Helper_WinPcap.ParseCapBufferToSummary(packet.captured.ToArray());
@@ -1314,10 +1314,14 @@ namespace Task
 
                     RMModule_PKTCAPTURED_T cap_rpt = (RMModule_PKTCAPTURED_T)e.data;
 
+                    long count_before = report.CapturedPacketBufferNumber;
                     report.SetReport(cap_rpt, config_.GetMaxCapPacketLength(port_property.Capture));
                     // The index of the packet just appended is Count - 1. If SetReport dropped the
-                    // frame, this hands the previous index to the parser again.
-                    AddPacketIndexToBackParser((int)report.CapturedPacketBufferNumber - 1);
+                    // frame, no index is handed to the parser.
+                    if (report.CapturedPacketBufferNumber > count_before)
+                    {
+                        AddPacketIndexToBackParser((int)report.CapturedPacketBufferNumber - 1);
+                    }
                     ReportCapBufferProgress();
 
                     // remaining_capture == 1 marks the last packet of the current batch. The next
