@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Text;
 using System.Threading;
+using System.Globalization;
 using System.Xml;
 using System.Xml.Serialization;
 using Configuration;
@@ -268,7 +269,7 @@ namespace Task
                 {
                     dt = dt.AddSeconds(1);
 
-                    lines += string.Format("{0},{1},{2},{3},{4}\n",
+                    lines += string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4}\n",
                         dt.ToString(),
                         i + 1,
                         frequencies[i],
@@ -343,9 +344,9 @@ namespace Task
                     }
 
                     // Values are replayed through SetData, so min, max and result are recomputed
-                    // from the columns rather than trusted from the file. Conversion uses the
-                    // current culture, which must match the one used at save time.
-                    SetData(time, Convert.ToUInt32(items[2]), Convert.ToDouble(items[3]), Convert.ToDouble(items[4]));
+                    // from the columns rather than trusted from the file. Numeric columns use the
+                    // invariant culture, matching SaveToFile_Csv.
+                    SetData(time, Convert.ToUInt32(items[2], CultureInfo.InvariantCulture), Convert.ToDouble(items[3], CultureInfo.InvariantCulture), Convert.ToDouble(items[4], CultureInfo.InvariantCulture));
                 }
 
                 sr.Close();
