@@ -130,7 +130,7 @@ namespace Task
             // OleDb binds parameters by position, not by name. The three Add calls must stay in
             // the same order as @CapType, @Summary, @CapBuffer. InsTime is written as an Access #
             // date literal.
-            string sql_query = string.Format("Insert into {0} (Delta, FrameLen, InsTime,CapType,Summary,CapBuffer) Values ({1},{2},#{3}#,@CapType,@Summary,@CapBuffer)", tablename,
+            string sql_query = string.Format(System.Globalization.CultureInfo.InvariantCulture, "Insert into {0} (Delta, FrameLen, InsTime,CapType,Summary,CapBuffer) Values ({1},{2},#{3}#,@CapType,@Summary,@CapBuffer)", tablename,
                 delta, frame_len, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
 
