@@ -290,6 +290,11 @@ namespace Task
             // Capture must be running before the request goes out, or the replies could be missed.
             Helper_NPI_Network.StartCapture(cid_, bid_, pid_);
             TxRequest();
+            if (current_dut_index == -1)
+            {
+                Stop();
+                return;
+            }
             t_.Enabled = true;
         }
 
