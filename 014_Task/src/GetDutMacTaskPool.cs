@@ -187,7 +187,7 @@ namespace Task
         {
             GetDutMacTask.State state = GetDutMacTask.State.Stop;
             uint port_uid = CommonUse.PortBase.encodeUid(cid, bid, pid);
-            if (!all_ports_.ContainsKey(port_uid))
+            if (!all_ports_.ContainsKey(port_uid) || all_ports_[port_uid].task == null)
             {
                 return state;
             }
@@ -200,7 +200,7 @@ namespace Task
         public GetDutMacTask.Report[] GetReports(ushort cid, byte bid, byte pid)
         {
             uint port_uid = CommonUse.PortBase.encodeUid(cid, bid, pid);
-            if (!all_ports_.ContainsKey(port_uid))
+            if (!all_ports_.ContainsKey(port_uid) || all_ports_[port_uid].task == null)
             {
                 return null;
             }
