@@ -452,7 +452,10 @@ namespace Task
                         UInt32 uid = PortBase.encodeUid(e.cid, e.bid, e.pid);
                         if (PortBase.encodeUid(cid_, bid_, pid_) == uid)
                         {
-                            report_.result = Result.Fail;
+                            if (report_.state == State.Start)
+                            {
+                                report_.result = Result.Fail;
+                            }
                             Stop();
                         }
                     }
