@@ -81,6 +81,7 @@ namespace Task
 
             int index = all_ports_.IndexOfKey(uid);
             all_ports_.Remove(uid);
+            sel_ports_.Remove(uid);
         }
 
         public void SetConfig(UInt16 cid, byte bid, byte pid, ArpConfig arp_cfg, PingIPv4Config ping_config)
@@ -250,9 +251,8 @@ namespace Task
         }
 
         /// <summary>
-        /// Any Stop report is taken to end the head of the queue, whichever port sent it. Stopping
-        /// a port that is waiting therefore removes the head entry, and the stopped port itself
-        /// stays in the list.
+        /// A Stop report removes the reporting port from the queue. Only when that port was the
+        /// head is the next queued port started.
         /// </summary>
         public void OnTaskEvent(Object sender, CommonUseEventArgs e)
         {
@@ -270,12 +270,13 @@ namespace Task
 
                         if ((e.data as PingIPv4Task.Report).state == PingIPv4Task.State.Stop)
                         {
-                            if (testing_ports_list.Count > 0)
+                            int pos = testing_ports_list.IndexOf(all_ports_[uid]);
+                            if (pos >= 0)
                             {
-                                testing_ports_list.RemoveAt(0);
+                                testing_ports_list.RemoveAt(pos);
                             }
 
-                            if (testing_ports_list.Count > 0)
+                            if (pos == 0 && testing_ports_list.Count > 0)
                             {
                                 // Starts the next queued port. In demo mode StartPing reports
                                 // straight back here, so the whole queue runs through in one call
