@@ -616,13 +616,13 @@ namespace Task
         }
 
         /// <summary>
-        /// Throws if the port exists but SetConfig was never called, since task is null.
+        /// Returns Stop if the port exists but SetConfig was never called, since task is null.
         /// </summary>
         public PingIPv6Task.State GetState(UInt16 cid, Byte bid, Byte pid)
         {
             PingIPv6Task.State state = PingIPv6Task.State.Stop;
             UInt32 uid = PortBase.encodeUid(cid, bid, pid);
-            if (!all_ports_.ContainsKey(uid))
+            if (!all_ports_.ContainsKey(uid) || all_ports_[uid].task == null)
             {
                 return state;
             }
@@ -649,7 +649,7 @@ namespace Task
         {
             PingIPv6Task.Report rpt = null;
             UInt32 uid = PortBase.encodeUid(cid, bid, pid);
-            if (!all_ports_.ContainsKey(uid))
+            if (!all_ports_.ContainsKey(uid) || all_ports_[uid].task == null)
             {
                 return rpt;
             }
@@ -670,8 +670,8 @@ namespace Task
         }
 
         /// <summary>
-        /// Any Stop report removes the head of the queue and starts the next port. The report may
-        /// come from a port other than the head.
+        /// A Stop report removes its port from the queue. The next port starts only if the
+        /// reporting port was the head.
         /// </summary>
         public void OnTaskEvent(object sender, CommonUseEventArgs e)
         {
@@ -685,10 +685,11 @@ namespace Task
             {
                 case (int)PingIPv6Task.EventType.Report:
                     CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.Report, e.cid, e.bid, e.pid, e.data);
-                    if (((e.data as PingIPv6Task.Report).state == PingIPv6Task.State.Stop) && (testing_ports_list.Count != 0))
+                    if (((e.data as PingIPv6Task.Report).state == PingIPv6Task.State.Stop) && testing_ports_list.Contains(all_ports_[uid]))
                     {
-                        testing_ports_list.RemoveAt(0);
-                        if (testing_ports_list.Count != 0)
+                        bool bHead = (testing_ports_list[0] == all_ports_[uid]);
+                        testing_ports_list.Remove(all_ports_[uid]);
+                        if (bHead && testing_ports_list.Count != 0)
                         {
                             testing_ports_list.ElementAt(0).task.StartPing();
                         }
