@@ -595,6 +595,8 @@ namespace Task
                 return;
 
             SendingMail = true;
+            try
+            {
             string mail_title = LanguageManage.L("Error Counter Reporting");
             if (SendEmail(config_.Outgoing_Mail_Server, config_.User_Name, config_.Password, config_.Sender_Address, config_.Recipient_Address, mail_title, mail_content, ref error_message))
             {
@@ -618,7 +620,11 @@ namespace Task
 
                 LogFile.WriteLog(string.Format("Send Mail Fail, Mail Body: {0}", mail_content));
             }
-            SendingMail = false;
+            }
+            finally
+            {
+                SendingMail = false;
+            }
         }
         
 
