@@ -255,7 +255,7 @@ namespace TaskForm
             foreach (Port pt in sel_ports_.Values)
             {
                 if (pt.report == null)
-                    return false;
+                    continue;
 
                 if (pt.report.state == Dhcpv6ClientTask.State.Start)
                     return true;
