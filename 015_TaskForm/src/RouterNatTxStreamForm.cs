@@ -430,7 +430,7 @@ namespace TaskForm
             }
 
             Port p = this.wan_ports_[uid];
-            fpSpread_Change(sender, e, fpSpread_wan_Sheet1, p.config[e.Row], p.speed, p.port_cfg, p.property);
+            fpSpread_Change(sender, e, fpSpread_wan_Sheet1, GetConfig_WAN()[e.Row], p.speed, p.port_cfg, p.property);
             update_config_wan = true;
             TransferDataToWindow();
         }
@@ -443,7 +443,7 @@ namespace TaskForm
             }
 
             Port p = this.lan_ports_[uid];
-            fpSpread_Change(sender, e, fpSpread_lan_Sheet1, p.config[e.Row], p.speed, p.port_cfg, p.property);
+            fpSpread_Change(sender, e, fpSpread_lan_Sheet1, GetConfig_LAN()[e.Row], p.speed, p.port_cfg, p.property);
             update_config_lan = true;
             TransferDataToWindow();
         }
