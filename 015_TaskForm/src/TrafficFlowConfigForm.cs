@@ -563,7 +563,9 @@ namespace TaskForm
                     TxEntry entry = stream_cfg[i];
                     Port tx_port = this.all_ports_[entry.uid];
                     // Entries whose rx port is not registered, or whose xid is outside the rx
-                    // port's counter block, get no line.
+                    // port's counter block, get no counter cells but still take a line, so rows
+                    // stay in step with the preview.
+                    lineNo++;
                     if (!all_ports_.ContainsKey(entry.to_uid))
                     {
                         continue;
@@ -577,7 +579,6 @@ namespace TaskForm
                     {
                         continue;
                     }
-                    lineNo++;
 
                     for (int index = 0; index < this.traffic_config_.sel_counter_items.Count; index++)
                     {
@@ -1139,7 +1140,7 @@ namespace TaskForm
                                 fpSpread_custom_counter_preview_Sheet1.Cells[lineNo, index].VerticalAlignment = CellVerticalAlignment.Center;
                                 fpSpread_custom_counter_preview_Sheet1.Cells[lineNo, index].Tag = new CustomCounterConfig.CounterCell(0
                                     , lineNo, index
-                                    , rx_port.PortName, rx_port.cid, rx_port.bid, rx_port.pid
+                                    , tx_port.PortName, tx_port.cid, tx_port.bid, tx_port.pid
                                     , CustomCounterConfig.CounterType.TxStream, (byte)entry.entry_index, item);
                                 break;
 #endregion
@@ -1410,7 +1411,7 @@ namespace TaskForm
                     int index = row - start_row;
                     return port.over_view_config[index];
                 }
-                last_row = last_row + port.over_view_config.Count + 1;
+                last_row = last_row + port.over_view_config.Count;
             }
             return null;
         }
@@ -2150,7 +2151,7 @@ namespace TaskForm
                 {
                     continue;
                 }
-                groups.AddRange(pt.over_view_config.GetGatewayv4List());
+                groups.AddRange(pt.over_view_config.GetSIPv4List());
             }
             if (GroupConfig.GroupConfig_IPv4(this.fpSpread_port_overview_Sheet1, LanguageManage.L("Group IPv4 Address Configuration"), LanguageManage.L("IPv4 Address"), ref groups, col, -1))
             {
