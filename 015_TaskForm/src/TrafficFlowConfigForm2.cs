@@ -657,8 +657,8 @@ namespace TaskForm
             }
 
             // entry_index counts only entries that have an rx counter, so the first kept entry
-            // lands on row 1, below the title row. The tx and rx uids must both be in all_ports_,
-            // because the indexer throws KeyNotFoundException otherwise.
+            // lands on row 1, below the title row. The tx uid must be in all_ports_, and an entry
+            // whose rx port is no longer in all_ports_ is skipped.
             int entry_index = 0;
             foreach (TxStreamConfig tx_cfg in tx_configs)
             {
@@ -667,6 +667,10 @@ namespace TaskForm
                     TxEntry tx_entry = tx_cfg[tx_entry_index];
 
                     Port tx_port = all_ports_[tx_entry.uid];
+                    if (!all_ports_.ContainsKey(tx_entry.to_uid))
+                    {
+                        continue;
+                    }
                     Port rx_port = all_ports_[tx_entry.to_uid];
                     int rx_index = RxScntIndexInRxStream(rx_port.uid, tx_entry.stream_id);
                     if (rx_index == -1)
@@ -2616,7 +2620,7 @@ namespace TaskForm
             int col = (int)PortOverviewColIndex.UDPPort;
 
             ushort[] v;
-            if (GroupConfig.GroupConfig_PortNumber(fpSpread_port_overview_Sheet1, LanguageManage.L("Group UDP SPort Configuration"), LanguageManage.L("UDP SPort"), all_ports_.Count, out v, col, -1, 0))
+            if (GroupConfig.GroupConfig_PortNumber(fpSpread_port_overview_Sheet1, LanguageManage.L("Group UDP SPort Configuration"), LanguageManage.L("UDP SPort"), all_ports_.Values.Sum(p => p.over_view_config.Count), out v, col, -1, 0))
             {
 
                 int index = 0;
