@@ -10,10 +10,9 @@ namespace CommonUse.Forms
 
 
         /// <summary>
-        /// Stays null until IPs gets a non-empty list. The Load handler calls GenIP, which reads
-        /// ips_.Count, so IPs must be set before the form loads.
+        /// Stays empty until IPs gets a non-empty list; the Load handler's GenIP then lists nothing.
         /// </summary>
-        private List<byte[]> ips_ = null; // 조합 되기 전 리스트
+        private List<byte[]> ips_ = new List<byte[]>(); // 조합 되기 전 리스트
         public int CursorPos = 0;
 
         bool loaded = false;
