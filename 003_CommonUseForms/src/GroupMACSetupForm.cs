@@ -8,7 +8,7 @@ using FarPoint.Win.Spread;
 namespace CommonUse.Forms {
 public partial class GroupMACSetupForm : Form {
   public int         CursorPos = 0;
-  private List<byte[]> macs_   = null;
+  private List<byte[]> macs_   = new List<byte[]>();
 
   public GroupMACSetupForm() {
     InitializeComponent();
@@ -99,8 +99,7 @@ public partial class GroupMACSetupForm : Form {
     decimal step   = decimal.Truncate(numericUpDown_step.Value + new decimal(0.5));
 
     if (radioButton_from_head.Checked) {
-      // MACs must be set before Load, since the preview runs there; the output has one entry per
-      // input.
+      // The output has one entry per input.
       for (int i = 0; i < macs_.Count; ++i) {
         byte[] tmp = null;
 
