@@ -56,6 +56,23 @@ public class CommonFormsTests
     }
 
     [Fact]
+    public void GroupAddressFormsOpenWhenNoStreamGivesAnAddress()
+    {
+        var none = new System.Collections.Generic.List<byte[]>();
+        using (GroupIPv6SetupForm v6 = new GroupIPv6SetupForm { IPs = none })
+        using (GroupIPv4SetupForm v4 = new GroupIPv4SetupForm { IPs = none })
+        using (GroupMACSetupForm mac = new GroupMACSetupForm { MACs = none })
+        {
+            v6.Show();
+            v4.Show();
+            mac.Show();
+            Assert.Empty(v6.IPs);
+            Assert.Empty(v4.IPs);
+            Assert.Empty(mac.MACs);
+        }
+    }
+
+    [Fact]
     public void ProgressFormFollowsTheShowMode()
     {
         using (ProgressForm form = new ProgressForm())
