@@ -144,7 +144,7 @@ public static partial class Jobs
         }
     }
 
-    /// <summary>Tool → IFG Converter: 50% utilization of the first speed, as an IFG in bit times.</summary>
+    /// <summary>Tool → IFG Converter: 50% utilization of the first speed, as an IFG in bit times; then the rate box cleared.</summary>
     public static void FilesIFGConverter(Form main, List<string> log)
     {
         FilesMenu(main, "ToolStripMenuItem_ifg_converter");
@@ -155,6 +155,9 @@ public static partial class Jobs
         FilesCall(f, "comboBox_rate_Leave", rate, EventArgs.Empty);
         FilesCall(f, "button_get_ifg_value_Click", null, EventArgs.Empty);
         log.Add("ifg=" + ((TextBox)StartDriver.Field(f, "textBox_result")).Text);
+        rate.Text = "";
+        FilesCall(f, "comboBox_rate_Leave", rate, EventArgs.Empty);
+        log.Add("cleared=" + rate.Text);
         f.Close();
     }
 
@@ -271,7 +274,10 @@ public class FilesJobTests
     public void IFGConverterTurnsUtilizationIntoAnIFG()
     {
         // 50% of 1000 Mbps with 64-byte frames: (64 + 8) * 8 bits each 1344 bit times, so 768 idle.
-        Assert.Contains("ifg=IFG Value(bit time) = 768", Run("FilesIFGConverter"));
+        string[] log = Run("FilesIFGConverter");
+        Assert.Contains("ifg=IFG Value(bit time) = 768", log);
+        // A cleared rate box gets the last rate back.
+        Assert.Contains("cleared=50", log);
     }
 
     [Fact]
