@@ -219,13 +219,14 @@ namespace CommonUse.Forms
             button_sel_to_left.Enabled = listBox_right.SelectedIndices.Count != 0;
             button_all_to_left.Enabled = listBox_right.Items.Count != 0;
 
-            // The selection is treated as one contiguous block starting at SelectedIndex:
-            // selecting 2, 3 and 4 gives first 2 and last 4.
+            // The up and down handlers move one contiguous block starting at SelectedIndex:
+            // selecting 2, 3 and 4 gives first 2 and last 4. Other selections disable them.
             int first_sel_index = listBox_right.SelectedIndex;
             int last_sel_index = listBox_right.SelectedIndices.Count > 0 ? listBox_right.SelectedIndices[listBox_right.SelectedIndices.Count - 1] : -1;
+            bool block = last_sel_index - first_sel_index + 1 == listBox_right.SelectedIndices.Count;
 
-            button_up.Enabled = first_sel_index > 0;
-            button_down.Enabled = first_sel_index >= 0 && last_sel_index < listBox_right.Items.Count - 1;
+            button_up.Enabled = block && first_sel_index > 0;
+            button_down.Enabled = block && first_sel_index >= 0 && last_sel_index < listBox_right.Items.Count - 1;
 
         }
 
