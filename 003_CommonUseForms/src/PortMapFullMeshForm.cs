@@ -219,12 +219,13 @@ namespace CommonUse.Forms
 
             // 上下
             int selindex_start = listBox_right.SelectedIndex;
-            // The end is the last selected row, whether or not the selection is contiguous.
-            // For example, rows 2, 3 and 4 give a start of 2 and an end of 4.
+            // The end is the last selected row. For example, rows 2, 3 and 4 give a start of 2
+            // and an end of 4. The up and down handlers move one contiguous block only.
             int selindex_start_endindex = listBox_right.SelectedIndices.Count > 0 ? listBox_right.SelectedIndices[listBox_right.SelectedIndices.Count - 1] : -1;
-            button_up.Enabled   = ((selindex_start) > 0);
+            bool block = (selindex_start_endindex - selindex_start + 1 == listBox_right.SelectedIndices.Count);
+            button_up.Enabled   = (block && (selindex_start) > 0);
             // Down is enabled only when the last selected row is above the final row.
-            button_down.Enabled = (selindex_start >= 0 && selindex_start_endindex < listBox_right.Items.Count - 1);
+            button_down.Enabled = (block && selindex_start >= 0 && selindex_start_endindex < listBox_right.Items.Count - 1);
         }
 
         private bool update_config = true;
