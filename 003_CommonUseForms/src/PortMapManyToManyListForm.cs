@@ -246,11 +246,12 @@ namespace CommonUse.Forms
 
             int sel = listBox_pairs.SelectedIndex;
             // sel_end is the last selected index. For example, with
-            // 2, 3 and 4 selected: sel = 2, Count = 3, sel_end = 4. Down is enabled only while
-            // sel_end is below the last index.
+            // 2, 3 and 4 selected: sel = 2, Count = 3, sel_end = 4. Up and down move one
+            // contiguous block only, and down is enabled only while sel_end is below the last index.
             int sel_end = listBox_pairs.SelectedIndices.Count > 0 ? listBox_pairs.SelectedIndices[listBox_pairs.SelectedIndices.Count - 1] : -1;// 选择的范围上下限
-            button_up.Enabled = sel > 0;
-            button_down.Enabled = sel >= 0 && sel_end < listBox_pairs.Items.Count - 1;
+            bool block = sel_end - sel + 1 == listBox_pairs.SelectedIndices.Count;
+            button_up.Enabled = block && sel > 0;
+            button_down.Enabled = block && sel >= 0 && sel_end < listBox_pairs.Items.Count - 1;
         }
 
         /// <summary>
