@@ -481,13 +481,14 @@ namespace CommonUse.Forms
 
             button_remove_all.Enabled = (listBox_pairs.Items.Count == 0) ? false : true;
 
-            // a1 is the last selected index only when the selection is contiguous. Example:
-            // SelectedIndex 2 with 3 items selected gives a1 = 4. Down is then enabled only if 4
-            // is below Count - 1.
+            // a1 is the last selected index. Example: SelectedIndex 2 with 3 items selected
+            // gives a1 = 4. Up and down move one contiguous block only, and down is then enabled
+            // only if 4 is below Count - 1.
             int a0 = listBox_pairs.SelectedIndex;
-            int a1 = listBox_pairs.SelectedIndex + listBox_pairs.SelectedIndices.Count - 1;
-            button_up.Enabled = (a0 > 0) ? true : false;
-            button_down.Enabled = ((a0 >= 0) && (a1 < (listBox_pairs.Items.Count - 1))) ? true : false;
+            int a1 = (listBox_pairs.SelectedIndices.Count > 0) ? listBox_pairs.SelectedIndices[listBox_pairs.SelectedIndices.Count - 1] : -1;
+            bool block = (a1 - a0 + 1 == listBox_pairs.SelectedIndices.Count);
+            button_up.Enabled = (block && (a0 > 0)) ? true : false;
+            button_down.Enabled = (block && (a0 >= 0) && (a1 < (listBox_pairs.Items.Count - 1))) ? true : false;
         }
 
         /// <summary>
