@@ -93,6 +93,29 @@ public class CommonFormsTests
     }
 
     [Fact]
+    public void PortPairUpAndDownLeaveASplitSelectionInPlace()
+    {
+        PortBase[] ports = Enumerable.Range(1, 4).Select(i => new PortBase(1, 1, (byte)i, 0, "card", "p" + i, "", "Port " + i)).ToArray();
+        using (PortMapPairForm form = new PortMapPairForm())
+        {
+            form.Show();
+            foreach (PortBase p in ports)
+                form.AddPort(p);
+            form.SetConfig(ports);
+            ListBox right = Find<ListBox>(form, "listBox_right");
+            right.SetSelected(1, true);
+            right.SetSelected(3, true);
+
+            Find<Button>(form, "button_down").PerformClick();
+            Find<Button>(form, "button_up").PerformClick();
+
+            var chosen = new System.Collections.Generic.List<PortBase>();
+            form.GetConfig(ref chosen);
+            Assert.Equal(ports, chosen);
+        }
+    }
+
+    [Fact]
     public void ModuleInfoFormMarksCardsThatCannotBeUsed()
     {
         DataTable dt = new DataTable();
