@@ -110,6 +110,34 @@ public class ConfigurationTests
     }
 
     [Fact]
+    public void PairFlow_PortsAfterAnUnlockedOneSendToEachOther()
+    {
+        BSTrafficFlowConfig flow = new BSTrafficFlowConfig();
+        flow.network_flow = BSTrafficFlowConfig.TxFlowMode.Pair;
+        Dictionary<uint, BSTrafficFlowConfig.PerPortData> locked = new Dictionary<uint, BSTrafficFlowConfig.PerPortData>();
+        for (byte pid = 1; pid <= 3; pid++)
+        {
+            BSTrafficFlowConfig.PerPortData d = new BSTrafficFlowConfig.PerPortData();
+            d.Init(1, 2, pid, 0, "", "", "", "Port " + pid);
+            flow.pair_ports.Add(d);
+            if (pid == 1)
+                continue;   // the first port of the map is not reserved
+            d.property = Property();
+            d.speed = 1000;
+            d.port_cfg = new PortConfig();
+            d.port_overview_cfg = new TrafficFlowPortOverViewConfig();
+            d.port_overview_cfg.Init(1, 2, pid, 0, "", "", "", "Port " + pid);
+            d.port_overview_cfg.SetToDefault(d.property);
+            locked.Add(d.uid, d);
+        }
+
+        SortedDictionary<uint, TxStreamConfig> streams = flow.GenTxStreamsConfigs(locked, false);
+
+        Assert.Equal(locked.Keys, streams.Keys);
+        Assert.All(streams.Values, s => Assert.Equal(1, s.Count));
+    }
+
+    [Fact]
     public void NewPerPortConfig_DefaultsFollowThePortSpeedAndKind()
     {
         PerPortConfig ppc = new PerPortConfig();
