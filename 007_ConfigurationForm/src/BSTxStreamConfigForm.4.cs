@@ -286,14 +286,14 @@ namespace ConfigurationForm
                         int i = 0;
                         if (port.config != null && port.config.Count != 0)
                         {
-                            // Every entry is written here without an IsEditable check, while
-                            // da_mac holds only the editable DAs. This works only while
-                            // GetEditableDAList returns one item per entry in Entries order.
+                            // da_mac holds only the editable DAs, so only editable entries
+                            // take one.
                             foreach (TxEntry entry in port.config.Entries)
                             {
                                 // Passes the port property to SetDA. The VID2, VID3 and IPv6
                                 // setters below take only the value.
-                                entry.SetDA(da_mac[i++], port.property);
+                                if (entry.IsEditable(TxStreamConfig.ColType.DA, port.config, port.property, port.port_cfg))
+                                    entry.SetDA(da_mac[i++], port.property);
                             }
 
                             port.config.dirty = true;
@@ -311,7 +311,7 @@ namespace ConfigurationForm
                         if (port.config != null && port.config.Count != 0)
                         {
                             // Same list contract as the DA case: the edited SA list is written
-                            // back by position to every entry.
+                            // back by position to every editable entry.
                             sa_mac.AddRange(port.config.GetEditableSAList(port.config, port.property, port.port_cfg));
                         }
 
@@ -331,7 +331,8 @@ namespace ConfigurationForm
                         {
                             foreach (TxEntry entry in port.config.Entries)
                             {
-                                entry.SetSA(sa_mac[i++], port.property);
+                                if (entry.IsEditable(TxStreamConfig.ColType.SA, port.config, port.property, port.port_cfg))
+                                    entry.SetSA(sa_mac[i++], port.property);
                             }
 
                             port.config.dirty = true;
