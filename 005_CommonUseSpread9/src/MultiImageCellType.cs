@@ -276,6 +276,8 @@ namespace CommonUse.Spread9
                 return false;
             FarPoint.Win.Spread.Model.CellRange cr = null;
             Cells cells = null;
+            int row_count = fpSpread.ActiveSheet.RowCount;
+            int column_count = fpSpread.ActiveSheet.ColumnCount;
             SpreadView view = fpSpread.GetRootWorkbook();
             switch (this.button_pos)
             {
@@ -286,10 +288,12 @@ namespace CommonUse.Spread9
                 case ButtonPos.RowHeader:
                     cr = view.GetRowHeaderCellFromPixel(X, Y);
                     cells = fpSpread.ActiveSheet.RowHeader.Cells;
+                    column_count = fpSpread.ActiveSheet.RowHeader.ColumnCount;
                     break;
                 case ButtonPos.ColumnHeader:
                     cr = view.GetColumnHeaderCellFromPixel(X, Y);
                     cells = fpSpread.ActiveSheet.ColumnHeader.Cells;
+                    row_count = fpSpread.ActiveSheet.ColumnHeader.RowCount;
                     break;
             }
 
@@ -299,10 +303,10 @@ namespace CommonUse.Spread9
             if (cells == null)
                 return false;
 
-            if (cr.Row < 0 || cr.Row > fpSpread.ActiveSheet.RowCount - 1)
+            if (cr.Row < 0 || cr.Row > row_count - 1)
                 return false;
 
-            if (cr.Column < 0 || cr.Column > fpSpread.ActiveSheet.ColumnCount - 1)
+            if (cr.Column < 0 || cr.Column > column_count - 1)
                 return false;
 
             if (cr.Row != this.RowIndex || cr.Column != this.ColumnIndex)
