@@ -207,6 +207,7 @@ namespace CommonUse.Spread9
                     continue;
                 }
 
+                item.is_expanded = true;
                 if (!this.Sheets[0].Rows[i].Visible)
                     this.Sheets[0].Rows[i].Visible = true;
 
