@@ -174,6 +174,18 @@ public static partial class Jobs
         StreamsCall(form, "contextMenuStrip_ItemClicked", null, new ToolStripItemClickedEventArgs((ToolStripItem)StreamsGet(form, "toolStripMenuItem_del_stream")));
         ((ContextMenuStrip)StreamsGet(form, "contextMenuStrip_row_tx_stream")).Close();
         log.Add("batch deleted=" + string.Join("|", ports.Select(p => ((ConfigurationForm.BSTxStreamConfigForm)form).sel_ports_[p.uid].config.Count)));
+        // A second stream on every port, the first port's first stream made a null stream, then the
+        // menu's stream-based DA configuration, OK: the null stream keeps its DA.
+        StreamsClick(form, "toolStripButton_add_stream");
+        TxStreamConfig first = ((ConfigurationForm.BSTxStreamConfigForm)form).sel_ports_[ports[0].uid].config;
+        string da = BitConverter.ToString(first[0].GetDA());
+        row = Enumerable.Range(0, 99).First(i => StreamsCall(form, "GetConfigEntryByGridRowIndex", i) == first[0]);
+        var nul = (int)StreamsCall(form, "GetColIndex_TxStream", TxStreamConfig.ColType.NullStream);
+        sheet.Cells[row, nul].Value = true;
+        StreamsCall(form, "cFpSpread_tx_stream_Change", null, new FarPoint.Win.Spread.ChangeEventArgs(null, row, nul));
+        StatAnswer("GroupMACSetupForm", f => ((Button)StreamsGet(f, "button_ok")).PerformClick());
+        StreamsCall(form, "contextMenuStrip_ItemClicked", null, new ToolStripItemClickedEventArgs((ToolStripItem)StreamsGet(form, "toolStripMenuItem_stream_da_config")));
+        log.Add("bs null da=" + first.Count + "|" + first[0].null_entry + "|" + (BitConverter.ToString(first[0].GetDA()) == da));
     }
 
     /// <summary>
@@ -418,6 +430,7 @@ public class StreamsJobTests
         Assert.Equal(bool.Parse(before) ? "56" : "184", get("bs imported"));
         string[] deleted = get("batch deleted").Split('|');
         Assert.Equal(new[] { "1", "0", "1" }, deleted.Take(2).Concat(deleted.Skip(2).Distinct()));
+        Assert.Equal("2|True|True", get("bs null da"));
     }
 
     [Fact]
