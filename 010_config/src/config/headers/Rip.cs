@@ -321,10 +321,9 @@ namespace config.headers
                             offset += 4;
                             break;
                         case (byte)Address_Family.IP:
+                        default:
                             Array.Copy(data, offset, ip_address, 0, ip_address.Length);
                             offset += ip_address.Length;
-                            break;
-                        default:
                             break;
                     }
                     Array.Copy(data, offset, netmask, 0, netmask.Length);
@@ -348,10 +347,9 @@ namespace config.headers
                             offset += 4;
                             break;
                         case (byte)Address_Family.IP:
+                        default:
                             Array.Copy(data, offset, ip_address, 0, ip_address.Length);
                             offset += ip_address.Length;
-                            break;
-                        default:
                             break;
                     }
                     // Skips the netmask and next-hop positions, which V1 leaves as zeros. netmask
