@@ -1184,7 +1184,7 @@ namespace CounterForm
             foreach (var type in this.cols_index_xtag)
             {
                 col_index = this.GetColIndex_XTAG(type);
-                if (col_index != -1 && col_index <= this.fpSpread1_Sheet1.Columns.Count - 1 && this.port_.rx_scnt_xtag.ColShow.ContainsKey(type))
+                if (col_index != -1 && col_index <= this.fpSpread1_Sheet1.Columns.Count - 1 && this.port_.rx_scnt_xtag != null && this.port_.rx_scnt_xtag.ColShow.ContainsKey(type))
                 {
                     this.port_.rx_scnt_xtag.ColShow[type] = this.fpSpread1_Sheet1.Columns[col_index].Visible;
                 }
