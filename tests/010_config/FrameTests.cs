@@ -166,6 +166,36 @@ public class FrameTests
         Assert.Equal(0xFFFF, Sum(Seg(f, 34, 64 - 34)));
         Assert.Equal(proto.l4.PIM, Decode(f).GetLayer4Protocol());
     }
+
+    [Fact]
+    public void Ieee8022_WithFcsAndItsControlByte_DecodesBackToTheSameFrame()
+    {
+        ProtocolHeads h = Heads();
+        h.SetLayer2(proto.l2.ETH8022);
+        h.SetLayer3(proto.l3.IPv4);
+        ((Eth8022)h.GetLayer2Header()).ctrl_field_bytes = new System.Collections.Generic.List<byte> { 0xF3 };
+        byte[] f = h.GenFrame(64, false, true, new byte[64], true);
+
+        ProtocolHeads d = Decode(f.Concat(new byte[] { 1, 2, 3, 4 }).ToArray());
+        Assert.Equal(proto.l2.ETH8022, d.GetLayer2Protocol());
+        Assert.Equal(f, d.GenFrame(64, false, true, new byte[64], true));
+    }
+
+    [Fact]
+    public void Igmpv2Report_DecodesBackAsAVersion2Report()
+    {
+        ProtocolHeads h = Heads();
+        h.SetLayer3(proto.l3.IPv4);
+        h.SetLayer4(proto.l4.IGMP);
+        Igmp igmp = (Igmp)h.GetLayer4Header();
+        igmp.v2_type = (byte)Igmp.V2_TYPE.IGMPv2_Membership_Report;
+        igmp.maxRT_ = 0;
+
+        Igmp d = (Igmp)Decode(h.GenFrame(64, false, true, new byte[64], true)).GetLayer4Header();
+        Assert.Equal((int)Igmp.Version.Version2, d.versionNo_);
+        Assert.Equal(3, d.typeNo_);
+    }
+
     [Fact]
     public void EveryLayer3And4Choice_GoesOnTheWireAndDecodesBack()
     {
