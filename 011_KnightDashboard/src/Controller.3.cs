@@ -165,9 +165,8 @@ namespace Knight_Dashboard
                 if (config == null)
                 {
                     // The clone keeps the stored per-port config untouched while the dialog edits
-                    // the result.
+                    // the result; this port and the later ones are merged into it below.
                     config = w.Clone();
-                    break;
                 }
                 // Each criterion is set only when this port's property supports it and its config
                 // has it on. Index 0 has no property check.
