@@ -459,9 +459,7 @@ namespace Knight_Dashboard
 			{
 				List<PortBase> idle_port_list = new List<PortBase>();
 				idle_port_list.AddRange(idle_ports);
-				// This removal calls GetPerPortConfig(...).TxStream without a null check, so a
-				// port with no per-port config throws here before the checked loop below.
-				idle_port_list.RemoveAll(delegate(PortBase p) { return this.config.GetPerPortConfig(p.cid, p.bid, p.pid).TxStream.SelectedStreamCount == 0; });
+				idle_port_list.RemoveAll(delegate(PortBase p) { PerPortConfig ppc = this.config.GetPerPortConfig(p.cid, p.bid, p.pid); return ppc == null || ppc.TxStream.SelectedStreamCount == 0; });
 				idle_ports = idle_port_list.ToArray();
 
 				foreach (PortBase port in idle_ports)
@@ -575,7 +573,7 @@ namespace Knight_Dashboard
 			{
 				List<PortBase> idle_port_list = new List<PortBase>();
 				idle_port_list.AddRange(idle_ports);
-				idle_port_list.RemoveAll(delegate(PortBase p) { return this.config.GetPerPortConfig(p.cid, p.bid, p.pid).TxStream.SelectedStreamCount == 0; });
+				idle_port_list.RemoveAll(delegate(PortBase p) { PerPortConfig ppc = this.config.GetPerPortConfig(p.cid, p.bid, p.pid); return ppc == null || ppc.TxStream.SelectedStreamCount == 0; });
 				idle_ports = idle_port_list.ToArray();
 
 				foreach (PortBase port in idle_ports)
