@@ -86,6 +86,29 @@ public class DemoDeviceTests
         Assert.Equal(stopped, device.GetCounter(Cid, Bid, 1).cnt.TxPkt);
         device.DisconnectNuServer();
     }
+
+    [Fact]
+    public void RxStreamCountsSixtyFourBytesAPacketAndClearsToZero()
+    {
+        NuDevice device = Connect();
+        Assert.True(device.LockPorts(new[] { new PortBase(Cid, Bid, 1) }));
+        var sc = Utility.InitStructure(new RMModule_SETSTREAMCOUNTER_T());
+        sc.chasid = Cid; sc.boardid = Bid; sc.portid = 1; sc.RXUSCReportMap0[0] = 1;
+        Assert.True(device.SetStreamCounter(Cid, Bid, 1, sc));
+        Assert.True(device.StartStreamCounter(Cid, Bid, 1));
+        Assert.True(device.LocalStartTx(Cid, Bid, 1, new RMModule_STARTTXPKT_T { chasid = Cid, boardid = Bid, portid = 1, start_tx = 1 }));
+        Pump(3300);
+        var rx = device.GetRxStreamCounter(Cid, Bid, 1, 0).cnt.rx_general_stream_cnt;
+        Assert.True(rx.RxPkt > 0);
+        Assert.Equal(rx.RxPkt * 64, rx.RxByte);
+
+        Assert.True(device.LocalStopTx(Cid, Bid, 1));
+        Assert.True(device.ClearStreamCounter(Cid, Bid, 1));
+        Pump(1300);
+        Assert.Equal(0ul, device.GetRxStreamCounter(Cid, Bid, 1, 0).cnt.rx_general_stream_cnt.RxByte);
+        device.DisconnectNuServer();
+    }
+
 }
 
 public class ParserByteOrderTests
