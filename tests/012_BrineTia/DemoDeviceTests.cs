@@ -109,6 +109,35 @@ public class DemoDeviceTests
         device.DisconnectNuServer();
     }
 
+    // Entries 0 to n-1, each pointing to the next and the last back to the first.
+    static RMModule_FILLTXPKT_ADDENTRY_EX_T[] Chain(int n)
+    {
+        var entries = new RMModule_FILLTXPKT_ADDENTRY_EX_T[n];
+        for (int i = 0; i < n; i++)
+        {
+            entries[i] = Utility.InitStructure(new RMModule_FILLTXPKT_ADDENTRY_EX_T());
+            entries[i].chasid = Cid; entries[i].boardid = Bid; entries[i].portid = 1;
+            entries[i].entry_index = (uint)i; entries[i].next_index = (ushort)((i + 1) % n);
+            entries[i].packet_len = 60; entries[i].add_crc = 1; entries[i].loop_cnt = 1; entries[i].frame_gap = 96;
+        }
+        return entries;
+    }
+
+    [Fact]
+    public void FewerStreamsAppliedWhileSendingKeepTheTxGoing()
+    {
+        NuDevice device = Connect();
+        Assert.True(device.LockPorts(new[] { new PortBase(Cid, Bid, 1) }));
+        Assert.True(device.SetTxConfig(Cid, Bid, 1, Utility.InitStructure(new RMModule_FILLTXPKT_TXCONFIG_T())));
+        Assert.True(device.AddEntryEx(Cid, Bid, 1, Chain(3)));
+        Assert.True(device.LocalStartTx(Cid, Bid, 1, new RMModule_STARTTXPKT_T { chasid = Cid, boardid = Bid, portid = 1, end_entry_index = 2, start_tx = 1 }));
+        // As the program applies a stream list while the port sends: entry 2 stays from before, and
+        // the start still ends there.
+        var apply = System.Threading.Tasks.Task.Run(() => device.AddEntryEx(Cid, Bid, 1, Chain(2)));
+        Assert.True(apply.Wait(10000) && apply.Result);
+        Assert.Equal(NuDevice.Port.TxState.Start, device.GetTxState(Cid, Bid, 1));
+        device.DisconnectNuServer();
+    }
 }
 
 public class ParserByteOrderTests
