@@ -196,3 +196,20 @@ public class ParserByteOrderTests
         Assert.Empty(ports);
     }
 }
+
+public class ChassisLinkTests
+{
+    // Each client query takes a while, so commands are still queued when the link is released.
+    class SlowChassis : RalteNor_Normal { public override byte Nu_SYS_QueryNumOfClient() { Thread.Sleep(20); return 0; } }
+
+    [Fact]
+    public void ReleasingTheLinkAgainReturnsThoughCommandsWereLeftQueued()
+    {
+        var link = new SlowChassis();
+        Assert.True(link.Init((buffer, len) => { }));
+        for (int i = 0; i < 5; i++)
+            link.Send(1, 2, 1, 0xC9, CmdID.GET_CLIENT_NUM, false);
+        link.Release();
+        Assert.True(System.Threading.Tasks.Task.Run(() => link.Release()).Wait(3000));
+    }
+}
