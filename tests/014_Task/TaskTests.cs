@@ -88,4 +88,27 @@ public class TaskTests
         Assert.Equal(16, v6.GetReport(port.cid, port.bid, port.pid).Client_IP.Length);
         device.DisconnectNuServer();
     }
+
+    [Fact]
+    public void ClockReportSavedWhereCommasMarkDecimalsLoadsItsValuesBack()
+    {
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        string file = System.IO.Path.GetTempFileName();
+        try
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            var report = new ClockTestTask.Report();
+            report.SetData(System.DateTime.Now, 25000062, 25.000062, 2.48);
+            report.SaveToFile_Csv(file, "KD", 25000000);
+            var loaded = new ClockTestTask.Report();
+            Assert.True(loaded.LoadFromFile_Csv(file, "KD"));
+            Assert.Equal(25.000062, loaded.cur_frequency, 6);
+            Assert.Equal(2.48, loaded.result, 6);
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            System.IO.File.Delete(file);
+        }
+    }
 }
