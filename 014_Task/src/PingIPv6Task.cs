@@ -414,7 +414,10 @@ namespace Task
                     UInt32 uid = PortBase.encodeUid(e.cid, e.bid, e.pid);
                     if (PortBase.encodeUid(this.cid_, this.bid_, this.pid_) == uid)
                     {
-                        this.report_.result = Result.Fail;
+                        if (report_.state == State.Start)
+                        {
+                            this.report_.result = Result.Fail;
+                        }
                         this.Stop();
                     }
                     break;
