@@ -526,6 +526,7 @@ namespace Task
             }
 
             all_ports_.Remove(uid);
+            sel_ports_.Remove(uid);
         }
 
         public void SetConfig(UInt16 cid, Byte bid, Byte pid, Configuration.ArpConfig arp_cfg, Configuration.PingIPv6Config ping_config)
