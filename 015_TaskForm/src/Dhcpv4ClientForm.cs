@@ -266,7 +266,7 @@ namespace TaskForm
         {
             foreach (Port port in this.sel_ports_.Values) {
                 if (port.report == null) {
-                    return false;
+                    continue;
                 }
 
                 if (port.report.state == Dhcpv4ClientTask.State.Start) {
