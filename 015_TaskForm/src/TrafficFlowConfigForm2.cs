@@ -656,14 +656,15 @@ namespace TaskForm
                 return ret;
             }
 
-            // entry_index counts only entries that have an rx counter, so the first kept entry
-            // lands on row 1, below the title row. The tx uid must be in all_ports_, and an entry
-            // whose rx port is no longer in all_ports_ is skipped.
+            // entry_index advances for every entry, as row_index does in the preview, so the first
+            // entry lands on row 1, below the title row. The tx uid must be in all_ports_, and an
+            // entry whose rx port is no longer in all_ports_ is skipped.
             int entry_index = 0;
             foreach (TxStreamConfig tx_cfg in tx_configs)
             {
                 for (int tx_entry_index = 0; tx_entry_index < tx_cfg.Count; tx_entry_index++)
                 {
+                    entry_index++;
                     TxEntry tx_entry = tx_cfg[tx_entry_index];
 
                     Port tx_port = all_ports_[tx_entry.uid];
@@ -677,8 +678,6 @@ namespace TaskForm
                     {
                         continue;
                     }
-
-                    entry_index++;
 
                     for (int column_index = 0; column_index < traffic_config_.sel_counter_items.Count; column_index ++)
                     {
