@@ -1390,7 +1390,7 @@ namespace TaskForm
                 {
                     return row - start_row;
                 }
-                last_row = last_row + port.over_view_config.Count + 1;
+                last_row = last_row + port.over_view_config.Count;
             }
             return -1;
         }
