@@ -43,6 +43,25 @@ public class TaskTests
     }
 
     [Fact]
+    public void PingClearReachesAPortThatWasDeletedAndAddedAgain()
+    {
+        NuDevice device = Connect(out PortBase port);
+        var pool = new PingIPv4TaskPool(device);
+        for (int round = 0; round < 2; round++)
+        {
+            if (round == 1)
+                pool.DelPort(port.cid, port.bid, port.pid);
+            pool.AddPort(port);
+            pool.SetConfig(port.cid, port.bid, port.pid, new ArpConfig(), new PingIPv4Config());
+            pool.Start(new[] { port });
+        }
+
+        pool.Clear(port.cid, port.bid, port.pid);
+        Assert.False(pool.GetReport(port.cid, port.bid, port.pid).HasResult());
+        device.DisconnectNuServer();
+    }
+
+    [Fact]
     public void Dhcpv4ServerGrantsItsAddressRunsOnceAndRevokes()
     {
         NuDevice device = Connect(out PortBase port);
