@@ -92,4 +92,30 @@ public class TaskFormTests
         var found = (GetDutMacTask.Report[])events_.Find(e => e.type == (int)PerPortGetDutMacForm.EventType.SetDA).data;
         Assert.Equal(1, Assert.Single(found).index);
     }
+
+    [Fact]
+    public void NatStreamEditOnASecondPortsRowChangesThatPortsStream()
+    {
+        var form = new RouterNatTxStreamForm();
+        foreach (byte pid in new byte[] { 1, 2 })
+        {
+            form.AddPort_WAN(new PortBase(1, 2, pid));
+            form.SetSpeed(1, 2, pid, 1000);
+            form.SetPortConfig(1, 2, pid, new PortConfig());
+            var entry = new PerPortRouterNatStreamConfig.TxEntry();
+            entry.Init(1, 2, pid, 0, "", "", "", "");
+            form.SetConfig_WAN(1, 2, pid, new[] { entry });
+        }
+
+        // Row 1 of the WAN sheet is port 2's only stream.
+        FpSpread spread = Field<FpSpread>(form, "fpSpread_wan");
+        SheetView sheet = Field<SheetView>(form, "fpSpread_wan_Sheet1");
+        int col = (int)RouterNatTxStreamForm.ColIndex.LineRate;
+        sheet.Cells[1, col].Value = 50.0;
+        typeof(RouterNatTxStreamForm).GetMethod("fpSpread_Change_wan", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(form, new object[] { spread, new ChangeEventArgs(spread.GetRootWorkbook(), 1, col) });
+
+        Assert.Equal(50.0, form.GetConfig(1, 2, 2)[0].line_rate);
+        Assert.Equal(10.0, form.GetConfig(1, 2, 1)[0].line_rate);
+    }
 }
