@@ -1528,12 +1528,13 @@ namespace TaskForm
             this.comboBox_stream_counter_rule.Enabled = can_config_counter;
             this.panel_counter.Enabled = can_config_counter;
             int index = this.listBox_sel_counter.SelectedIndex;
-            // last_index assumes the selected indices are contiguous. Example: with 2, 3, 4
-            // selected, index is 2 and last_index is 4. Up is enabled because 2 > 0, and down is
-            // enabled only while 4 < Count - 1.
-            int last_index = this.listBox_sel_counter.SelectedIndex + this.listBox_sel_counter.SelectedIndices.Count - 1;
-            this.button_up_sel_counter_item.Enabled = index > 0;
-            this.button_down_sel_counter_item.Enabled = index >= 0 && last_index < this.listBox_sel_counter.Items.Count - 1;
+            // Up and down move one contiguous block. Example: with 2, 3, 4 selected, index is 2
+            // and last_index is 4. Up is enabled because 2 > 0, and down only while 4 < Count - 1.
+            // Other selections disable them.
+            int last_index = this.listBox_sel_counter.SelectedIndices.Count > 0 ? this.listBox_sel_counter.SelectedIndices[this.listBox_sel_counter.SelectedIndices.Count - 1] : -1;
+            bool block = last_index - index + 1 == this.listBox_sel_counter.SelectedIndices.Count;
+            this.button_up_sel_counter_item.Enabled = block && index > 0;
+            this.button_down_sel_counter_item.Enabled = block && index >= 0 && last_index < this.listBox_sel_counter.Items.Count - 1;
 
             if (can_config_counter)
             {

@@ -1808,12 +1808,13 @@ namespace TaskForm
             panel_counter.Enabled = em;
 
             int sel_index_start = listBox_sel_counter.SelectedIndex;
-            // Assumes a contiguous selection. For example, with 2, 3 and 4 selected out of 6
-            // items, the end is 4, which is below 5, so Down stays enabled.
-            int sel_index_end = listBox_sel_counter.SelectedIndex + listBox_sel_counter.SelectedIndices.Count - 1;
+            // Up and down move one contiguous block: with 2, 3 and 4 selected out of 6 items, the
+            // end is 4, which is below 5, so Down stays enabled. Other selections disable them.
+            int sel_index_end = listBox_sel_counter.SelectedIndices.Count > 0 ? listBox_sel_counter.SelectedIndices[listBox_sel_counter.SelectedIndices.Count - 1] : -1;
+            bool block = sel_index_end - sel_index_start + 1 == listBox_sel_counter.SelectedIndices.Count;
 
-            button_up_sel_counter_item.Enabled = sel_index_start > 0;
-            button_down_sel_counter_item.Enabled = sel_index_start >= 0 && sel_index_end < listBox_sel_counter.Items.Count - 1;
+            button_up_sel_counter_item.Enabled = block && sel_index_start > 0;
+            button_down_sel_counter_item.Enabled = block && sel_index_start >= 0 && sel_index_end < listBox_sel_counter.Items.Count - 1;
             if (em)
             {
                 button_cnt_all_to_right.Enabled = listBox_unsel_counter.Items.Count != 0;
