@@ -8,7 +8,7 @@ dotnet build KnightDashboard.sln -c Debug -v q -nologo
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48 | head -1)
 out=bin/Tests/Debug
 # Mono finds the native stand-ins as lib<Name>.so beside the assemblies that declare them.
-for d in "$out" bin/011_KnightDashboard/Debug; do
+for d in "$out" bin/Knight_Dashboard/Debug; do
   if [ -d "$d" ]; then cp stubs/native/lib/*.so "$d"/; fi
 done
 export MONO_IOMAP=all

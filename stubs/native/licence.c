@@ -1,7 +1,7 @@
 /*
  * Stand-in for the licence, EEPROM and connect-dialog part of the vendor library that the
  * program imports as "RalteNor-HardwareCheck.dll" (declared in
- * 002_CommonUseAPIDeclare/src/RalteNor_LicenseCheck.cs and RalteNor_ConnServer.cs).
+ * CommonUse.APIDeclare/src/RalteNor_LicenseCheck.cs and RalteNor_ConnServer.cs).
  * Written from the C# callers; built into libRalteNor-HardwareCheck.so.
  *
  * - The connect dialog shows no window: there is no chassis server to discover here, so it
@@ -10,7 +10,7 @@
  * - The licence functions always refuse: the checks answer EXITAP, the evaluation counter is
  *   never written, and nothing (key, setting, date) changes that.
  * - RalteNor_ParseEEPROMData decodes the 256-byte EEPROM image in the layout that the demo
- *   device writes (012_BrineTia/src/RalteNor_Demo.cs, handleCommand_Read_EEPROM).
+ *   device writes (BrineTia/src/RalteNor_Demo.cs, handleCommand_Read_EEPROM).
  */
 #include <arpa/inet.h>
 #include <stdint.h>

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the router NAT test engine library that the program imports as "NPI-NAT.dll"
- * (declared in 002_CommonUseAPIDeclare/src/NPI_NAT.cs). Built into libNPI-NAT.so.
+ * (declared in CommonUse.APIDeclare/src/NPI_NAT.cs). Built into libNPI-NAT.so.
  *
  * The engine works through chassis ports; with no chassis it cannot run a task. NPI_Init takes
  * the port's transmit callback; the task calls answer 0, which the caller (RouterNatTask) takes

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the user-space ARP / ping / DHCP stack library that the program imports as
- * "NPI-Network.dll" (declared in 002_CommonUseAPIDeclare/src/NPI_Network.cs). Built into
+ * "NPI-Network.dll" (declared in CommonUse.APIDeclare/src/NPI_Network.cs). Built into
  * libNPI-Network.so.
  *
  * The stack sends and receives through a chassis port; with no chassis, no frame ever comes

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the pcap file functions of the vendor library that the program imports as
- * "RalteNor-HardwareCheck.dll" (declared in 002_CommonUseAPIDeclare/src/RalteNor_libpcapfile.cs).
+ * "RalteNor-HardwareCheck.dll" (declared in CommonUse.APIDeclare/src/RalteNor_libpcapfile.cs).
  * Written from the declarations; built into libRalteNor-HardwareCheck.so.
  *
  * Files are plain libpcap files (magic 0xA1B2C3D4 in host order, version 2.4, snaplen 65535,

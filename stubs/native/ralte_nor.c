@@ -1,6 +1,6 @@
 /*
  * Stand-in for the chassis API library that the program imports as "RalteNor.dll"
- * (declared in 012_BrineTia/src/Nu_SYS_API.cs, Nu_BM_API.cs, Nu_RMModule_API.cs and
+ * (declared in BrineTia/src/Nu_SYS_API.cs, Nu_BM_API.cs, Nu_RMModule_API.cs and
  * Nu_XMSModule_API.cs). Built into libRalteNor.so.
  *
  * The real library talks to a chassis server; there is none here. Init takes the report

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the Knight board API library that the program imports as "RalteNor-Knight.dll"
- * (declared in 012_BrineTia/src/RalteNor_Knight.cs). Built into libRalteNor-Knight.so.
+ * (declared in BrineTia/src/RalteNor_Knight.cs). Built into libRalteNor-Knight.so.
  *
  * The real library talks to a chassis server; there is none here. Init takes the report
  * callback (no report ever arrives); connecting fails (0; success would be 1), and every

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the stream-rate arithmetic of the vendor library that the program imports as
- * "RalteNor-HardwareCheck.dll" (declared in 002_CommonUseAPIDeclare/src/RalteNor_StreamCal.cs,
+ * "RalteNor-HardwareCheck.dll" (declared in CommonUse.APIDeclare/src/RalteNor_StreamCal.cs,
  * used by Helper_StreamGapCal and the demo counters). Written from the callers; built into
  * libRalteNor-HardwareCheck.so.
  *
