@@ -270,11 +270,10 @@ namespace BrineTia
 		public void SetStreamCounter(RMModule_SETSTREAMCOUNTER_T cfg)
 		{
 			// After Clear the list is always empty, so only the AddRange branch runs and rx_scnt
-			// ends up as count default rows. The result count equals the number of configured
-			// indexes, not the highest index, so SetScntReport drops rows whose index is at or
-			// past that count.
+			// ends up as count default rows, one past the highest configured index, so
+			// SetScntReport can store every configured row at its index.
 			rx_scnt.Clear();
-			int count = GetStreamIndexs(cfg).Length;
+			int count = GetStreamIndexs(cfg).Select(n => n + 1).DefaultIfEmpty(0).Max();
 			if (rx_scnt.Count < count)
 				rx_scnt.AddRange(new Report[count - rx_scnt.Count]);
 			else

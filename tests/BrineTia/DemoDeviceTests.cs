@@ -109,6 +109,19 @@ public class DemoDeviceTests
         device.DisconnectNuServer();
     }
 
+    [Fact]
+    public void RxStreamRowIsKeptAtItsIndexWhenTheIndexesDoNotStartAtZero()
+    {
+        var scnt = new HandleReport_Scnt();
+        var sc = Utility.InitStructure(new RMModule_SETSTREAMCOUNTER_T());
+        sc.RXUSCReportMap0[1] = 0x03;  // streams 8 and 9
+        scnt.SetStreamCounter(sc);
+        var row = new PORT_STREAM_COUNTERREPORT_T { type = 3, index = 9 };
+        row.rx_general_stream_cnt.RxPkt = 5;
+        scnt.SetScntReport(new[] { row }, 0, 0, 1);
+        Assert.Equal(5ul, scnt.rx_scnt[9].cnt.rx_general_stream_cnt.RxPkt);
+    }
+
     // Entries 0 to n-1, each pointing to the next and the last back to the first.
     static RMModule_FILLTXPKT_ADDENTRY_EX_T[] Chain(int n)
     {
