@@ -616,13 +616,12 @@ namespace BrineTia {
 
 
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    public struct BM_SLOTCONFIG_ONEPORT_T {
+    public unsafe struct BM_SLOTCONFIG_ONEPORT_T {
         public UInt32 begin_entry_index_p0;
         public UInt32 end_entry_index_p0;
         public UInt64 total_packet_p0;
         public UInt32 delay_p0;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
-        public Byte[] reserved;
+        public fixed Byte reserved[20];
     }
 
 

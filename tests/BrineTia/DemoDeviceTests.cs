@@ -187,6 +187,22 @@ public class ParserByteOrderTests
     }
 
     [Fact]
+    public void FourPortSlotConfigKeepsItsLastTwoPortsOnTheWire()
+    {
+        var slot = Utility.InitStructure(new Config_Chasid());
+        slot.config_4port.begin_entry_index_p2 = 3;
+        slot.config_4port.delay_p3 = 4;
+        IntPtr buf = Marshal.AllocHGlobal(Marshal.SizeOf(slot));
+        try
+        {
+            Marshal.StructureToPtr(slot, buf, false);
+            Assert.Equal(3, Marshal.ReadByte(buf, 20));
+            Assert.Equal(4, Marshal.ReadInt16(buf, 38));
+        }
+        finally { Marshal.FreeHGlobal(buf); }
+    }
+
+    [Fact]
     public void ReportOfAnotherCommandIsNotParsed()
     {
         var link = Parse(Report(0xFC80, 0x01, 0x02, 3, 4, 0x40, 0x0B, 0x00, 0x01, 0, 0, 0, 0), Parser.Parse_LinkStatus);
