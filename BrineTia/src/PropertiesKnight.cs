@@ -98,19 +98,18 @@ namespace BrineTia
 
     /// <summary>
     /// Server (control card) entry for the c2ZQ tap; it takes the c2ZQ PG server settings and only
-    /// changes the expected versions.
+    /// changes the card type and the expected versions.
     /// </summary>
     class Properties_Knight_c2ZQ_TAP_Server : Properties_Knight_c2ZQ_PG_Server
     {
         /// <summary>
-        /// Returns 186, the same id as the c2ZQ tap sub card, while CardTypeID stays 182 from the
-        /// base generator.
+        /// Returns 186, the c2ZQ tap server's own id; GenProperty sets CardTypeID to the same.
         /// </summary>
         public new static ushort CardID { get { return 186; } }
         public static PortProperty GenProperty()
         {
             PortProperty property = Properties_Knight_c2ZQ_PG_Server.GenProperty();
-
+            property.CardTypeID = 186;
             property.Valid_Version_FPGA.Major = 0;
             property.Valid_Version_FPGA.Minor = 1;
             property.Valid_Version_FPGA.Build = 0;
@@ -125,11 +124,11 @@ namespace BrineTia
     }
 
     /// <summary>
-    /// c2ZQ tap, card type 186: reuses the c2ZQ PG port list and changes each port in place.
+    /// c2ZQ tap, card type 187: reuses the c2ZQ PG port list and changes each port in place.
     /// </summary>
     class Properties_Knight_c2ZQ_TAP : Properties_Knight_c2ZQ_PG
     {
-        public new static ushort CardID { get { return 186; } }
+        public new static ushort CardID { get { return 187; } }
 
 
         public static List<PortProperty> GenProperty()
@@ -139,7 +138,7 @@ namespace BrineTia
             for (int pid = 1; pid <= 4; pid++)
             {
                 PortProperty property = property_list[pid-1];
-                property.CardTypeID = 186;
+                property.CardTypeID = 187;
                 property.pid = pid;
                 property.CardName = "Tap c2ZQ";
                 property.CardUseable = false;
