@@ -180,14 +180,13 @@ namespace Knight_Dashboard
             {
                 capture_task.Release();
             }
-            SaveGlobalConfig();
-            // The custom counter layout is read into global_config after SaveGlobalConfig has
-            // already run, so this call does not save it; moving it above SaveGlobalConfig changes
-            // what is written.
+            // The custom counter layout is read into global_config first, so SaveGlobalConfig
+            // writes it.
             if (this.custom_counter_form != null && !this.custom_counter_form.IsDisposed)
             {
                 this.custom_counter_form.GetConfig(ref this.config.global_config.custmon_cnt_config);
             }
+            SaveGlobalConfig();
             nu_device_.DisconnectNuServer();
             this.sleep_manage.Stop();
         }

@@ -193,7 +193,7 @@ public static partial class Jobs
     /// <summary>
     /// Statistics → Custom Counter: a cell bound to a port's Tx Packets shows the count; the layout saved as .cnt and loaded back.
     /// A click on the cell names its binding after that load, after the tab is closed and reopened from the tree and after
-    /// File → Load Configurations; clear then drops the binding.
+    /// File → Load Configurations; clear then drops the binding, and File → Exit saves the cleared layout.
     /// </summary>
     public static void StatCustomCounter(Form main, List<string> log)
     {
@@ -404,6 +404,7 @@ public class StatisticsJobTests
             Assert.Equal(Get(log, key)[0], Get(log, key)[1]);
         }
         Assert.Equal("0", Get(log, "unbound")[0]);
+        Assert.Equal("0", Get(log, "saved custom counter cells")[0]);
     }
 
     [Fact]

@@ -134,6 +134,9 @@ public class StartDriver
         if (!ui.Join(120000))
             log_.Add("timed out");
         log_.Add("setting.cfg saved=" + (File.GetLastWriteTimeUtc(cfg) > before));
+        Configuration.GlobalConfig saved;
+        if (Configuration.GlobalConfig.LoadFromFile(out saved, cfg))
+            log_.Add("saved custom counter cells=" + saved.custmon_cnt_config.counter_cells.Count);
         return log_.ToArray();
     }
 
