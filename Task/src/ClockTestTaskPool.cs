@@ -177,13 +177,12 @@ namespace Task
         //存在报文
         public bool ExistReport()
         {
-            // Returns the answer for the first port only, not whether any port has data. An empty
-            // pool gives false.
+            // True when any port has data. An empty pool gives false.
             foreach (var p in all_ports_.Values)
             {
-                if (all_ports_.ContainsKey(p.uid) && all_ports_[p.uid].task != null)
+                if (all_ports_.ContainsKey(p.uid) && all_ports_[p.uid].task != null && all_ports_[p.uid].task.report.ExistReport)
                 {
-                    return all_ports_[p.uid].task.report.ExistReport;
+                    return true;
                 }
             }
 

@@ -109,6 +109,21 @@ public class TaskTests
     }
 
     [Fact]
+    public void ClockPoolFindsAReportHeldByALaterPort()
+    {
+        NuDevice device = Connect(out PortBase port);
+        var pool = new ClockTestTaskPool(device);
+        PortBase[] ports = device.GetAllPorts().Where(p => p.bid == 2).OrderBy(p => p.uid).ToArray();
+        foreach (PortBase p in ports)
+            pool.AddPort(p);
+        PortBase last = ports.Last();
+        pool.GetReport(last.cid, last.bid, last.pid).SetData(System.DateTime.Now, 25000062, 25.000062, 2.48);
+
+        Assert.True(pool.ExistReport());
+        device.DisconnectNuServer();
+    }
+
+    [Fact]
     public void ClockReportSavedWhereCommasMarkDecimalsLoadsItsValuesBack()
     {
         var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
