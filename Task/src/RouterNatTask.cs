@@ -378,8 +378,9 @@ namespace Task
         {
             if (nu_device_ == null) return;
             if (config_ == null) return;
-            // Start is ignored while a test is already marked as running.
+            // Start is ignored while a test is already marked as running or the worker is busy.
             if (report_.state == State.Start) return;
+            if (back_worker_nat.IsBusy == true) return;
             CommonUse.LogFile.WriteLog("Start Testing Router NAT ...");
             CommonUse.CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.Start, null, null);
             back_worker_nat.RunWorkerAsync();

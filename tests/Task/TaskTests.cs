@@ -124,6 +124,22 @@ public class TaskTests
     }
 
     [Fact]
+    public void RouterNatStartedAgainWhileItsDemoRunIsBusyIsIgnored()
+    {
+        NuDevice device = Connect(out PortBase port);
+        var task = new RouterNatTask(device);
+        task.SetConfig(new[] { new PerPortRouterNatConfig { cid = port.cid, bid = port.bid, pid = port.pid } }, new RouterNatConfig());
+        task.Start();
+        task.Start();
+
+        Assert.True(task.IsRunning());
+        task.Stop();
+        while (task.IsRunning())
+            System.Threading.Thread.Sleep(100);
+        device.DisconnectNuServer();
+    }
+
+    [Fact]
     public void ClockReportSavedWhereCommasMarkDecimalsLoadsItsValuesBack()
     {
         var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
