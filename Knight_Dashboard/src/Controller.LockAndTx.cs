@@ -260,8 +260,8 @@ namespace Knight_Dashboard
 				SetLockStatusToAllForms(port.cid, port.bid, port.pid);
 			}
 
-			// Only after every port was added does this pass drop the ones not locked by this
-			// client, so a port held by another client is added and then removed again.
+			// Only after every port was added does this pass drop any that is no longer locked by
+			// this client.
 			foreach (PortBase port in unlocked)
 			{
 				if (nu_device_.IsPortMyLock(port.cid, port.bid, port.pid) == false)
