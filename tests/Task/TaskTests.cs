@@ -109,6 +109,37 @@ public class TaskTests
     }
 
     [Fact]
+    public void ClockPoolFindsAReportHeldByALaterPort()
+    {
+        NuDevice device = Connect(out PortBase port);
+        var pool = new ClockTestTaskPool(device);
+        PortBase[] ports = device.GetAllPorts().Where(p => p.bid == 2).OrderBy(p => p.uid).ToArray();
+        foreach (PortBase p in ports)
+            pool.AddPort(p);
+        PortBase last = ports.Last();
+        pool.GetReport(last.cid, last.bid, last.pid).SetData(System.DateTime.Now, 25000062, 25.000062, 2.48);
+
+        Assert.True(pool.ExistReport());
+        device.DisconnectNuServer();
+    }
+
+    [Fact]
+    public void RouterNatStartedAgainWhileItsDemoRunIsBusyIsIgnored()
+    {
+        NuDevice device = Connect(out PortBase port);
+        var task = new RouterNatTask(device);
+        task.SetConfig(new[] { new PerPortRouterNatConfig { cid = port.cid, bid = port.bid, pid = port.pid } }, new RouterNatConfig());
+        task.Start();
+        task.Start();
+
+        Assert.True(task.IsRunning());
+        task.Stop();
+        while (task.IsRunning())
+            System.Threading.Thread.Sleep(100);
+        device.DisconnectNuServer();
+    }
+
+    [Fact]
     public void ClockReportSavedWhereCommasMarkDecimalsLoadsItsValuesBack()
     {
         var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
