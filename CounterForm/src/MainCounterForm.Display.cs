@@ -148,12 +148,11 @@ namespace CounterForm
 				{
 					ResetColFormat(col);
 					SetColFormat_Port(col, port.uid);
-					// Only ports whose columns are rebuilt in this call set the flag passed to the
-					// summary column.
-					if (port.property.Use_SDFR)
-					{
-						use_sdfr = true;
-					}
+				}
+				// Every selected port, rebuilt or not, sets the flag passed to the summary column.
+				if (port.property.Use_SDFR)
+				{
+					use_sdfr = true;
 				}
 			}
 

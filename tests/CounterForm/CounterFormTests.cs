@@ -68,6 +68,26 @@ public class CounterFormTests
     }
 
     [Fact]
+    public void MainCounter_SummaryKeepsTheSdfrRows_WhenTheLastPortIsRemoved()
+    {
+        HandleReport_MainCounter.Report report = Report(100, 100);
+        report.cnt.SDFR_DA = 7;
+        using (MainCounterForm form = new MainCounterForm())
+        {
+            form.GetCounterFun = (cid, bid, pid) => report;
+            AddPort(form, 1);
+            AddPort(form, 2);
+            form.GetType().GetMethod("timer_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            // Port 1, which uses SDFR, keeps its column; the summary moves to column 2.
+            form.DelPort(1, 1, 2, "");
+            form.UpdateCounter();
+
+            SheetView sheet = Field<SheetView>(form, "cFpSpread1_Sheet1");
+            Assert.Equal(7m, Convert.ToDecimal(sheet.Cells[62, 2].Value));
+        }
+    }
+
+    [Fact]
     public void CustomCounter_FormulaCell_ComputesFromTheBoundCounter_AfterTheSheetRoundTrip()
     {
         using (CustomCounterForm form = new CustomCounterForm())
