@@ -718,8 +718,8 @@ namespace CounterForm
         private void TxSCntForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             this.timer1.Stop();
-            EventHandler = null;
             CommonUseEventArgs.PostEvent(this, EventHandler, (int)EventType.Close, port_.cid, port_.bid, port_.pid);
+            EventHandler = null;
         }
 
         /// <summary>

@@ -88,6 +88,20 @@ public class CounterFormTests
     }
 
     [Fact]
+    public void PerPortTxStreamCounter_Closing_PostsCloseToItsReceiver()
+    {
+        List<int> types = new List<int>();
+        using (PerPortTxSCntForm form = new PerPortTxSCntForm())
+        {
+            form.EventHandler += (sender, e) => types.Add(e.type);
+            form.SetPort(1, 1, 1, "card", "tag", "port");
+            form.Show();
+            form.Close();
+        }
+        Assert.Contains((int)PerPortTxSCntForm.EventType.Close, types);
+    }
+
+    [Fact]
     public void CustomCounter_FormulaCell_ComputesFromTheBoundCounter_AfterTheSheetRoundTrip()
     {
         using (CustomCounterForm form = new CustomCounterForm())
