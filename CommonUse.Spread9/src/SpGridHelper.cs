@@ -1784,7 +1784,8 @@ namespace CommonUse.Spread9
         /// </summary>
         public static FarPoint.Win.Spread.Cell CurrentCursorToCell(SheetView sheet)
         {
-            HitTestInformation hitInfo = sheet.FpSpread.HitTest(System.Windows.Forms.Cursor.Position.X, System.Windows.Forms.Cursor.Position.Y);
+            Point pt = sheet.FpSpread.PointToClient(System.Windows.Forms.Cursor.Position);
+            HitTestInformation hitInfo = sheet.FpSpread.HitTest(pt.X, pt.Y);
             if (hitInfo.Type == HitTestType.Viewport)
             {
                 if (hitInfo.ViewportInfo.Row != -1 && hitInfo.ViewportInfo.Column != -1)

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using CommonUse.Spread9;
@@ -40,5 +41,26 @@ public class SpGridCopyPasteTests
         Assert.Equal("00-00-00-00-00-02", sheet.Cells[3, 0].Value);
         Assert.Equal("00-00-00-00-00-01", sheet.Cells[4, 0].Value);
         Assert.Null(SpGridCopyPasteMenu.GetContextMenuStrip(CellType.Null, true));
+    }
+
+    [Fact]
+    public void CursorToCellFindsTheCellUnderTheCursorOfAGridAwayFromTheScreenOrigin()
+    {
+        using (Form form = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(200, 150), Size = new Size(400, 300) })
+        {
+            FpSpread spread = new FpSpread { Dock = DockStyle.Fill };
+            SheetView sheet = new SheetView { RowCount = 5, ColumnCount = 3 };
+            spread.Sheets.AddRange(new[] { sheet });
+            form.Controls.Add(spread);
+            form.Show();
+            Application.DoEvents();
+
+            Rectangle r = spread.GetCellRectangle(0, 0, 1, 1);
+            Cursor.Position = spread.PointToScreen(new Point(r.X + 2, r.Y + 2));
+            Cell cell = SpGridHelper.CurrentCursorToCell(sheet);
+            Assert.NotNull(cell);
+            Assert.Equal(1, cell.Row.Index);
+            Assert.Equal(1, cell.Column.Index);
+        }
     }
 }
