@@ -141,18 +141,23 @@ namespace CounterForm
                 #endregion
 
                 #region S
-                // These labels have no body, so they share the whole-number block that follows the
-                // PS labels below.
                 case CustomCounterConfig.CounterItem.Item_1703000100161700:// "Avg Power(dBm)":
                 case CustomCounterConfig.CounterItem.Item_1703000100161701:// "Max Power(dBm)":
                 case CustomCounterConfig.CounterItem.Item_1703000100WG161702:// "Avg EcNO":
                 case CustomCounterConfig.CounterItem.Item_1703000100161703:// "Max EcNo":
                 case CustomCounterConfig.CounterItem.Item_1703000100161704:// "Avg RSCP":
                 case CustomCounterConfig.CounterItem.Item_1703000100161705:// "Max RSCP":
+                    {
+                        // Power, EcNo and RSCP are signed decimals, shown with two decimal places.
+                        fpSheet.Cells[row, col].CellType = cell_type_rate;
+                        fpSheet.Cells[row, col].HorizontalAlignment = CellHorizontalAlignment.Right;
+                        fpSheet.Cells[row, col].VerticalAlignment = CellVerticalAlignment.Center;
+                    }
+                    break;
                 #endregion
 
                 #region WCOM Setup Success Rate(CS)
-                // The CS labels also have no body, so they fall through to the same whole-number
+                // The CS labels have no body, so they fall through to the same whole-number
                 // block as the PS items.
                 case CustomCounterConfig.CounterItem.Item_1703000100177000:// "Service Setup Attempts (CS)":
                 case CustomCounterConfig.CounterItem.Item_1703000100177001:// "Service Setup Failures (CS)":
@@ -199,7 +204,7 @@ namespace CounterForm
                 case CustomCounterConfig.CounterItem.Item_1703000100177118:
                 case CustomCounterConfig.CounterItem.Item_1703000100177119:
                     {
-                        // This is the only body for the S, CS and PS label groups stacked above
+                        // This is the only body for the CS and PS label groups stacked above
                         // it, so all of those items are shown as whole numbers.
                         fpSheet.Cells[row, col].CellType = cell_type_UInt64;
                         fpSheet.Cells[row, col].HorizontalAlignment = CellHorizontalAlignment.Right;
