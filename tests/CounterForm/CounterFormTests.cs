@@ -68,6 +68,40 @@ public class CounterFormTests
     }
 
     [Fact]
+    public void MainCounter_SummaryKeepsTheSdfrRows_WhenTheLastPortIsRemoved()
+    {
+        HandleReport_MainCounter.Report report = Report(100, 100);
+        report.cnt.SDFR_DA = 7;
+        using (MainCounterForm form = new MainCounterForm())
+        {
+            form.GetCounterFun = (cid, bid, pid) => report;
+            AddPort(form, 1);
+            AddPort(form, 2);
+            form.GetType().GetMethod("timer_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            // Port 1, which uses SDFR, keeps its column; the summary moves to column 2.
+            form.DelPort(1, 1, 2, "");
+            form.UpdateCounter();
+
+            SheetView sheet = Field<SheetView>(form, "cFpSpread1_Sheet1");
+            Assert.Equal(7m, Convert.ToDecimal(sheet.Cells[62, 2].Value));
+        }
+    }
+
+    [Fact]
+    public void PerPortTxStreamCounter_Closing_PostsCloseToItsReceiver()
+    {
+        List<int> types = new List<int>();
+        using (PerPortTxSCntForm form = new PerPortTxSCntForm())
+        {
+            form.EventHandler += (sender, e) => types.Add(e.type);
+            form.SetPort(1, 1, 1, "card", "tag", "port");
+            form.Show();
+            form.Close();
+        }
+        Assert.Contains((int)PerPortTxSCntForm.EventType.Close, types);
+    }
+
+    [Fact]
     public void CustomCounter_FormulaCell_ComputesFromTheBoundCounter_AfterTheSheetRoundTrip()
     {
         using (CustomCounterForm form = new CustomCounterForm())
