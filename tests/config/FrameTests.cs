@@ -197,6 +197,23 @@ public class FrameTests
     }
 
     [Fact]
+    public void DecodedFrames_RegenerateWithTheirChecksums()
+    {
+        foreach (proto.l4 l4 in new[] { proto.l4.ICMPV6, proto.l4.TCP, proto.l4.UDP, proto.l4.IGMP })
+        {
+            ProtocolHeads h = Heads();
+            h.SetLayer3(l4 == proto.l4.IGMP ? proto.l3.IPv4 : proto.l3.IPv6);
+            h.SetLayer4(l4);
+            if (l4 == proto.l4.UDP) ((Udp)h.GetLayer4Header()).err_udpcs_ = (int)Udp.Checksum.Correct;
+            byte[] f = h.GenFrame(90, false, true, new byte[90], true);
+
+            ProtocolHeads d = Decode(f);
+            if (l4 == proto.l4.UDP) ((Udp)d.GetLayer4Header()).err_udpcs_ = (int)Udp.Checksum.Correct;
+            Assert.Equal(f, d.GenFrame(90, false, true, new byte[90], true));
+        }
+    }
+
+    [Fact]
     public void EveryLayer3And4Choice_GoesOnTheWireAndDecodesBack()
     {
         foreach (proto.l3 l3 in Enum.GetValues(typeof(proto.l3)))

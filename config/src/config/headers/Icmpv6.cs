@@ -98,8 +98,7 @@ namespace config.headers
         }
 
         /// <summary>
-        /// The checksum bytes are written first as they stand, so the sum runs over them before
-        /// they are replaced at offsets 2 and 3.
+        /// The checksum bytes are written as zero for the sum, then replaced at offsets 2 and 3.
         /// </summary>
         public override byte[] getData(ProtocolHeads heads = null)
         {
@@ -107,7 +106,7 @@ namespace config.headers
 
             v.Add(type);
             v.Add(code_);
-            v.AddRange(icmpcs_);
+            v.AddRange(new byte[2]);
             v.Add((byte)((id_ >> 8) & 0xFF));
             v.Add((byte)(id_ & 0xFF));
             v.Add((byte)((seq_ >> 8) & 0xFF));

@@ -126,7 +126,7 @@ namespace config.headers
             {
                 v.Add(v0_code_);
             }
-            v.AddRange(igmpcs_);
+            v.AddRange(new byte[2]);
 
             if (versionNo_ == (int)Igmp.Version.Version0)
             {

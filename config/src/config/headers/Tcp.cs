@@ -123,7 +123,7 @@ namespace config.headers
             x = Endian.SwapUInt16(win_);
             v.AddRange(BitConverter.GetBytes(x));
 
-            v.AddRange(tcpcs_);
+            v.AddRange(new byte[2]);
 
             // The urgent pointer is sent only when flags_[0], the 0x20 bit, is set; otherwise it
             // is zero.

@@ -90,7 +90,7 @@ namespace config.headers
             int udp_len = this.getHeadLength() + GetPayloadLength(heads);
             x = Endian.SwapUInt16((ushort)(udp_len));
             v.AddRange(BitConverter.GetBytes(x));
-            v.AddRange(udpcs_);
+            v.AddRange(new byte[2]);
 
             if (heads != null)
             {
