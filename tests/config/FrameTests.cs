@@ -214,6 +214,17 @@ public class FrameTests
     }
 
     [Fact]
+    public void Icmpv6_DecodedEchoRequestCopiesAsARequest()
+    {
+        ProtocolHeads h = Heads();
+        h.SetLayer3(proto.l3.IPv6);
+        h.SetLayer4(proto.l4.ICMPV6);
+        Icmpv6 copy = new Icmpv6();
+        copy.CopyFrom((Icmpv6)Decode(h.GenFrame(90, false, true, new byte[90], true)).GetLayer4Header());
+        Assert.Equal((byte)Icmpv6.V6Type.Echo_Request, copy.type);
+    }
+
+    [Fact]
     public void EveryLayer3And4Choice_GoesOnTheWireAndDecodesBack()
     {
         foreach (proto.l3 l3 in Enum.GetValues(typeof(proto.l3)))

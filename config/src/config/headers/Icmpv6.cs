@@ -146,15 +146,15 @@ namespace config.headers
             offset += 2;
             seq_ = Endian.SwapUInt16(v);
 
-            // typeNo_ uses 0 for a reply and 1 for a request, while ConvertTypeNoToNew maps 0 to a
-            // request; unknown types fall to 0.
+            // typeNo_ uses 0 for a request and 1 for a reply, as ConvertTypeNoToNew reads it;
+            // unknown types fall to 0.
             switch (type_[0])
             {
                 case (byte)Icmpv6.V6Type.Echo_Reply:
-                    typeNo_ = 0;
+                    typeNo_ = 1;
                     break;
                 case (byte)Icmpv6.V6Type.Echo_Request:
-                    typeNo_ = 1;
+                    typeNo_ = 0;
                     break;
                 default:
                     typeNo_ = 0;
