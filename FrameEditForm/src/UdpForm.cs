@@ -40,6 +40,7 @@ namespace FrameEditForm
             dic.Add(1, "DHCP");
             dic.Add(2, "DHCPv6");
             dic.Add(3, "RIP");
+            dic.Add(4, "L2TPv3");
             dic.Add(5, "LISP");
 
             BindingSource bsoure = new BindingSource();

@@ -133,4 +133,20 @@ public class FrameEditFormTests
         Assert.Same(kept, metrics);
         Assert.Equal(new[] { 300, 500 }, metrics.Select(m => (int)m.metric));
     }
+
+    [Fact]
+    public void UdpPage_L2tpv3Payload_IsKeptOnSave()
+    {
+        ProtocolHeads h = Heads();
+        h.SetLayer4(proto.l4.UDP);
+        protocol_head_base udp = h.GetLayer4Header();
+        ((Udp)udp).SetPayloadType((byte)Udp.PayloadType.L2TPv3, h);
+        using (UdpForm page = new UdpForm())
+        {
+            page.SetConfig(h, udp);
+            page.GetConfig(ref h, ref udp);
+        }
+        Assert.Equal((byte)Udp.PayloadType.L2TPv3, ((Udp)udp).payload_type);
+        Assert.Equal(1701, U16(Frame(h), 14 + 20 + 2));
+    }
 }
