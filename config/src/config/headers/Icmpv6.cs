@@ -98,8 +98,7 @@ namespace config.headers
         }
 
         /// <summary>
-        /// The checksum bytes are written first as they stand, so the sum runs over them before
-        /// they are replaced at offsets 2 and 3.
+        /// The checksum bytes are written as zero for the sum, then replaced at offsets 2 and 3.
         /// </summary>
         public override byte[] getData(ProtocolHeads heads = null)
         {
@@ -107,7 +106,7 @@ namespace config.headers
 
             v.Add(type);
             v.Add(code_);
-            v.AddRange(icmpcs_);
+            v.AddRange(new byte[2]);
             v.Add((byte)((id_ >> 8) & 0xFF));
             v.Add((byte)(id_ & 0xFF));
             v.Add((byte)((seq_ >> 8) & 0xFF));
@@ -147,15 +146,15 @@ namespace config.headers
             offset += 2;
             seq_ = Endian.SwapUInt16(v);
 
-            // typeNo_ uses 0 for a reply and 1 for a request, while ConvertTypeNoToNew maps 0 to a
-            // request; unknown types fall to 0.
+            // typeNo_ uses 0 for a request and 1 for a reply, as ConvertTypeNoToNew reads it;
+            // unknown types fall to 0.
             switch (type_[0])
             {
                 case (byte)Icmpv6.V6Type.Echo_Reply:
-                    typeNo_ = 0;
+                    typeNo_ = 1;
                     break;
                 case (byte)Icmpv6.V6Type.Echo_Request:
-                    typeNo_ = 1;
+                    typeNo_ = 0;
                     break;
                 default:
                     typeNo_ = 0;
