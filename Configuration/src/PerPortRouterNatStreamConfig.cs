@@ -113,8 +113,8 @@ namespace Configuration
             }
 
             /// <summary>
-            /// After any version, length_step and lengthStep are always reset, so saved step
-            /// settings are not kept on load.
+            /// The version cannot tell data saved before the step settings existed: lengthStep loads
+            /// as null there, and only then are length_step and lengthStep set to their defaults.
             /// </summary>
             public void Compatibility_Process()
             {
@@ -131,6 +131,8 @@ namespace Configuration
                 {
                 }
 
+                if (lengthStep != null)
+                    return;
                 length_step = 0;
                 lengthStep = new ushort[]
                 {

@@ -67,6 +67,31 @@ public class ConfigurationTests
     }
 
     [Fact]
+    public void RouterNatStreamSteps_AreKeptByTheLoadUpgrade_AndDataWithoutThemGetsDefaults()
+    {
+        PerPortConfig ppc = new PerPortConfig();
+        ppc.InitConfig(1, 2, 3, 7, "card", "", "", "");
+        ppc.SetToDefault(1000, Property());
+        ushort[] steps = { 64, 128, 256, 512, 1024, 1280, 1500, 1518 };
+        ppc.RouterNatStream.SetTxEntry(new[] {
+            new PerPortRouterNatStreamConfig.TxEntry { length_step = 3, lengthStep = steps },
+            new PerPortRouterNatStreamConfig.TxEntry { length_step = 3, lengthStep = null } });
+        var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+        MemoryStream ms = new MemoryStream();
+        formatter.Serialize(ms, ppc);
+        ms.Position = 0;
+        PerPortConfig back = (PerPortConfig)formatter.Deserialize(ms);
+
+        back.Compatibility_Process(Property());
+
+        PerPortRouterNatStreamConfig.TxEntry[] e = back.RouterNatStream.GetTxEntry();
+        Assert.Equal(3, e[0].length_step);
+        Assert.Equal(steps, e[0].lengthStep);
+        Assert.Equal(0, e[1].length_step);
+        Assert.Equal(new ushort[] { 60, 124, 508, 1020, 60, 124, 508, 1020 }, e[1].lengthStep);
+    }
+
+    [Fact]
     public void GroupSet_ChangesOnlyTheStreamsWhereTheColumnCanBeEdited()
     {
         TxStreamConfig c = Streams(3);
