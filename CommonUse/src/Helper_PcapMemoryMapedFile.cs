@@ -63,6 +63,14 @@ namespace CommonUse
             {
                 return false;
             }
+            // Write puts each record header right after the one before, so the end is after the
+            // last header that holds a packet length.
+            PCAP_PKT_HEADER pkt_header;
+            end_position = Marshal.SizeOf(new PcapFileHeader());
+            file.Offset = end_position;
+            while (file.Read(out pkt_header) && pkt_header.Len != 0)
+                end_position = file.Offset;
+            file.Offset = 0;
             return true;
         }
 

@@ -73,6 +73,39 @@ public class PortAndBytesTests
         }
     }
 
+    [Fact]
+    public void PcapMemoryMappedFile_OpenedAgain_AppendsAfterItsRecords()
+    {
+        string file = Path.GetTempFileName();
+        File.Delete(file);
+        try
+        {
+            Helper_PcapMemoryMapedFile first = new Helper_PcapMemoryMapedFile();
+            Assert.True(first.Create(file, 4, 8));
+            first.Write(new byte[8], 10, 0, 8, 8);
+            first.Close();
+
+            Helper_PcapMemoryMapedFile again = new Helper_PcapMemoryMapedFile();
+            Assert.True(again.Open(file));
+            again.SeekToEnd();
+            again.Write(new byte[8], 20, 0, 8, 8);
+            again.Offset = 24;
+            uint sec = 0, usec = 0, len = 0, cap = 0;
+            List<uint> seconds = new List<uint>();
+            for (int i = 0; i < 2; i++)
+            {
+                again.Read(new byte[8], ref sec, ref usec, ref len, ref cap);
+                seconds.Add(sec);
+            }
+            again.Close();
+            Assert.Equal(new uint[] { 10, 20 }, seconds);
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+    }
+
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     struct Inner { [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3)] public byte[] b; }
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
