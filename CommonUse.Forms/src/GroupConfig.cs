@@ -240,9 +240,6 @@ namespace CommonUse.Forms
             }
             else
             {
-                // On cancel the ref list becomes null, so the caller loses its reference even
-                // though it passed one in.
-                macs = null;
                 return false;
             }
         }

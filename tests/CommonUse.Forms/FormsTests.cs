@@ -73,6 +73,24 @@ public class CommonFormsTests
     }
 
     [Fact]
+    public void GroupMacDialogCancelledLeavesTheCallersList()
+    {
+        var macs = new System.Collections.Generic.List<byte[]> { new byte[] { 0, 1, 2, 3, 4, 5 } };
+        var given = macs;
+        using (var timer = new Timer { Interval = 200 })
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (GroupMACSetupForm f in Application.OpenForms.OfType<GroupMACSetupForm>().ToArray())
+                    Find<Button>(f, "button_cancel").PerformClick();
+            };
+            timer.Start();
+            Assert.False(GroupConfig.GroupConfig_MAC(new FarPoint.Win.Spread.SheetView(), "", "DA", ref macs, 0));
+        }
+        Assert.Same(given, macs);
+    }
+
+    [Fact]
     public void ProgressFormFollowsTheShowMode()
     {
         using (ProgressForm form = new ProgressForm())
