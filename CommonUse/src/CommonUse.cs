@@ -272,7 +272,7 @@ namespace CommonUse
             byte[] result = new byte[2];
             ba.CopyTo(result, 0);
 
-            return BitConverter.ToUInt16(result, 0);
+            return Helper_Endian.SwapUInt16(BitConverter.ToUInt16(result, 0));
         }
 
         public static uint InvertBits_UInt32(uint x, byte from, byte to)
@@ -294,7 +294,7 @@ namespace CommonUse
             byte[] result = new byte[4];
             ba.CopyTo(result, 0);
 
-            return BitConverter.ToUInt32(result, 0);
+            return Helper_Endian.SwapUInt32(BitConverter.ToUInt32(result, 0));
         }
 
         public static ulong InvertBits_UInt64(ulong x, byte from, byte to)
@@ -316,7 +316,7 @@ namespace CommonUse
             byte[] result = new byte[8];
             ba.CopyTo(result, 0);
 
-            return BitConverter.ToUInt64(result, 0);
+            return Helper_Endian.SwapUInt64(BitConverter.ToUInt64(result, 0));
         }
 
         public static byte[] UInt16Arr_to_ByteArr(ushort uint16_value)

@@ -54,6 +54,14 @@ public class PortAndBytesTests
     }
 
     [Fact]
+    public void InvertingEveryBit_GivesTheComplementInTheSameByteOrder()
+    {
+        Assert.Equal((ushort)0xEDCB, Helper_Bit.InvertBits_UInt16(0x1234, 0, 15));
+        Assert.Equal(0xEDCBA987u, Helper_Bit.InvertBits_UInt32(0x12345678, 0, 31));
+        Assert.Equal(0xFEDCBA9876543210ul, Helper_Bit.InvertBits_UInt64(0x0123456789ABCDEF, 0, 63));
+    }
+
+    [Fact]
     public void PcapFile_SavedAndLoadedBack_ThroughStructMarshallingAndSwaps()
     {
         string file = Path.GetTempFileName();
