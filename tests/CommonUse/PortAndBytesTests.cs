@@ -54,6 +54,14 @@ public class PortAndBytesTests
     }
 
     [Fact]
+    public void InvertingEveryBit_GivesTheComplementInTheSameByteOrder()
+    {
+        Assert.Equal((ushort)0xEDCB, Helper_Bit.InvertBits_UInt16(0x1234, 0, 15));
+        Assert.Equal(0xEDCBA987u, Helper_Bit.InvertBits_UInt32(0x12345678, 0, 31));
+        Assert.Equal(0xFEDCBA9876543210ul, Helper_Bit.InvertBits_UInt64(0x0123456789ABCDEF, 0, 63));
+    }
+
+    [Fact]
     public void PcapFile_SavedAndLoadedBack_ThroughStructMarshallingAndSwaps()
     {
         string file = Path.GetTempFileName();
@@ -66,6 +74,39 @@ public class PortAndBytesTests
             Helper_WinPcap.Packet[] pkts;
             Assert.True(Helper_WinPcap.LoadFromPcapFile(file, out pkts));
             Assert.Equal(frame, Assert.Single(pkts).captured_buff);
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+    }
+
+    [Fact]
+    public void PcapMemoryMappedFile_OpenedAgain_AppendsAfterItsRecords()
+    {
+        string file = Path.GetTempFileName();
+        File.Delete(file);
+        try
+        {
+            Helper_PcapMemoryMapedFile first = new Helper_PcapMemoryMapedFile();
+            Assert.True(first.Create(file, 4, 8));
+            first.Write(new byte[8], 10, 0, 8, 8);
+            first.Close();
+
+            Helper_PcapMemoryMapedFile again = new Helper_PcapMemoryMapedFile();
+            Assert.True(again.Open(file));
+            again.SeekToEnd();
+            again.Write(new byte[8], 20, 0, 8, 8);
+            again.Offset = 24;
+            uint sec = 0, usec = 0, len = 0, cap = 0;
+            List<uint> seconds = new List<uint>();
+            for (int i = 0; i < 2; i++)
+            {
+                again.Read(new byte[8], ref sec, ref usec, ref len, ref cap);
+                seconds.Add(sec);
+            }
+            again.Close();
+            Assert.Equal(new uint[] { 10, 20 }, seconds);
         }
         finally
         {
