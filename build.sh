@@ -12,6 +12,10 @@ for d in "$out" bin/Knight_Dashboard/Debug; do
   if [ -d "$d" ]; then cp stubs/native/lib/*.so "$d"/; fi
 done
 export MONO_IOMAP=all
+# Mono 6.8's default (hybrid) thread suspend aborts ("Cannot transition thread ... with STATE_POLL") when
+# a collection is asked for while a thread passes the EEPROM buffer by value to the native library at
+# connect; preemptive suspend has no such poll. The program started by the tests inherits it.
+export MONO_THREADS_SUSPEND=preemptive
 rm -f "$out/results.xml"
 set +e
 # A copy of the runner of its own: code that tests call in the runner writes beside Application.StartupPath, the runner's folder.
