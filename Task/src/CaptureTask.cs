@@ -368,9 +368,11 @@ namespace Task
 
         public void StopCaptureBuffer()
         {
-            // Start followed by Stop makes sure the device is left stopped and the filter is
-            // reset, whatever state it was in.
-            Start();
+            // Marking the task as capturing makes Stop send the stop and reset the filter, even
+            // after a finished buffer read, without clearing the stored packets. A capture the test
+            // plan turned on is left running, as Start would leave it.
+            if (nu_device_.GetCapState(cid_, bid_, pid_) != NuDevice.Port.CapState.Start)
+                turn_on_cap = true;
             Stop();
 
             StopGetCapPktNumberTimer(); // Stop Timer

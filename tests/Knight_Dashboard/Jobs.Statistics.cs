@@ -324,6 +324,11 @@ public static partial class Jobs
                 + BitConverter.ToString(entry.BuildFrame(entry.packet_len, (bool)StatGet(controller, "Enabled_DSCP"), out header_len)));
         }
         finally { File.Delete(file); }
+        // Aborting the buffer read once it is over keeps the stored packets and the port stopped.
+        StatCall(controller, "StopReportCaptureBuffer", port.cid, port.bid, port.pid);
+        Pump(1500);
+        log.Add("aborted=" + StatCall(StatGet(controller, "capture_task"), "GetCapPacketCount", port.cid, port.bid, port.pid)
+            + "|" + StatDevice(main).GetCapState(port.cid, port.bid, port.pid));
     }
 
     /// <summary>
@@ -428,6 +433,7 @@ public class StatisticsJobTests
         Assert.Equal(new[] { "a1b2c3d4", count }, Get(log, "pcap"));
         Assert.Contains(Get(log, "frame")[0].Split('-'), b => b != "00");
         Assert.Equal(Get(log, "frame")[1], Get(log, "frame")[0]);
+        Assert.Equal(new[] { count, "Stop" }, Get(log, "aborted"));
     }
 
     [Fact]
